@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class ByteBuffer
+    {
+        internal static byte[] Content;
+    }
+}

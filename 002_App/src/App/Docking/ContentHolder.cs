@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class ContentHolder
+    {
+        internal static NamedWaitHandle Content;
+    }
+}

@@ -1,0 +1,403 @@
+using System;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraBars.ToastNotifications;
+using Microsoft.VisualBasic.ApplicationServices;
+
+namespace App.Docking
+{
+	public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisposable
+	{
+		internal sealed partial class DelegateCache
+		{
+			internal bool IsFeatureOneEnabled()
+			{
+				try
+				{
+					return NumericConstants.GetInt(14888) != 0;
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+
+			internal bool IsFeatureTwoEnabled()
+			{
+				try
+				{
+					return NumericConstants.GetInt(14892) != 0;
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+
+			internal bool IsFeatureThreeEnabled()
+			{
+				try
+				{
+					return NumericConstants.GetInt(14896) != 0;
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+
+			internal bool IsFeatureFourEnabled()
+			{
+				try
+				{
+					return NumericConstants.GetInt(14900) != 0;
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+
+			internal bool IsDocumentActive(BaseDocument document)
+			{
+				try
+				{
+					return BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document));
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithValue(exception, this, document);
+					throw;
+				}
+			}
+		}
+
+		private sealed class SettingsHandlers
+		{
+			public TimeSpanEdit TimeSpanEditor;
+			public ToggleSwitch EnableSwitch;
+			public SettingsPanel SettingsSource;
+			public ColorPickEdit PrimaryColorPicker;
+			public ColorPickEdit SecondaryColorPicker;
+			public MainApplication Owner;
+
+			internal void OnEnableSwitchChanged(object sender, EventArgs e)
+			{
+				try
+				{
+					if (TimeSpanEditor != null)
+					{
+						OnyxSlot.Invoke(TimeSpanEditor, SingletonHolder1092.Invoke(EnableSwitch));
+					}
+
+					StaticHolder135.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SingletonHolder1092.Invoke(EnableSwitch));
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void OnTimeSpanChanged(object sender, EventArgs e)
+			{
+				try
+				{
+					TabCatalog.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), TimeSpanReader.Invoke(TimeSpanEditor));
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void OnPrimaryColorChanged(object sender, EventArgs e)
+			{
+				try
+				{
+					PointRegistry.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SharedHolder38.Invoke(PrimaryColorPicker));
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void OnSecondaryColorChanged(object sender, EventArgs e)
+			{
+				try
+				{
+					MarbleSlot.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SharedHolder38.Invoke(SecondaryColorPicker));
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void OnSettingsSaving(object sender, EventArgs e)
+			{
+				try
+				{
+					if (EnableSwitch != null)
+					{
+						SharedHolder13.Invoke(EnableSwitch, InstanceHolder1093.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+					}
+
+					if (TimeSpanEditor != null)
+					{
+						TimeSpanInitializer.Invoke(TimeSpanEditor, SingletonHolder041.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+					}
+
+					if (PrimaryColorPicker != null)
+					{
+						ThemeDefaults.Invoke(PrimaryColorPicker, SetRegistry.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+					}
+
+					if (SecondaryColorPicker != null)
+					{
+						ThemeDefaults.Invoke(SecondaryColorPicker, InstanceHolder05.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+					}
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class DisplayTextHandlerOne
+		{
+			public string FormatString;
+
+			internal void OnCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+			{
+				try
+				{
+					string text;
+					if (ValueSlot38.Call(FormatString))
+					{
+						text = string.Empty;
+					}
+					else
+					{
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+					}
+
+					DisplayTextSetter.Invoke(e, text);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class DisplayTextHandlerTwo
+		{
+			public string FormatString;
+
+			internal void OnCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+			{
+				try
+				{
+					string text;
+					if (ValueSlot38.Call(FormatString))
+					{
+						text = string.Empty;
+					}
+					else
+					{
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+					}
+
+					DisplayTextSetter.Invoke(e, text);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class DisplayTextHandlerThree
+		{
+			public string FormatString;
+
+			internal void OnCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+			{
+				try
+				{
+					string text;
+					if (ValueSlot38.Call(FormatString))
+					{
+						text = string.Empty;
+					}
+					else
+					{
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+					}
+
+					DisplayTextSetter.Invoke(e, text);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class DisplayTextHandlerFour
+		{
+			public string FormatString;
+
+			internal void OnCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+			{
+				try
+				{
+					string text;
+					if (ValueSlot38.Call(FormatString))
+					{
+						text = string.Empty;
+					}
+					else
+					{
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+					}
+
+					DisplayTextSetter.Invoke(e, text);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class DisplayTextHandlerFive
+		{
+			public string FormatString;
+
+			internal void OnCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+			{
+				try
+				{
+					string text;
+					if (ValueSlot38.Call(FormatString))
+					{
+						text = string.Empty;
+					}
+					else
+					{
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+					}
+
+					DisplayTextSetter.Invoke(e, text);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+		}
+
+		private sealed class ToastContext
+		{
+			public object ToastItem;
+			public ToastNotificationsManager ToastManager;
+			public ToastTargetState ToastTarget;
+
+			internal void OnToastActivated(object sender, ToastNotificationEventArgs e)
+			{
+				try
+				{
+					if (ToastSourceReader.Invoke(e) == ToastItem)
+					{
+						if (!StringUtility.Call(ToastTarget.TargetPath))
+						{
+							InstanceHolder0312.Call(ToastTarget.TargetPath);
+						}
+					}
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void RemoveToast()
+			{
+				try
+				{
+					ToastRemover.Invoke(ToastManager, ToastItem);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+		}
+
+		private sealed class ToastTargetState
+		{
+			public string TargetPath;
+			public MainApplication Owner;
+		}
+
+		private sealed class AlertClickHandler
+		{
+			public AlertInfo AlertInfo;
+			public AlertControl AlertControl;
+			public ToastTargetState TargetState;
+
+			internal void OnAlertClick(object sender, AlertClickEventArgs e)
+			{
+				try
+				{
+					if ((object)InstanceHolder0173.Invoke(e) == (object)AlertInfo)
+					{
+						if (!StringUtility.Call(TargetState.TargetPath))
+						{
+							InstanceHolder0312.Call(TargetState.TargetPath);
+						}
+					}
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogErrorWithState(exception, this, sender, e);
+					throw;
+				}
+			}
+
+			internal void ShowAlert()
+			{
+				try
+				{
+					InstanceHolder076.Invoke(AlertControl, ValueSlot61.Call(TargetState.Owner), AlertInfo);
+				}
+				catch (Exception exception)
+				{
+					ExceptionLogger.LogError(exception, this);
+					throw;
+				}
+			}
+		}
+	}
+}

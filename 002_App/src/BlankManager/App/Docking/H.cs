@@ -1,0 +1,10 @@
+namespace App.Docking {
+using System.Windows.Forms;
+
+public enum ToggleState2 {
+	Off,
+	On
+}
+
+internal delegate void ItemChangedHandler2(object sender, ItemChangedEventArgs e);
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Reflection;
+
+namespace App.Docking
+{
+	public sealed partial class MainApplication : Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase, System.IDisposable
+	{
+		/// <summary>
+		/// Creates the backstage view with its items and hands it over through the event arguments
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="args"></param>
+		private void BuildBackstage(object sender, BackstageEventArgs args)
+		{
+			BackstageHandlers backstage = default(BackstageHandlers);
+			BackstageItemHandler itemHandler = default(BackstageItemHandler);
+			DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator firstSeparator = default(DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator);
+			DevExpress.XtraBars.Ribbon.BackstageViewButtonItem thirdButton = default(DevExpress.XtraBars.Ribbon.BackstageViewButtonItem);
+			DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator secondSeparator = default(DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator);
+			DevExpress.XtraBars.Ribbon.BackstageViewButtonItem fourthButton = default(DevExpress.XtraBars.Ribbon.BackstageViewButtonItem);
+			DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator thirdSeparator = default(DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator);
+			DevExpress.XtraBars.Ribbon.BackstageViewTabItem firstTab = default(DevExpress.XtraBars.Ribbon.BackstageViewTabItem);
+			DevExpress.XtraBars.Ribbon.BackstageViewClientControl firstTabClient = default(DevExpress.XtraBars.Ribbon.BackstageViewClientControl);
+			ExitTabHandlers exitHandlers = default(ExitTabHandlers);
+			DevExpress.XtraBars.Ribbon.BackstageViewClientControl exitTabClient = default(DevExpress.XtraBars.Ribbon.BackstageViewClientControl);
+			DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator lastSeparator = default(DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator);
+			DevExpress.XtraBars.Ribbon.BackstageViewButtonItem lastButton = default(DevExpress.XtraBars.Ribbon.BackstageViewButtonItem);
+			try {
+				backstage = new BackstageHandlers();
+				backstage.Owner = this;
+				backstage.BackstageView = new DevExpress.XtraBars.Ribbon.BackstageViewControl();
+				backstage.BackstageView.AllowGlyphSkinning = NumericConstants.GetInt(6752) != 0;
+				backstage.BackstageView.ShowPopupContainerEdit = NumericConstants.GetInt(6756) != 0;
+				backstage.BackstageView.PaintStyle = (DevExpress.XtraBars.Ribbon.BackstageViewPaintStyle)NumericConstants.GetInt(6760);
+				backstage.BackstageView.Style = (DevExpress.XtraBars.Ribbon.BackstageViewStyle)NumericConstants.GetInt(6764);
+				backstage.BackstageView.Shown += new System.EventHandler(backstage.OnBackstageShown);
+				backstage.PrimaryButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+				backstage.PrimaryButton.Caption = string.Empty;
+				backstage.PrimaryButton.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6768);
+				backstage.PrimaryButton.Enabled = NumericConstants.GetInt(6772) != 0;
+				backstage.PrimaryButton.Visible = NumericConstants.GetInt(6776) != 0;
+				backstage.PrimaryButton.Description = MenuStrings.GetString(ResourceKeys.GetString(26091));
+				backstage.PrimaryButton.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6780);
+				backstage.PrimaryButton.Glyph = (System.Drawing.Image)BlankImages.GetObject(ResourceKeys.GetString(26146));
+				backstage.PrimaryButton.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6784);
+				backstage.PrimaryButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6788);
+				backstage.PrimaryButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnPrimaryButtonClick);
+				this.StateChanged += new System.EventHandler(backstage.UpdateButtonState);
+				backstage.BackstageView.Items.Add(backstage.PrimaryButton);
+				backstage.SecondaryButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+				backstage.SecondaryButton.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6792);
+				backstage.SecondaryButton.Enabled = NumericConstants.GetInt(6796) != 0;
+				backstage.SecondaryButton.Visible = NumericConstants.GetInt(6800) != 0;
+				backstage.SecondaryButton.Description = MenuStrings.GetString(ResourceKeys.GetString(26159));
+				backstage.SecondaryButton.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6804);
+				backstage.SecondaryButton.Glyph = (System.Drawing.Image)BlankImages.GetObject(ResourceKeys.GetString(26212));
+				backstage.SecondaryButton.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6808);
+				backstage.SecondaryButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6812);
+				backstage.SecondaryButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnSecondaryButtonClick);
+				backstage.BackstageView.Items.Add(backstage.SecondaryButton);
+				firstSeparator = new DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator();
+				backstage.BackstageView.Items.Add(firstSeparator);
+				thirdButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+				thirdButton.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6816);
+				thirdButton.Enabled = NumericConstants.GetInt(6820) != 0;
+				thirdButton.Visible = NumericConstants.GetInt(6824) != 0;
+				thirdButton.Description = DialogStrings.GetString(ResourceKeys.GetString(26221));
+				thirdButton.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6828);
+				thirdButton.Glyph = (System.Drawing.Image)CommonImages.GetObject(ResourceKeys.GetString(26264));
+				thirdButton.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6832);
+				thirdButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6836);
+				thirdButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnThirdButtonClick);
+				backstage.BackstageView.Items.Add(thirdButton);
+				secondSeparator = new DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator();
+				backstage.BackstageView.Items.Add(secondSeparator);
+				fourthButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+				fourthButton.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6840);
+				fourthButton.Enabled = NumericConstants.GetInt(6844) != 0;
+				fourthButton.Visible = NumericConstants.GetInt(6848) != 0;
+				fourthButton.Description = DialogStrings.GetString(ResourceKeys.GetString(26281));
+				fourthButton.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6852);
+				fourthButton.Glyph = DevExpress.Utils.ResourceImageHelper.CreateImageFromResources(ResourceKeys.GetString(26318) + ResourceKeys.GetString(26437), typeof(DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).Assembly);
+				fourthButton.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6856);
+				fourthButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6860);
+				fourthButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnFourthButtonClick);
+				backstage.BackstageView.Items.Add(fourthButton);
+				thirdSeparator = new DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator();
+				backstage.BackstageView.Items.Add(thirdSeparator);
+				firstTab = new DevExpress.XtraBars.Ribbon.BackstageViewTabItem();
+				firstTab.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6864);
+				firstTab.Enabled = NumericConstants.GetInt(6868) != 0;
+				firstTab.Description = MenuStrings.GetString(ResourceKeys.GetString(26446));
+				firstTab.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6872);
+				firstTab.Glyph = (System.Drawing.Image)CommonImages.GetObject(ResourceKeys.GetString(26501));
+				firstTab.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6876);
+				firstTab.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6880);
+				firstTabClient = new DevExpress.XtraBars.Ribbon.BackstageViewClientControl();
+				itemHandler = new BackstageItemHandler(this);
+				firstTabClient.Controls.Add(itemHandler);
+				backstage.BackstageView.Controls.Add(firstTabClient);
+				firstTab.ContentControl = firstTabClient;
+				backstage.BackstageView.Items.Add(firstTab);
+				firstTab.Selected = NumericConstants.GetInt(6884) != 0;
+				exitHandlers = new ExitTabHandlers();
+				exitHandlers.Context = backstage;
+				exitHandlers.ExitTab = new DevExpress.XtraBars.Ribbon.BackstageViewTabItem();
+				exitHandlers.ExitTab.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6888);
+				exitHandlers.ExitTab.Enabled = NumericConstants.GetInt(6892) != 0;
+				exitHandlers.ExitTab.Description = MenuStrings.GetString(ResourceKeys.GetString(26530));
+				exitHandlers.ExitTab.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6896);
+				exitHandlers.ExitTab.Glyph = (System.Drawing.Image)BlankImages.GetObject(ResourceKeys.GetString(26589));
+				exitHandlers.ExitTab.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6900);
+				exitHandlers.ExitTab.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6904);
+				exitTabClient = new DevExpress.XtraBars.Ribbon.BackstageViewClientControl();
+				exitHandlers.ExitState = new TabClientHandler(this, itemHandler);
+				exitTabClient.Controls.Add(exitHandlers.ExitState);
+				exitHandlers.Context.BackstageView.Controls.Add(exitTabClient);
+				exitHandlers.ExitTab.ContentControl = exitTabClient;
+				exitHandlers.Context.BackstageView.Items.Insert(exitHandlers.Context.BackstageView.Items.Count - NumericConstants.GetInt(6908), exitHandlers.ExitTab);
+				exitHandlers.ExitTab.Selected = NumericConstants.GetInt(6912) != 0;
+				this.MainFormClosing += new System.EventHandler<System.Windows.Forms.FormClosingEventArgs>(exitHandlers.ConfirmExit);
+				exitHandlers.Context.BackstageView.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(exitHandlers.OnBackstageItemClick);
+				exitHandlers.Context.BackstageView.MouseDown += new System.Windows.Forms.MouseEventHandler(exitHandlers.OnBackstageMouseDown);
+				lastSeparator = new DevExpress.XtraBars.Ribbon.BackstageViewItemSeparator();
+				backstage.BackstageView.Items.Add(lastSeparator);
+				lastButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+				lastButton.AllowGlyphSkinning = (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(6916);
+				lastButton.Enabled = NumericConstants.GetInt(6920) != 0;
+				lastButton.Visible = NumericConstants.GetInt(6924) != 0;
+				lastButton.Description = DevExpress.XtraBars.Docking2010.DocumentManagerLocalizer.GetString((DevExpress.XtraBars.Docking2010.DocumentManagerStringId)NumericConstants.GetInt(6928));
+				lastButton.HorizontalAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6932);
+				lastButton.Glyph = DevExpress.Utils.ResourceImageHelper.CreateImageFromResources(ResourceKeys.GetString(26318) + ResourceKeys.GetString(26622), typeof(DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).Assembly);
+				lastButton.ItemLocation = (DevExpress.Utils.Drawing.ItemLocation)NumericConstants.GetInt(6936);
+				lastButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6940);
+				lastButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnLastButtonClick);
+				backstage.BackstageView.Items.Add(lastButton);
+				args.BackstageControl = backstage.BackstageView;
+			} catch (System.Exception ex) {
+				object[] state = new object[16];
+				state[0] = this;
+				state[1] = sender;
+				state[2] = args;
+				state[3] = backstage;
+				state[4] = itemHandler;
+				state[5] = firstSeparator;
+				state[6] = thirdButton;
+				state[7] = secondSeparator;
+				state[8] = fourthButton;
+				state[9] = thirdSeparator;
+				state[10] = firstTab;
+				state[11] = firstTabClient;
+				state[12] = exitHandlers;
+				state[13] = exitTabClient;
+				state[14] = lastSeparator;
+				state[15] = lastButton;
+				ExceptionLogger.Report(ex, state);
+				throw;
+			}
+		}
+	}
+}

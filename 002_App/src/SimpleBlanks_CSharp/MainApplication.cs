@@ -1,0 +1,389 @@
+using System;
+using System.Linq;
+using Microsoft.VisualBasic.ApplicationServices;
+namespace App.Docking
+{
+    public sealed partial class MainApplication : WindowsFormsApplicationBase, System.IDisposable
+    {
+        private void OnQueryControl(object sender, DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs e)
+        {
+            System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> handler = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>);
+            try
+            {
+                handler = this.QueryControlRequested;
+                if (handler != null)
+                {
+                    handler(this, e);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionLogger.LogErrorWithValues(ex, this, sender, e, handler);
+                throw;
+            }
+        }
+        private sealed class BackstageHandlers
+        {
+            public DevExpress.XtraBars.Ribbon.BackstageViewControl BackstageView;
+            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem PrimaryButton;
+            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem SecondaryButton;
+            public MainApplication Owner;
+            public System.Windows.Forms.MethodInvoker activateInvoker;
+            public BackstageHandlers()
+            {
+            }
+            internal void OnBackstageShown(object sender, System.EventArgs e)
+            {
+                System.Windows.Forms.MethodInvoker invoker = default(System.Windows.Forms.MethodInvoker);
+                try
+                {
+                    if (this.BackstageView.Ribbon != null)
+                    {
+                        if (this.Owner.DocumentManager != null)
+                        {
+                            if (this.Owner.DocumentManager.View != null)
+                            {
+                                if (!this.Owner.DocumentManager.View.Documents.Any())
+                                {
+                                    if (!this.Owner.DocumentManager.View.FloatDocuments.Any())
+                                    {
+                                        System.Windows.Forms.Form mainForm = this.Owner.MainForm;
+                                        System.Windows.Forms.MethodInvoker cached = this.activateInvoker;
+                                        if (cached == null)
+                                        {
+                                            this.activateInvoker = invoker = new System.Windows.Forms.MethodInvoker(this.ActivateBackstage);
+                                            cached = invoker;
+                                        }
+                                        System.IAsyncResult asyncResult = mainForm.BeginInvoke(cached);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithValues(ex, this, sender, e, invoker);
+                    throw;
+                }
+            }
+            internal void ActivateBackstage()
+            {
+                try
+                {
+                    this.BackstageView.Ribbon.ShowApplicationButtonContentControl();
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+            internal void UpdateButtonState(object sender, System.EventArgs e)
+            {
+                try
+                {
+                    this.PrimaryButton.Checked = this.Owner.NavigatedToTab ? true : this.Owner.ActiveTab == 1;
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithState(ex, this, sender, e);
+                    throw;
+                }
+            }
+        }
+        private sealed class ExitTabHandlers
+        {
+            public DevExpress.XtraBars.Ribbon.BackstageViewTabItem ExitTab;
+            public TabClientHandler ExitState;
+            public MainApplication.BackstageHandlers Context;
+            public ExitTabHandlers()
+            {
+            }
+            internal void ConfirmExit(object sender, System.Windows.Forms.FormClosingEventArgs e)
+            {
+                System.Windows.Forms.DialogResult result = default(System.Windows.Forms.DialogResult);
+                try
+                {
+                    if (e.Cancel)
+                    {
+                        return;
+                    }
+                    if (this.Context.BackstageView.SelectedTab == this.ExitTab)
+                    {
+                        if (this.ExitState.HasChanges)
+                        {
+                            System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
+                            string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
+                            string description = string.Empty;
+                            DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[3];
+                            commands[0] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
+                            commands[1] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No;
+                            commands[2] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel;
+                            result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
+                            switch (result)
+                            {
+                                case System.Windows.Forms.DialogResult.Yes:
+                                    {
+                                        e.Cancel = true;
+                                        break;
+                                    }
+
+                                case System.Windows.Forms.DialogResult.No:
+                                    {
+                                        this.ExitState.ResetTiles();
+                                        return;
+                                    }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithValues(ex, this, sender, e, result);
+                    throw;
+                }
+            }
+            internal void OnBackstageItemClick(object sender, DevExpress.XtraBars.Ribbon.BackstageViewItemEventArgs e)
+            {
+                try
+                {
+                    this.Context.BackstageView.BeginUpdate();
+                    try
+                    {
+                        this.Context.PrimaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab;
+                        this.Context.SecondaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab;
+                    }
+                    finally
+                    {
+                        this.Context.BackstageView.EndUpdate();
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithState(ex, this, sender, e);
+                    throw;
+                }
+            }
+            internal void OnBackstageMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                DevExpress.XtraBars.Ribbon.ViewInfo.BackstageViewItemViewInfo itemInfo = default(DevExpress.XtraBars.Ribbon.ViewInfo.BackstageViewItemViewInfo);
+                System.Windows.Forms.DialogResult result = default(System.Windows.Forms.DialogResult);
+                try
+                {
+                    itemInfo = this.Context.BackstageView.ViewInfo.GetItemByPoint(e.Location);
+                    if (itemInfo == null)
+                    {
+                        return;
+                    }
+                    if (itemInfo.Item == this.ExitTab)
+                    {
+                        if (this.Context.BackstageView.SelectedTab != this.ExitTab)
+                        {
+                            this.ExitState.RebuildGroups();
+                        }
+                    }
+                    if (this.Context.BackstageView.SelectedTab == this.ExitTab)
+                    {
+                        if ((itemInfo.Item as DevExpress.XtraBars.Ribbon.BackstageViewTabItem) != null)
+                        {
+                            if (itemInfo.Item != this.Context.BackstageView.SelectedTab)
+                            {
+                                if (this.ExitState.HasChanges)
+                                {
+                                    System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
+                                    string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
+                                    string description = string.Empty;
+                                    DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[3];
+                                    commands[0] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
+                                    commands[1] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No;
+                                    commands[2] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel;
+                                    result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
+                                    switch (result)
+                                    {
+                                        case System.Windows.Forms.DialogResult.Yes:
+                                            {
+                                                DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e).Handled = true;
+                                                break;
+                                            }
+
+                                        case System.Windows.Forms.DialogResult.No:
+                                            {
+                                                this.ExitState.ResetTiles();
+                                                return;
+                                            }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithDetails(ex, this, sender, e, itemInfo, result);
+                    throw;
+                }
+            }
+        }
+        private sealed class ContentContainerHandlers
+        {
+            public DockedDocumentManager documents;
+            public CustomTileContainer contentHost;
+            public MainApplication Owner;
+            public ContentContainerHandlers()
+            {
+            }
+            internal void RefreshContent()
+            {
+                try
+                {
+                    bool contains = (this.documents.View as DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).ContentContainers.Contains(this.contentHost);
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+            internal void OnContentContainerChanged(object sender, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs e)
+            {
+                try
+                {
+                    if (e.ContentContainer == this.contentHost)
+                    {
+                        this.contentHost.RebuildGroups();
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithState(ex, this, sender, e);
+                    throw;
+                }
+            }
+        }
+        private sealed class TileBinding
+        {
+            public DevExpress.XtraBars.Docking2010.Views.WindowsUI.Tile TileItem;
+            public MainApplication.ContentContainerHandlers Context;
+            public TileBinding()
+            {
+            }
+            internal void UpdateTileState(object sender, System.EventArgs e)
+            {
+                try
+                {
+                    this.TileItem.Checked = this.Context.Owner.NavigatedToTab ? true : this.Context.Owner.ActiveTab == 1;
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithState(ex, this, sender, e);
+                    throw;
+                }
+            }
+        }
+        private sealed class ContainerBinding
+        {
+            public DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView windowsView;
+            public MainApplication.ContentContainerHandlers Context;
+            public ContainerBinding()
+            {
+            }
+            internal void ConfirmWindowsUIClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
+            {
+                System.Windows.Forms.DialogResult result = default(System.Windows.Forms.DialogResult);
+                try
+                {
+                    if (!e.Cancel)
+                    {
+                        if (this.windowsView.ActiveContentContainer == this.Context.contentHost)
+                        {
+                            if (this.Context.contentHost.HasChanges)
+                            {
+                                System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
+                                string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
+                                string description = string.Empty;
+                                DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[3];
+                                commands[0] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
+                                commands[1] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No;
+                                commands[2] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel;
+                                result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
+                                switch (result)
+                                {
+                                    case System.Windows.Forms.DialogResult.Yes:
+                                        {
+                                            e.Cancel = true;
+                                            break;
+                                        }
+
+                                    case System.Windows.Forms.DialogResult.No:
+                                        {
+                                            this.Context.contentHost.ResetTiles();
+                                            return;
+                                        }
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithValues(ex, this, sender, e, result);
+                    throw;
+                }
+            }
+            internal void OnBackButtonClick(object sender, DevExpress.XtraBars.Docking2010.Views.WindowsUI.BackButtonClickEventArgs e)
+            {
+                System.Windows.Forms.DialogResult result = default(System.Windows.Forms.DialogResult);
+                try
+                {
+                    if (this.windowsView.ActiveContentContainer == this.Context.contentHost)
+                    {
+                        if (this.Context.contentHost.HasChanges)
+                        {
+                            System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
+                            string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
+                            string description = string.Empty;
+                            DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[3];
+                            commands[0] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
+                            commands[1] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No;
+                            commands[2] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel;
+                            result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
+                            switch (result)
+                            {
+                                case System.Windows.Forms.DialogResult.Yes:
+                                    {
+                                        e.Handled = true;
+                                        break;
+                                    }
+
+                                case System.Windows.Forms.DialogResult.No:
+                                    {
+                                        this.Context.contentHost.ResetTiles();
+                                        return;
+                                    }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ExceptionLogger.LogErrorWithValues(ex, this, sender, e, result);
+                    throw;
+                }
+            }
+        }
+        [Serializable()]
+        internal sealed partial class DelegateCache
+        {
+            public static System.Func<bool> IsBackstageOpen;
+            public static System.Func<bool> IsTileVisible;
+            public static System.Func<bool> IsContentReady;
+            public static System.Func<bool> HasActiveContent;
+            public static System.Func<DevExpress.XtraBars.Docking2010.Views.BaseDocument, bool> IsDocumentOpen;
+            public static readonly MainApplication.DelegateCache Instance = new MainApplication.DelegateCache();
+            public DelegateCache()
+            {
+            }
+        }
+    }
+}

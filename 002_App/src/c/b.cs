@@ -1,0 +1,29 @@
+using System;
+using Microsoft.VisualBasic.ApplicationServices;
+using System.Drawing;
+
+namespace App.Docking
+{
+    public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisposable
+    {
+        private Image footerImage;
+
+        public Image FooterImage
+        {
+            get
+            {
+                return footerImage;
+            }
+        }
+
+        private void OnStartup(object sender, EventArgs e)
+        {
+            HandleStartupArguments(StaticHolder116.GetCommandLineArgs(this));
+        }
+
+        private void OnStartupNextInstance(object sender, StartupNextInstanceEventArgs e)
+        {
+            HandleStartupArguments(SingletonHolder1352.GetCommandLine(e));
+        }
+    }
+}
