@@ -60,7 +60,7 @@ namespace App.Docking
         /// <value>The blank document.</value>
         public ObservableValue BlankDocument
         {
-            get { return BaseDocument == null ? null : BaseDocument.Control as ObservableValue; }
+            get { return BaseDocument == null ? null : BaseDocument.Tag as ObservableValue; }
         }
         /// <summary>
         /// Gets or sets the filename.
@@ -117,7 +117,7 @@ namespace App.Docking
         {
             get
             {
-                if (DocumentViewer.Session != null && DocumentViewer.Session.Mode == SessionMode.Default)
+                if (DocumentViewer.Context != null && DocumentViewer.Context.Mode == SessionMode.Default)
                     return snapControl.Modified;
                 return NumericConstants.GetInt(6100) != 0;
             }

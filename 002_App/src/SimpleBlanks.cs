@@ -134,7 +134,7 @@ namespace App.Docking
 				lastButton.TextAlignment = (DevExpress.Utils.Drawing.ItemHorizontalAlignment)NumericConstants.GetInt(6940);
 				lastButton.ItemClick += new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(this.OnLastButtonClick);
 				backstage.BackstageView.Items.Add(lastButton);
-				args.BackstageControl = backstage.BackstageView;
+				args.BackstageView = backstage.BackstageView;
 			} catch (System.Exception ex) {
 				object[] state = new object[16];
 				state[0] = this;

@@ -44,6 +44,15 @@ namespace DevExpress.Utils
 		public Image Image { get; set; }
 		public TextOptions TextOptions { get; } = new TextOptions();
 		public AppearanceOptions Options { get; } = new AppearanceOptions();
+
+		public Size CalcDefaultTextSize() => TextRenderer.MeasureText("Wg", Font ?? Control.DefaultFont);
+
+		public SizeF CalcTextSize(Graphics graphics, string text, int width)
+		{
+			Font font = Font ?? Control.DefaultFont;
+			if (graphics != null) return graphics.MeasureString(text ?? string.Empty, font, width > 0 ? width : int.MaxValue);
+			return TextRenderer.MeasureText(text ?? string.Empty, font, new Size(width > 0 ? width : int.MaxValue, int.MaxValue), TextFormatFlags.WordBreak);
+		}
 	}
 
 	public partial class SerializableAppearanceObject : AppearanceObject { }
@@ -72,6 +81,21 @@ namespace DevExpress.Utils
 			using (Stream stream = assembly == null ? null : assembly.GetManifestResourceStream(name))
 				return stream == null ? null : new Bitmap(Image.FromStream(stream));
 		}
+	}
+
+	public partial class ImageCollection : System.ComponentModel.Component
+	{
+		public Size ImageSize { get; set; } = new Size(16, 16);
+		public List<Image> Images { get; } = new List<Image>();
+		public List<string> Keys { get; } = new List<string>();
+
+		public void AddImage(Image image, string key)
+		{
+			Images.Add(image);
+			Keys.Add(key);
+		}
+
+		public void AddImage(Image image) => AddImage(image, string.Empty);
 	}
 
 	public interface IWorkspace
@@ -124,49 +148,53 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
+	public partial class GraphicsInfo
+	{
+		Bitmap bitmap;
+		public Graphics Graphics { get; private set; }
+
+		public void AddGraphics(Graphics graphics)
+		{
+			if (graphics == null)
+			{
+				bitmap = new Bitmap(1, 1);
+				graphics = Graphics.FromImage(bitmap);
+			}
+			Graphics = graphics;
+		}
+
+		public void ReleaseGraphics()
+		{
+			if (bitmap != null) { Graphics?.Dispose(); bitmap.Dispose(); bitmap = null; }
+			Graphics = null;
+		}
+	}
+
 	public enum ItemHorizontalAlignment { Default = 0, Left = 1, Right = 2 }
 	public enum ItemLocation { Default = 0, Left = 1, Top = 2, Right = 3, Bottom = 4 }
 }
 
-namespace DevExpress.Utils.Menu
-{
-	public interface IDXMenuManager { }
-
-	public partial class DXMenuItem
-	{
-		public DXMenuItem() { }
-		public DXMenuItem(string caption, EventHandler click) { Caption = caption; if (click != null) Click += click; }
-		public string Caption { get; set; }
-		public Image Image { get; set; }
-		public bool BeginGroup { get; set; }
-		public bool Enabled { get; set; } = true;
-		public object Tag { get; set; }
-		public event EventHandler Click;
-		public void OnClick() => Click?.Invoke(this, EventArgs.Empty);
-	}
-
-	public partial class DXPopupMenu : DXMenuItem
-	{
-		public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
-	}
-}
+namespace DevExpress.Utils.Menu { internal static class NamespaceAnchor { } }
 
 namespace DevExpress.LookAndFeel
 {
-	public enum LookAndFeelStyle { Flat = 0, UltraFlat = 1, Style3D = 2, Office2003 = 3, WindowsXP = 4, Skin = 5 }
-
 	public partial class UserLookAndFeel
 	{
 		public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 		public string SkinName { get; set; } = "DevExpress Style";
-		public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-		public bool UseDefaultLookAndFeel { get; set; } = true;
 		public event EventHandler StyleChanged;
-		public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; StyleChanged?.Invoke(this, EventArgs.Empty); }
+		public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
 	}
 }
 
-namespace DevExpress.Data
+namespace DevExpress.Data { internal static class NamespaceAnchor { } }
+
+namespace DevExpress.Utils
 {
-	public enum UnboundColumnType { Bound = 0, Integer = 1, Decimal = 2, DateTime = 3, String = 4, Boolean = 5, Object = 6 }
+	public partial class KeyShortcut
+	{
+		public KeyShortcut(Keys key) { Key = key; }
+		public Keys Key { get; }
+		public static KeyShortcut Empty { get; } = new KeyShortcut(Keys.None);
+	}
 }

@@ -25,7 +25,7 @@ namespace App.Docking
     {
         #region  Event Handlers
 
-        private void OnDocumentActivated(object e, DocumentEventArgs j)
+        private void OnDocumentRemoved(object e, DocumentEventArgs j)
         {
             EventHandler k = null;
             RibbonForm l = null;
@@ -95,7 +95,7 @@ namespace App.Docking
             }
         }
 
-        private void OnDocumentClosing(object e, DocumentCancelEventArgs j)
+        private void OnDocumentChanging(object e, DocumentCancelEventArgs j)
         {
             IDocumentEditor k = null;
 

@@ -19,7 +19,7 @@ namespace App.Docking
 			JournalHolder.Invoke(this, new System.Drawing.Size(SavedWidthReader.Apply(SharedHolder41.Apply(e.Settings)), InstanceHolder98.Apply(SharedHolder41.Apply(e.Settings))));
 			DualHolder01.Invoke(this, StaticHolder055.Apply(SharedHolder41.Apply(e.Settings)));
 			FormBorderStyleSetter.Invoke(this, (System.Windows.Forms.FormBorderStyle)NumericConstants.GetInt(9048));
-			FormIconSetter.Invoke(this, e.Icon);
+			FormIconSetter.Invoke(this, e.AppIcon);
 			TimberHolder.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9052));
 			StaticHolder031.Apply(this, new PresenterRibbonControl(e));
 			RibbonVisibilitySetter.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9056) != 0);
@@ -29,7 +29,7 @@ namespace App.Docking
 			NoticeHolder.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9072) != 0);
 			InstanceHolder0603.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9076) != 0);
 			InstanceHolder0363.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9080) != 0);
-			JasperTag.Apply(KestrelHolder.Apply(this), e.ApplicationImage);
+			JasperTag.Apply(KestrelHolder.Apply(this), e.LogoImage);
 			ZelkovaHolder.Apply(KestrelHolder.Apply(this), string.Empty);
 			LumenTag.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9084) != 0);
 			SingletonHolder1332.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9088) != 0);
@@ -45,8 +45,8 @@ namespace App.Docking
 			EbonyHolder.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation)NumericConstants.GetInt(9128));
 			SharedHolder15.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), NumericConstants.GetInt(9132) != 0);
 			SharedHolder53.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), NumericConstants.GetInt(9136) != 0);
-			RibbonSubIconSetter.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), e.Icon);
-			RibbonCaptionSetter.Apply(KestrelHolder.Apply(this), CultureFormatter.Apply(MainApplication.Title, ResourceKeys.GetString(28825)));
+			RibbonSubIconSetter.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), e.AppIcon);
+			RibbonCaptionSetter.Apply(KestrelHolder.Apply(this), CultureFormatter.Apply(MainApplication.ProductTitle, ResourceKeys.GetString(28825)));
 			RibbonMergeStyleSetter.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle)NumericConstants.GetInt(9140));
 			SingletonHolder051.Apply(KestrelHolder.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonMerge));
 			RibbonUnMergeSubscriber.Apply(KestrelHolder.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonUnMerge));
@@ -277,7 +277,7 @@ namespace App.Docking
 			}
 		}
 
-		private sealed class PresenterRibbonControl : DevExpress.XtraBars.Ribbon.RibbonControl
+		internal sealed class PresenterRibbonControl : DevExpress.XtraBars.Ribbon.RibbonControl
 		{
 			public MainApplication Presenter;
 
@@ -320,7 +320,7 @@ namespace App.Docking
 			}
 		}
 
-		private sealed class CustomRibbonViewInfo : DevExpress.XtraBars.Ribbon.ViewInfo.RibbonViewInfo
+		internal sealed class CustomRibbonViewInfo : DevExpress.XtraBars.Ribbon.ViewInfo.RibbonViewInfo
 		{
 			private int layoutState;
 

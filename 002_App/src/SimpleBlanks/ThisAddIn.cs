@@ -24,7 +24,7 @@ try
 		handlers.contentHost = FrameHolder.FrameBuffer;
 		pageSource = new TilePageSource (this);
 		SingletonHolder0342.Invoke (e, pageSource);
-		CaptionSetter.Invoke (pageSource, MainCaption);
+		CaptionSetter.Invoke (pageSource, Caption);
 		firstAction = DelegateActionFactory.InvokeStatic (MainApplication.DelegateCache.IsBackstageOpen ?? (MainApplication.DelegateCache.IsBackstageOpen = new System.Func<bool>(MainApplication.DelegateCache.Instance.IsFeatureOneEnabled)), new System.Action(handlers.RefreshContent));
 		BasaltHolder.Invoke (firstAction, CultureFormatter.Invoke (CaptionResources, ResourceKeys.GetString(26530)));
 		ActionTypeSetter.Invoke (firstAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType) NumericConstants.GetInt(7012)));
@@ -54,10 +54,10 @@ try
 		TileSizeSetter.Invoke (TilePropertiesGetter.Invoke (startTile), new System.Nullable<DevExpress.XtraEditors.TileItemSize> (((DevExpress.XtraEditors.TileItemSize) NumericConstants.GetInt(7056))));
 		ValueSlot37.Invoke (TilePropertiesGetter.Invoke (startTile), ((DevExpress.Utils.DefaultBoolean) NumericConstants.GetInt(7060)));
 		BannerDefaults.Invoke (TilePropertiesGetter.Invoke (startTile), ((DevExpress.Utils.DefaultBoolean) NumericConstants.GetInt(7064)));
-		color = InstanceHolder05.Invoke (InstanceHolder24.Invoke (TileStyleSource));
+		color = InstanceHolder05.Invoke (InstanceHolder24.Invoke (Settings));
 		if (ColorChecker.InvokeStatic (ref color) != 0)
 		{
-			InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (startTile)), InstanceHolder05.Invoke (InstanceHolder24.Invoke (TileStyleSource)));
+			InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (startTile)), InstanceHolder05.Invoke (InstanceHolder24.Invoke (Settings)));
 		}
 		else
 		{
@@ -67,10 +67,10 @@ try
 					InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (startTile)), DefaultTileBackColor);
 				}
 		}
-		color = SetRegistry.Invoke (InstanceHolder24.Invoke (TileStyleSource));
+		color = SetRegistry.Invoke (InstanceHolder24.Invoke (Settings));
 		if (ColorChecker.InvokeStatic (ref color) != 0)
 		{
-			ForeColorSetter.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (startTile)), SetRegistry.Invoke (InstanceHolder24.Invoke (TileStyleSource)));
+			ForeColorSetter.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (startTile)), SetRegistry.Invoke (InstanceHolder24.Invoke (Settings)));
 		}
 		else
 		{
@@ -102,10 +102,10 @@ try
 		TileSizeSetter.Invoke (TilePropertiesGetter.Invoke (tileBinding.TileItem), new System.Nullable<DevExpress.XtraEditors.TileItemSize> (((DevExpress.XtraEditors.TileItemSize) NumericConstants.GetInt(7100))));
 		ValueSlot37.Invoke (TilePropertiesGetter.Invoke (tileBinding.TileItem), ((DevExpress.Utils.DefaultBoolean) NumericConstants.GetInt(7104)));
 		BannerDefaults.Invoke (TilePropertiesGetter.Invoke (tileBinding.TileItem), ((DevExpress.Utils.DefaultBoolean) NumericConstants.GetInt(7108)));
-		color = InstanceHolder05.Invoke (InstanceHolder24.Invoke (TileStyleSource));
+		color = InstanceHolder05.Invoke (InstanceHolder24.Invoke (Settings));
 		if (ColorChecker.InvokeStatic (ref color) != 0)
 		{
-			InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (tileBinding.TileItem)), InstanceHolder05.Invoke (InstanceHolder24.Invoke (TileStyleSource)));
+			InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (tileBinding.TileItem)), InstanceHolder05.Invoke (InstanceHolder24.Invoke (Settings)));
 		}
 		else
 		{
@@ -115,10 +115,10 @@ try
 					InstanceHolder106.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (tileBinding.TileItem)), DefaultTileBackColor);
 				}
 		}
-		color = SetRegistry.Invoke (InstanceHolder24.Invoke (TileStyleSource));
+		color = SetRegistry.Invoke (InstanceHolder24.Invoke (Settings));
 		if (ColorChecker.InvokeStatic (ref color) != 0)
 		{
-			ForeColorSetter.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (tileBinding.TileItem)), SetRegistry.Invoke (InstanceHolder24.Invoke (TileStyleSource)));
+			ForeColorSetter.Invoke (InstanceHolder38.Invoke (TileAppearanceGetter.Invoke (tileBinding.TileItem)), SetRegistry.Invoke (InstanceHolder24.Invoke (Settings)));
 		}
 		else
 		{
@@ -151,7 +151,7 @@ try
 		CaptionSetter.Invoke (containerBinding.Context.contentHost, CultureFormatter.Invoke (CaptionResources, ResourceKeys.GetString(26696)));
 		containerBinding.windowsView = WindowsUIViewCaster.TryCast (DualHolder04.Invoke (containerBinding.Context.documents));
 		ContainerActivatedSubscriber.Invoke (containerBinding.windowsView, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventHandler(containerBinding.Context.OnContentContainerChanged));
-		ShellClosing += new System.EventHandler<System.Windows.Forms.FormClosingEventArgs>(containerBinding.ConfirmWindowsUIClose);
+		MainFormClosing += new System.EventHandler<System.Windows.Forms.FormClosingEventArgs>(containerBinding.ConfirmWindowsUIClose);
 		InstanceHolder35.Invoke (containerBinding.windowsView, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.BackButtonClickEventHandler(containerBinding.OnBackButtonClick));
 		DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer[] containers = BaseContentContainerArrayFactory.CreateArray (((int) NumericConstants.GetInt(7136)));
 		containers[((int) NumericConstants.GetInt(7140))] = containerBinding.Context.contentHost;

@@ -55,14 +55,14 @@ namespace App.Docking {
                     uris = dialog.FileNames;
                 }
                 if (uris == null || uris.Length == 0) return;
-                foreach (string uri in uris) MainForm.LoadDocument(uri);
+                foreach (string uri in uris) DocumentManager.ShowDocument(uri);
             } finally {
                 if (dialog != null) dialog.Dispose(); 
             }
         }
         public void OpenStartPage() {
-            if (CurrentViewMode != 0) return;
-            MainForm.LoadDocument(StartPageKeys.StartPage);
+            if (ViewState != 0) return;
+            DocumentManager.ShowDocument(StartPageKeys.StartPage);
         }
         void RaiseStateChanged(object sender, EventArgs e) {
             EventHandler handler = StateChanged;
@@ -108,7 +108,7 @@ namespace App.Docking {
         }
         void ApplyLayoutGroup(object sender, LayoutEventArgs e) {
             LayoutControlGroup group = CreateLayoutGroup(Context);
-            if (group != null) LayoutGroupAdder.Invoke(e.Root, group);
+            if (group != null) LayoutGroupAdder.Invoke(e.Layout, group);
         }
         void UpdateCaption(object sender, EventArgs e) {
             string caption;
@@ -121,9 +121,9 @@ namespace App.Docking {
                     Context.HasSuffix ? string.Concat(ResourceKeys.GetString(27216), Context.Suffix) : string.Empty);
             Caption = caption;
             if (Context == null || Context.State != 0)
-                CurrentViewMode = (ViewMode)NumericConstants.GetInt(7908);
+                ViewState = (ViewMode)NumericConstants.GetInt(7908);
             else
-                CurrentViewMode = (ViewMode)NumericConstants.GetInt(7912);
+                ViewState = (ViewMode)NumericConstants.GetInt(7912);
         }
     }
 }

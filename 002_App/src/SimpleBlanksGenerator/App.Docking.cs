@@ -345,5 +345,180 @@ namespace App.Docking
                 }
             }
         }
+            public string Location
+        {
+            get
+            {
+                try
+                {
+                    return DirectoryName;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string LastModified
+        {
+            get
+            {
+                try
+                {
+                    return DateText;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string FilePath
+        {
+            get
+            {
+                try
+                {
+                    return FullPath;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Name
+        {
+            get
+            {
+                try
+                {
+                    return Path.GetFileNameWithoutExtension(FileName);
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Extension
+        {
+            get
+            {
+                try
+                {
+                    return Path.GetExtension(FileName);
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Title
+        {
+            get
+            {
+                try
+                {
+                    return Name;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Detail1
+        {
+            get
+            {
+                try
+                {
+                    return DirectoryName;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Detail2
+        {
+            get
+            {
+                try
+                {
+                    return TypeName;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Detail3
+        {
+            get
+            {
+                try
+                {
+                    return SizeText;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public string Detail4
+        {
+            get
+            {
+                try
+                {
+                    return DateText;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
+
+        public System.Drawing.Image Image
+        {
+            get
+            {
+                try
+                {
+                    return ShellFileHelper.GetFileIcon(IsFile ? FullPath : Extension, 0);
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.LogError(ex, this);
+                    throw;
+                }
+            }
+        }
     }
 }

@@ -39,13 +39,13 @@ namespace App.Docking
             {
                 target = new ToastTargetState();
                 target.Owner = this;
-                if (!StaticHolder079.Invoke(AppSettings) || StringUtility.IsNullOrEmpty(UpdateUrl))
+                if (!StaticHolder079.Invoke(Settings) || StringUtility.IsNullOrEmpty(UpdateUrl))
                 {
                     return;
                 }
 
-                SingletonHolder0412.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(AppSettings));
-                UiCultureSetter.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(AppSettings));
+                SingletonHolder0412.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(Settings));
+                UiCultureSetter.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(Settings));
                 target.TargetPath = string.Empty;
                 latestVersion = VersionDefaults.Value;
                 cultureText = string.Empty;
@@ -80,7 +80,7 @@ namespace App.Docking
                             while (InstanceHolder0643.Invoke(nodes))
                             {
                                 node = XmlNodeCaster.Cast(GutterHolder.Invoke(nodes));
-                                if (InstanceHolder123.IsNullOrEmpty(SingletonHolder1272.Invoke(node), SingletonHolder1142.GetCultureName(CultureResolver.Invoke(AppSettings))))
+                                if (InstanceHolder123.IsNullOrEmpty(SingletonHolder1272.Invoke(node), SingletonHolder1142.GetCultureName(CultureResolver.Invoke(Settings))))
                                 {
                                     cultureText = InstanceHolder1354.Invoke(InstanceHolder0393.Invoke(node));
                                 }
@@ -116,7 +116,7 @@ namespace App.Docking
 
                     title = InstanceHolder024.Call(ResourceKeys.GetString(27990), CultureFormatter.Invoke(ProductTitle, ResourceKeys.GetString(28009)), latestVersion);
                     installedVersion = VersionDefaults.Value;
-                    if (!InstanceHolder1010.Call(CurrentVersionText, ref installedVersion))
+                    if (!InstanceHolder1010.Call(Version, ref installedVersion))
                     {
                         return;
                     }
@@ -234,13 +234,13 @@ namespace App.Docking
                 try
                 {
                     serializer = ThumbnailCatalog.Call(SpacingCatalog.Call(ApplicationSettingsTypeHandleProvider.GetTypeHandle()));
-                    storage = SettingsStorage;
+                    storage = Navigator;
                     if ((int)storage == 0)
                     {
-                        stream = InstanceHolder112.Call(SettingsFilePath, (FileMode)NumericConstants.GetInt(8852));
+                        stream = InstanceHolder112.Call(DataFilePath, (FileMode)NumericConstants.GetInt(8852));
                         try
                         {
-                            AppSettings = ApplicationSettingsTryCaster.TryCast(InstanceHolder0582.Invoke(serializer, stream));
+                            Settings = ApplicationSettingsTryCaster.TryCast(InstanceHolder0582.Invoke(serializer, stream));
                         }
                         finally
                         {
@@ -252,14 +252,14 @@ namespace App.Docking
                     }
                     else if ((int)storage == NumericConstants.GetInt(8848))
                     {
-                        key = SingletonHolder0172.Invoke(Registry.CurrentUser, RegistryKeyPath);
+                        key = SingletonHolder0172.Invoke(Registry.CurrentUser, SubKeyPath);
                         xml = key != null ? StringTryCaster.TryCast(ValueSlot76.Invoke(key, string.Empty, StartPageKeys.DefaultValue)) : StaticHolder103.ConfigValue;
                         if (xml != null)
                         {
                             reader = SingletonHolder140.Call(xml);
                             try
                             {
-                                AppSettings = ApplicationSettingsTryCaster.TryCast(SharedHolder69.Invoke(serializer, reader));
+                                Settings = ApplicationSettingsTryCaster.TryCast(SharedHolder69.Invoke(serializer, reader));
                             }
                             finally
                             {

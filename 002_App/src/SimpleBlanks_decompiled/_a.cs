@@ -1,10 +1,28 @@
 using System;
+using System.CodeDom;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraBars.ToastNotifications;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraLayout;
+using DevExpress.XtraRichEdit;
+using SimpleFramework.Classes.Settings;
 
 namespace App.Docking
 {
     internal sealed class AnchorToken
     {
         protected internal static readonly AnchorToken Instance;
+        internal static bool Invoke(BaseDocument argDocument) => argDocument.IsFloating;
     }
     internal sealed class BeaconToken
     {
@@ -17,10 +35,12 @@ namespace App.Docking
     internal sealed class DeltaToken
     {
         protected internal static readonly DeltaToken Instance;
+        internal static void Invoke(BackstageViewItemBase argItem, DevExpress.Utils.Drawing.ItemHorizontalAlignment argAlignment) => argItem.HorizontalAlignment = argAlignment;
     }
     internal sealed class EmberToken
     {
         protected internal static readonly EmberToken Instance;
+        internal static void Invoke(ToastNotificationsManager argManager, string argApplicationId) => argManager.ApplicationId = argApplicationId;
     }
     internal sealed class FjordToken
     {
@@ -33,6 +53,7 @@ namespace App.Docking
     internal sealed class HarborToken
     {
         protected internal static readonly HarborToken Instance;
+        internal static void Invoke(CustomizeSearchItemsEventArgs argArgs, DefaultBoolean argValue) => argArgs.ShowDocuments = argValue;
     }
     internal sealed class IvoryToken
     {
@@ -45,6 +66,7 @@ namespace App.Docking
     internal sealed class KestrelToken
     {
         protected internal static readonly KestrelToken Instance;
+        internal static BaseDocument Invoke(DocumentCancelEventArgs argArgs) => argArgs.Document;
     }
     internal sealed class LumenToken
     {
@@ -77,6 +99,8 @@ namespace App.Docking
     internal sealed class SableToken
     {
         protected internal static readonly SableToken Instance;
+        internal static bool Apply(ApplicationSettings argSettings) => argSettings.ModernUI;
+        internal static bool Invoke(ApplicationSettings argSettings) => argSettings.ModernUI;
     }
     internal sealed class TundraToken
     {
@@ -86,10 +110,12 @@ namespace App.Docking
     internal sealed class UmberToken
     {
         protected internal static readonly UmberToken Instance;
+        internal static void Invoke(AlertControl argControl, bool argValue) => argControl.AutoHeight = argValue;
     }
     internal sealed class VelvetToken
     {
         protected internal static readonly VelvetToken Instance;
+        internal static void Invoke(RichEditBehaviorOptions argOptions, DocumentCapability argCapability) => argOptions.Drop = argCapability;
     }
     internal sealed class WillowToken
     {
@@ -116,6 +142,7 @@ namespace App.Docking
     internal sealed class BeaconSlot
     {
         protected internal static readonly BeaconSlot Instance;
+        internal static object Invoke(ToastNotification argNotification) => argNotification.ID;
     }
     internal sealed class CobaltSlot
     {
@@ -148,19 +175,23 @@ namespace App.Docking
     internal sealed class JasperSlot
     {
         protected internal static readonly JasperSlot Instance;
+        internal static void Invoke(RepositoryItemColorPickEdit argProperties, DefaultBoolean argValue) => argProperties.ShowAutomaticColor = argValue;
     }
     internal sealed class KestrelSlot
     {
         protected internal static readonly KestrelSlot Instance;
+        internal static BaseDocument Invoke(DocumentGroup argGroup) => argGroup.SelectedDocument;
     }
     internal sealed class LumenSlot
     {
         protected internal static readonly LumenSlot Instance;
+        internal static void Invoke(DevExpress.XtraBars.Docking2010.Views.DocumentProperties argProperties, bool argValue) => argProperties.ShowPinButton = argValue;
     }
     internal sealed class MarbleSlot
     {
         internal static readonly MarbleSlot Default;
         protected internal static readonly MarbleSlot Instance;
+        internal static void Invoke(ApplicationThemeSettings argTheme, Color argColor) => argTheme.BackColor = argColor;
     }
     internal sealed class NectarSlot
     {
@@ -169,6 +200,7 @@ namespace App.Docking
     internal sealed class OnyxSlot
     {
         protected internal static readonly OnyxSlot Instance;
+        internal static void Invoke(System.Windows.Forms.Control argControl, bool argEnabled) => argControl.Enabled = argEnabled;
     }
     internal sealed class PrismSlot
     {
@@ -181,6 +213,7 @@ namespace App.Docking
     internal sealed class RavenSlot
     {
         protected internal static readonly RavenSlot Instance;
+        internal static void Invoke(CodeDomProvider argProvider, CodeExpression argExpression, TextWriter argWriter, CodeGeneratorOptions argOptions) => argProvider.GenerateCodeFromExpression(argExpression, argWriter, argOptions);
     }
     internal sealed class SableSlot
     {
@@ -194,10 +227,12 @@ namespace App.Docking
     internal sealed class UmberSlot
     {
         protected internal static readonly UmberSlot Instance;
+        internal static void Invoke(ITileContainerDefaultProperties argProperties, bool argValue) => argProperties.AllowItemHover = argValue;
     }
     internal sealed class VelvetSlot
     {
         protected internal static readonly VelvetSlot Instance;
+        internal static void Invoke(BaseLayoutItem argItem, DevExpress.XtraLayout.Utils.Padding argSpacing) => argItem.Spacing = argSpacing;
     }
     internal sealed class WillowSlot
     {
@@ -216,10 +251,13 @@ namespace App.Docking
     internal sealed class YarrowSlot
     {
         protected internal static readonly YarrowSlot Instance;
+        internal static void Apply(RibbonControl argRibbon, DefaultBoolean argValue) => argRibbon.ShowApplicationButton = argValue;
     }
     internal sealed class AnchorKey
     {
         protected internal static readonly AnchorKey Instance;
+        internal static IEnumerable<BaseDocument> Apply(BaseView argView) => argView.FloatDocuments;
+        internal static IEnumerable<BaseDocument> Invoke(BaseView argView) => argView.FloatDocuments;
     }
     internal sealed class BufferHolder
     {
@@ -244,6 +282,7 @@ namespace App.Docking
     internal sealed class FjordKey
     {
         internal static readonly FjordKey Default;
+        internal static OperatingSystem Call() => Environment.OSVersion;
     }
     internal sealed class GableKey
     {
@@ -264,6 +303,7 @@ namespace App.Docking
     internal sealed class KestrelKey
     {
         internal static readonly KestrelKey Default;
+        internal static Delegate Invoke(Delegate argSource, Delegate argValue) => Delegate.Combine(argSource, argValue);
     }
     internal sealed class LumenKey
     {
@@ -276,6 +316,7 @@ namespace App.Docking
     internal sealed class NectarKey
     {
         internal static readonly NectarKey Default;
+        internal static string Invoke() => System.Windows.Forms.Application.CompanyName;
     }
     internal sealed class OnyxKey
     {
@@ -312,6 +353,7 @@ namespace App.Docking
     internal sealed class WillowKey
     {
         protected internal static readonly WillowKey Instance;
+        internal static void Invoke(WindowsUIView argView, string argCaption) => argView.Caption = argCaption;
     }
     internal sealed class XenonKey
     {
@@ -360,6 +402,7 @@ namespace App.Docking
     internal sealed class JasperTag
     {
         protected internal static readonly JasperTag Instance;
+        internal static void Apply(RibbonControl argRibbon, Image argImage) => argRibbon.ApplicationIcon = argImage;
     }
     internal sealed class KestrelTag
     {
@@ -368,6 +411,7 @@ namespace App.Docking
     internal sealed class LumenTag
     {
         protected internal static readonly LumenTag Instance;
+        internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowMoreCommandsButton = argValue;
     }
     internal sealed class MarbleTag
     {
@@ -388,6 +432,7 @@ namespace App.Docking
     internal sealed class QuartzTag
     {
         internal static readonly QuartzTag Default;
+        internal static bool Call(Version argVersion, Version argMinimum) => argVersion >= argMinimum;
     }
     internal sealed class RavenTag
     {
@@ -416,6 +461,7 @@ namespace App.Docking
     internal sealed class XenonTag
     {
         protected internal static readonly XenonTag Instance;
+        internal static void Invoke(TileContainerProperties argProperties, int argSize) => argProperties.ItemSize = argSize;
     }
     internal sealed class YarrowTag
     {
@@ -428,6 +474,7 @@ namespace App.Docking
     internal sealed class BeaconHandle
     {
         protected internal static readonly BeaconHandle Instance;
+        internal static void Invoke(ColorDialogOptions argOptions, ShowArrows argValue) => argOptions.ShowArrows = argValue;
     }
     internal sealed class CobaltHandle
     {
@@ -440,6 +487,7 @@ namespace App.Docking
     internal sealed class EmberHandle
     {
         protected internal static readonly EmberHandle Instance;
+        internal static void Invoke(SplashScreenProperties argProperties, bool argValue) => argProperties.ShowImage = argValue;
     }
     internal sealed class FjordHandle
     {
@@ -460,6 +508,7 @@ namespace App.Docking
     internal sealed class JasperHandle
     {
         protected internal static readonly JasperHandle Instance;
+        internal static int Apply(ApplicationFormSettings argSettings) => argSettings.Top;
     }
     internal sealed class KestrelHandle
     {
@@ -524,6 +573,7 @@ namespace App.Docking
     internal sealed class AnchorMarker
     {
         protected internal static readonly AnchorMarker Instance;
+        internal static bool Invoke(object argFirst, object argSecond) => object.Equals(argFirst, argSecond);
     }
     internal sealed class BeaconMarker
     {
@@ -548,6 +598,7 @@ namespace App.Docking
     internal sealed class FjordMarker
     {
         protected internal static readonly FjordMarker Instance;
+        internal static DocumentGroupProperties Invoke(TabbedView argView) => argView.DocumentGroupProperties;
     }
     internal sealed class GableMarker
     {
@@ -556,10 +607,12 @@ namespace App.Docking
     internal sealed class HarborMarker
     {
         protected internal static readonly HarborMarker Instance;
+        internal static void Apply(RibbonControl argRibbon, EventHandler argHandler) => argRibbon.SelectedPageChanged += argHandler;
     }
     internal sealed class IvoryMarker
     {
         protected internal static readonly IvoryMarker Instance;
+        internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AllowCustomization = argValue;
     }
     internal sealed class JasperMarker
     {
@@ -569,6 +622,7 @@ namespace App.Docking
     {
         internal static readonly KestrelMarker Default;
         protected internal static readonly KestrelMarker Instance;
+        internal static System.Windows.Forms.FormWindowState Invoke(System.Windows.Forms.Form argForm) => argForm.WindowState;
     }
     internal sealed class LumenMarker
     {

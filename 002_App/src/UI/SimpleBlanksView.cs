@@ -29,14 +29,14 @@ namespace App.Docking {
             RibbonVisibilitySetter.Invoke(ribbonControl, NumericConstants.GetInt(6160) != 0);
             RibbonEnabledSetter.Invoke(ribbonControl, NumericConstants.GetInt(6164) != 0);
             bool snapEnabled;
-            if (application.DocumentInfo != null)
-                snapEnabled = (uint)(int)application.DocumentInfo.State > (uint)NumericConstants.GetInt(6168);
+            if (application.Context != null)
+                snapEnabled = (uint)(int)application.Context.State > (uint)NumericConstants.GetInt(6168);
             else
                 snapEnabled = NumericConstants.GetInt(6172) != 0;
             SnapEnabledSetter.Invoke(snapControl, snapEnabled);
             IlexHolder.Invoke(SingletonHolder090.Invoke(LegendDefaults.Invoke(snapControl)), (DocumentCapability)NumericConstants.GetInt(6176));
             VelvetToken.Invoke(SingletonHolder090.Invoke(LegendDefaults.Invoke(snapControl)), (DocumentCapability)NumericConstants.GetInt(6180));
-            bool isInitialState = application.DocumentInfo != null && (int)application.DocumentInfo.State == 0;
+            bool isInitialState = application.Context != null && (int)application.Context.State == 0;
             RichEditBehaviorOptions behaviorOptions = SingletonHolder090.Invoke(LegendDefaults.Invoke(snapControl));
             int behaviorCapability = isInitialState ? NumericConstants.GetInt(6188) : NumericConstants.GetInt(6184);
             BehaviorCapabilitySetter.Invoke(behaviorOptions, (DocumentCapability)behaviorCapability);

@@ -18,13 +18,13 @@ namespace App.Docking
 			loInit.manager	= this;
 			ArgumentGuard.Call(loInit.host, ResourceKeys.GetString(26008));
 			appShell = loInit.host;
-			InstanceHolder0783.Call(this, loInit.host.MainWindow);
+			InstanceHolder0783.Call(this, loInit.host.MainForm);
 			SingletonHolder0852.Call(this, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11740));
 			GlyphCatalog.Call(this, (DevExpress.XtraBars.Docking2010.Views.RibbonAndBarsMergeStyle)NumericConstants.GetInt(11744));
 			InstanceHolder037.Call(this, InstanceHolder064.View);
 			SpruceHolder.Invoke(ProxyHolder01.Call(this));
 
-			if (SableToken.Invoke(loInit.host.LayoutMode))
+			if (SableToken.Invoke(loInit.host.Settings))
 			{
 				DockedDocumentManager.DocumentFilterClosure		loFilter = new DockedDocumentManager.DocumentFilterClosure();
 				loFilter.owner	= loInit;
@@ -37,12 +37,12 @@ namespace App.Docking
 					AmberHolder.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11748));
 					ProxyHolder03.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11752));
 					InstanceHolder099.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11756));
-					InstanceHolder1064.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)(((int)DualHolder03.Invoke(loFilter.owner.host.MainWindow) == 0)? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
+					InstanceHolder1064.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)(((int)DualHolder03.Invoke(loFilter.owner.host.MainForm) == 0)? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
 					SharedHolder24.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11768));
 					SingletonHolder101.Invoke(SingletonHolder0732.Invoke(loFilter.view), NumericConstants.GetInt(11772) != 0);
 					EmberHandle.Invoke(SingletonHolder0732.Invoke(loFilter.view), NumericConstants.GetInt(11776) != 0);
 					SingletonHolder078.Invoke(SingletonHolder0732.Invoke(loFilter.view), NumericConstants.GetInt(11780) != 0);
-					ProxyHolder04.Invoke(SingletonHolder0732.Invoke(loFilter.view), loFilter.owner.host.AppImage);
+					ProxyHolder04.Invoke(SingletonHolder0732.Invoke(loFilter.view), loFilter.owner.host.LogoImage);
 					InstanceHolder115.Invoke(ProxyHolder05.Invoke(loFilter.view), NumericConstants.GetInt(11784) != 0);
 					StaticHolder129.Invoke(ProxyHolder05.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Customization.SearchPanelAnchor)NumericConstants.GetInt(11788));
 					ProxyHolder06.Invoke(ProxyHolder05.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Customization.ClearButtonShowMode)NumericConstants.GetInt(11792));

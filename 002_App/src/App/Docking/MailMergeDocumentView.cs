@@ -16,7 +16,7 @@ using DevExpress.XtraRichEdit.UI;
 
 namespace App.Docking
 {
-    public sealed class MailMergeDocumentView : DevExpress.XtraEditors.XtraUserControl, IDocumentEditor
+    public sealed partial class MailMergeDocumentView : DevExpress.XtraEditors.XtraUserControl, IDocumentEditor
     {
         #region Designer
 

@@ -78,7 +78,7 @@ namespace App.Docking
 			}
 		}
 
-		private sealed class SettingsHandlers
+		private sealed partial class SettingsHandlers
 		{
 			public TimeSpanEdit TimeSpanEditor;
 			public ToggleSwitch EnableSwitch;

@@ -224,7 +224,7 @@ namespace App.Docking
                     InsetDefaults.Invoke(secondaryColorItem, (DevExpress.Utils.Locations)NumericConstants.GetInt(7696));
                     ControlSetter.Invoke(secondaryColorItem, handlers.SecondaryColorPicker);
                     handlers.SettingsSource.RestartRequested += new EventHandler<RestartEventArgs>(handlers.OnRestartRequested);
-                    handlers.SettingsSource.Saving += new EventHandler(handlers.OnSettingsSaving);
+                    handlers.SettingsSource.SettingsReloaded += new EventHandler(handlers.OnSettingsSaving);
                 }
             }
             catch (Exception ex)

@@ -82,7 +82,7 @@ namespace App.Docking {
                         editor.Ribbon.AllowCustomization = NumericConstants.GetInt(11436) != 0;
                         editor.Ribbon.AllowMdiChildButtons = NumericConstants.GetInt(11440) != 0;
                         editor.Ribbon.AllowTrimPageText = NumericConstants.GetInt(11444) != 0;
-                        editor.Ribbon.ApplicationIcon = appShell.Icon.ToBitmap();
+                        editor.Ribbon.ApplicationIcon = appShell.AppIcon.ToBitmap();
                         editor.Ribbon.ShowCategoryInCaption = NumericConstants.GetInt(11448) != 0;
                         editor.Ribbon.ShowItemCaptionsInCaptionBar = NumericConstants.GetInt(11452) != 0;
                         editor.Ribbon.ShowItemCaptionsInPageHeader = NumericConstants.GetInt(11456) != 0;
@@ -97,7 +97,7 @@ namespace App.Docking {
                         editor.Ribbon.ToolbarLocation = (RibbonQuickAccessToolbarLocation)NumericConstants.GetInt(11492);
                         editor.Ribbon.FindForm().ShowIcon = NumericConstants.GetInt(11496) != 0;
                         editor.Ribbon.FindForm().ShowInTaskbar = NumericConstants.GetInt(11500) != 0;
-                        editor.Ribbon.FindForm().Icon = appShell.Icon;
+                        editor.Ribbon.FindForm().Icon = appShell.AppIcon;
                         editor.Ribbon.ApplicationButtonText = MainApplication.StringResources.GetString(ResourceKeys.GetString(28825));
                         editor.Ribbon.MdiMergeStyle = (RibbonMdiMergeStyle)NumericConstants.GetInt(11504);
                         editor.Ribbon.RibbonStyle = (RibbonControlStyle)(appShell.Ribbon.Minimized ? NumericConstants.GetInt(11512) : NumericConstants.GetInt(11508));

@@ -51,7 +51,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                 if ((int)tp == NumericConstants.GetInt(7920))
                 {
-                    this.context.BackColorSplash = ValueSlot81.Invoke(this.SplashResources, EmberHolder.Invoke(InstanceHolder622.Invoke(InstanceHolder094.Invoke()), ResourceKeys.GetString(27221)));
+                    this.context.BackColorSplash = ValueSlot81.Invoke(this.ApplicationDirectory, EmberHolder.Invoke(InstanceHolder622.Invoke(InstanceHolder094.Invoke()), ResourceKeys.GetString(27221)));
                 }
                 else if ((int)tp == NumericConstants.GetInt(7924))
                 {
@@ -94,17 +94,17 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
             try
             {
-                if (this.Session == null)
+                if (this.Context == null)
                 {
                     return;
                 }
 
-                if (WindowsUIViewCaster.TryCast(DualHolder04.Execute(this.Source)) != null)
+                if (WindowsUIViewCaster.TryCast(DualHolder04.Execute(this.DocumentManager)) != null)
                 {
-                    object result = MemberValueWriter.Execute(MemberLookup.Invoke(SpacingCatalog.Invoke(WindowsUIViewTypeHandleProvider.GetTypeHandle()), ResourceKeys.GetString(27266), (BindingFlags)NumericConstants.GetInt(7928)), DualHolder04.Execute(this.Source), FlyoutDefaults.Default);
+                    object result = MemberValueWriter.Execute(MemberLookup.Invoke(SpacingCatalog.Invoke(WindowsUIViewTypeHandleProvider.GetTypeHandle()), ResourceKeys.GetString(27266), (BindingFlags)NumericConstants.GetInt(7928)), DualHolder04.Execute(this.DocumentManager), FlyoutDefaults.Default);
                 }
 
-                reader = new MessageQueueReader(this.Session);
+                reader = new MessageQueueReader(this.Context);
 
                 try
                 {
@@ -152,12 +152,12 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
             try
             {
-                if (this.Session != null && this.Session.ActiveDialog() == null)
+                if (this.Context != null && this.Context.ActiveDialog() == null)
                 {
-                    if (this.Session.NeedsRefresh())
+                    if (this.Context.NeedsRefresh())
                     {
-                        this.Session.ProductDirectory = this.Session.CompanyName;
-                        bool loaded = this.Session.initSplash();
+                        this.Context.ProductDirectory = this.Context.CompanyName;
+                        bool loaded = this.Context.initSplash();
                         handler = this.StateChanged;
 
                         if (handler != null)
@@ -166,10 +166,10 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                         }
                     }
 
-                    if (this.Session.NeedsUpdate())
+                    if (this.Context.NeedsUpdate())
                     {
                         SessionUpdater updater = new SessionUpdater();
-                        updater.Session = this.Session;
+                        updater.Session = this.Context;
                         bool updated = updater.Run();
                     }
                 }
@@ -228,7 +228,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
             {
                 if (EnumValueCheck.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), field))
                 {
-                    return this.Session.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), field)), NumericConstants.GetInt(7964) != 0);
+                    return this.Context.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), field)), NumericConstants.GetInt(7964) != 0);
                 }
 
                 return NumericConstants.GetInt(7968) != 0;
@@ -304,7 +304,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                 if (EnumValueCheck.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), name))
                 {
-                    return this.Session.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), name)), NumericConstants.GetInt(7996) != 0);
+                    return this.Context.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), name)), NumericConstants.GetInt(7996) != 0);
                 }
 
                 return NumericConstants.GetInt(8000) != 0;

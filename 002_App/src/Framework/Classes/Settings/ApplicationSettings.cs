@@ -15,7 +15,7 @@ namespace SimpleFramework.Classes.Settings
   /// </summary>
   [Serializable]
   [XmlRoot("Settings")]
-  public sealed class ApplicationSettings
+  public sealed partial class ApplicationSettings
   {
     private FileManagementSettings fFileManagement;
     private CultureInfo fDefaultUICulture;

@@ -63,11 +63,11 @@ namespace App.Docking {
                 view = WindowsUIViewCaster.TryCast(DualHolder04.Execute(this));
                 if (view == null)
                     return;
-                WillowKey.Invoke(view, appShell.ContentActions);
+                WillowKey.Invoke(view, appShell.Caption);
                 windowsUIDocumentEnumerator = InstanceHolder1382.Invoke(InstanceHolder66.Invoke(view));
                 try {
                     while (InstanceHolder0643.Invoke(windowsUIDocumentEnumerator)) {
-                        ContainerActionsApplier.Invoke(CurrentContainerReader.Invoke(windowsUIDocumentEnumerator), appShell.ContentActions);
+                        ContainerActionsApplier.Invoke(CurrentContainerReader.Invoke(windowsUIDocumentEnumerator), appShell.Caption);
                     }
                 }
                 finally {
@@ -218,7 +218,7 @@ namespace App.Docking {
             }
         }
 
-        sealed class ButtonClickContext {
+        sealed partial class ButtonClickContext {
             public WindowsUIButton button;
             public DocumentFilterClosure viewContext;
 

@@ -33,11 +33,11 @@ namespace App.Docking
                 : (FormBorderStyle)NumericConstants.GetInt(8996);
             this.Text = application.Title;
 
-            if (application.Workspace != null)
+            if (application.DocumentManager != null)
             {
                 if (this.FormBorderStyle != FormBorderStyle.None)
                 {
-                    application.Workspace.InitializeLayout();
+                    application.DocumentManager.InitializeLayout();
                 }
             }
         }
@@ -102,15 +102,15 @@ namespace App.Docking
 
                 if (command == NumericConstants.GetInt(8964))
                 {
-                    handled = HostApplication.PreviewFirstCommand();
+                    handled = HostApplication.TryHandleFirstCommand();
                 }
                 else if (command == NumericConstants.GetInt(8968))
                 {
-                    handled = HostApplication.PreviewSecondCommand();
+                    handled = HostApplication.TryHandleSecondCommand();
                 }
                 else if (command == NumericConstants.GetInt(8972))
                 {
-                    handled = HostApplication.PreviewThirdCommand();
+                    handled = HostApplication.TryHandleThirdCommand();
                 }
             }
 

@@ -33,11 +33,11 @@ namespace App.Docking {
             var snapshot = new FileSnapshot(this.FileName);
             DevExpress.XtraBars.Docking2010.Views.BaseDocument bd = BaseDoc;
             var ttip = new string[NumericConstants.GetInt(6116)];
-            ttip[NumericConstants.GetInt(6120)] = (this.SourceControl != null && !this.SourceControl.Connected) ? ResourceKeys.GetString(26002) : string.Empty;
+            ttip[NumericConstants.GetInt(6120)] = (this.SourceControl != null && !this.SourceControl.IsSaved) ? ResourceKeys.GetString(26002) : string.Empty;
             ttip[NumericConstants.GetInt(6124)] = snapshot.Location;
             ttip[NumericConstants.GetInt(6128)] = snapshot.LastModified;
             ttip[NumericConstants.GetInt(6132)] = IsCheckedOut ? ResourceKeys.GetString(1745) : string.Empty;
-            ttip[NumericConstants.GetInt(6136)] = (this.SourceControl != null && !this.SourceControl.Connected) ? ResourceKeys.GetString(26005) : string.Empty;
+            ttip[NumericConstants.GetInt(6136)] = (this.SourceControl != null && !this.SourceControl.IsSaved) ? ResourceKeys.GetString(26005) : string.Empty;
 
             bd.ToolTip = string.Concat(ttip);
             this.BaseDoc.Footer = this.BaseDoc.ToolTip;

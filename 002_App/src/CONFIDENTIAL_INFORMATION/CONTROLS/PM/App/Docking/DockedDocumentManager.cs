@@ -12,7 +12,7 @@ namespace App.Docking {
     public sealed partial class DockedDocumentManager  : DocumentManager {
         private void ApplyDocumentLayout(object sender, DocumentEventArgs e) {
             e.Document.FloatSize = new Size(this.appShell.MainForm.Width / NumericConstants.GetInt(11344), this.appShell.MainForm.Height / NumericConstants.GetInt(11348));
-            e.Document.Caption = this.appShell.DocumentCaption;
+            e.Document.Caption = this.appShell.Caption;
             e.Document.Properties.ShowCaption = (DefaultBoolean)NumericConstants.GetInt(11352);
             e.Document.Properties.AllowClose = (DefaultBoolean)NumericConstants.GetInt(11356);
             e.Document.Properties.AllowActivate = (DefaultBoolean)NumericConstants.GetInt(11360);

@@ -60,7 +60,7 @@ namespace App.Docking
 		}
 
 
-		private sealed class DocumentCloseContext
+		private sealed partial class DocumentCloseContext
 		{
 			public DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs QueryArgs;
 			public DockedDocumentManager Owner;

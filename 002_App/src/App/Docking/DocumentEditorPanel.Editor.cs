@@ -1,0 +1,117 @@
+using System;
+using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraSpellChecker;
+
+namespace App.Docking
+{
+	public sealed partial class DocumentEditorPanel
+	{
+		#region Properties
+
+		public MainApplication Host
+		{
+			get { return commandHandler; }
+		}
+
+		public BaseDocument BaseDoc
+		{
+			get { return activeDocument; }
+		}
+
+		public string FileName
+		{
+			get { return Filename; }
+			set { Filename = value; }
+		}
+
+		public string DefaultFileName
+		{
+			get { return FullFilename; }
+		}
+
+		public ObservableValue SourceControl
+		{
+			get { return BlankDocument; }
+		}
+
+		public bool IsCheckedOut
+		{
+			get { return !snapControl.ReadOnly; }
+		}
+
+		#endregion Properties
+
+		#region IDocumentEditor
+
+		event EventHandler IDocumentEditor.Initialized
+		{
+			add { documentChangedHandler += value; }
+			remove { documentChangedHandler -= value; }
+		}
+
+		bool IDocumentEditor.IsInitialized
+		{
+			get { return IsReady; }
+		}
+
+		bool IDocumentEditor.IsLoaded
+		{
+			get { return IsReady; }
+		}
+
+		bool IDocumentEditor.IsModified
+		{
+			get { return IsEditable; }
+		}
+
+		bool IDocumentEditor.ShowsContextTools
+		{
+			get { return IsLocked; }
+		}
+
+		bool IDocumentEditor.CanActivate
+		{
+			get { return IsReady; }
+		}
+
+		RibbonControl IDocumentEditor.Toolbar
+		{
+			get { return Ribbon; }
+		}
+
+		RibbonControl IDocumentEditor.EditorControl
+		{
+			get { return Ribbon; }
+		}
+
+		void IDocumentEditor.LoadDocument()
+		{
+			SaveDocument();
+		}
+
+		void IDocumentEditor.Save()
+		{
+			snapControl.SaveDocument();
+		}
+
+		void IDocumentEditor.OnClose()
+		{
+			FinishShutdown();
+		}
+
+		#endregion IDocumentEditor
+
+		private sealed class DocumentLoadState
+		{
+			public DocumentEditorPanel Owner;
+			public ISpellCheckerDictionary Dictionary;
+
+			internal void ApplySpellCheckerCulture()
+			{
+				if (!Owner.spellChecker.Dictionaries.Contains(Dictionary))
+					Owner.spellChecker.Dictionaries.Add(Dictionary);
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System.IO;
+
+namespace App.Docking
+{
+    internal sealed class FileHolder
+    {
+        internal static FileInfo File;
+    }
+}

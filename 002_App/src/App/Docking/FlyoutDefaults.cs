@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class FlyoutDefaults
+    {
+        internal static object[] Default;
+    }
+}

@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class FrameHolder
+    {
+        internal static CustomTileContainer FrameBuffer;
+    }
+}

@@ -1,0 +1,6 @@
+namespace App.Docking
+{
+    internal sealed class LicenseProvider
+    {
+    }
+}

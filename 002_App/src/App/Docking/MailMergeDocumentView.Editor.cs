@@ -1,0 +1,68 @@
+using System;
+using DevExpress.XtraBars.Ribbon;
+
+namespace App.Docking
+{
+	public sealed partial class MailMergeDocumentView
+	{
+		#region IDocumentEditor
+
+		event EventHandler IDocumentEditor.Initialized
+		{
+			add { DocumentLoaded += value; }
+			remove { DocumentLoaded -= value; }
+		}
+
+		bool IDocumentEditor.IsInitialized
+		{
+			get { return IsLoaded; }
+		}
+
+		bool IDocumentEditor.IsModified
+		{
+			get { return IsRulerVisible; }
+		}
+
+		bool IDocumentEditor.ShowsContextTools
+		{
+			get { return IsFooterVisible; }
+		}
+
+		bool IDocumentEditor.CanActivate
+		{
+			get { return IsLoaded; }
+		}
+
+		RibbonControl IDocumentEditor.Toolbar
+		{
+			get { return Ribbon; }
+		}
+
+		RibbonControl IDocumentEditor.EditorControl
+		{
+			get { return Ribbon; }
+		}
+
+		void IDocumentEditor.LoadDocument()
+		{
+			LoadDocumentContent();
+		}
+
+		void IDocumentEditor.Save()
+		{
+			PlaceholderHandlerOne();
+		}
+
+		void IDocumentEditor.SaveDocument()
+		{
+			PlaceholderHandlerTwo();
+		}
+
+		void IDocumentEditor.OnClose()
+		{
+			PlaceholderHandlerThree();
+		}
+
+		#endregion IDocumentEditor
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace App.Docking
+{
+    internal sealed class MessageDefaults
+    {
+        internal static Tuple<string, string> Default;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Threading;
+
+namespace App.Docking
+{
+    internal sealed class NamedWaitHandle : WaitHandle
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+
+namespace App.Docking
+{
+    internal sealed class TileItem2 : Tile
+    {
+    }
+}

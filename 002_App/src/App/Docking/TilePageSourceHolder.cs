@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class TilePageSourceHolder
+    {
+        internal static TilePageSource Current;
+    }
+}

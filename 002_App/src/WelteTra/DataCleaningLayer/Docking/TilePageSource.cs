@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+using SimpleFramework.Classes.Settings;
+
+namespace App.Docking
+{
+	/// <summary>
+	/// The page of file tiles: one tile for each file of the file groups of the settings.
+	/// </summary>
+	public sealed class TilePageSource : TileContainer
+	{
+		private readonly MainApplication owner;
+		public readonly Dictionary<string, Tuple<Color, Color>> RelativeValuesStyle = new Dictionary<string, Tuple<Color, Color>>();
+
+		public TilePageSource(MainApplication owner)
+		{
+			ArgumentGuard.NotNull(owner, ResourceKeys.GetString(26008));
+			this.owner = owner;
+			FileManagementSettings fileManagement = owner.Settings.FileManagement;
+			fileManagement.PruneEmptyGroups();
+			foreach (FileManagementFileGroup group in fileManagement.FileGroups)
+			{
+				if (string.IsNullOrEmpty(group.Name))
+					continue;
+				if (!RelativeValuesStyle.ContainsKey(group.Name))
+					RelativeValuesStyle.Add(group.Name, Tuple.Create(group.TilesBackColor, group.TilesForeColor));
+				foreach (FileManagementFile file in group.Files)
+				{
+					Tile tile = new Tile();
+					tile.Group = group.Name;
+					tile.Tag = file.FilePath;
+					Items.Add(tile);
+				}
+			}
+			ItemClick += new TileClickEventHandler(OnItemClick);
+		}
+
+		public void UpdateTileAppearance()
+		{
+			bool isUpdateLocked = IsUpdateLocked;
+			if (!isUpdateLocked)
+				BeginUpdate();
+			try
+			{
+				Image image = Environment.OSVersion.Platform == PlatformID.Win32NT ? null : owner.TileImage;
+				foreach (IGrouping<string, BaseTile> group in GroupedTiles().GroupBy(tile => tile.Group).ToList())
+				{
+					int count = group.Count();
+					foreach (BaseTile tile in group)
+						TileStyler.StyleTileItem(tile, Convert.ToString(tile.Tag), image, count, GetTileForeColor(group.Key), GetTileBackColor(group.Key));
+				}
+				SaveGroups();
+			}
+			finally
+			{
+				if (!isUpdateLocked)
+					EndUpdate();
+			}
+		}
+
+		private IEnumerable<BaseTile> GroupedTiles()
+		{
+			return Items.Where(tile => !string.IsNullOrEmpty(tile.Group) && !string.IsNullOrEmpty(Convert.ToString(tile.Tag)));
+		}
+
+		private void SaveGroups()
+		{
+			List<FileManagementFileGroup> groups = new List<FileManagementFileGroup>();
+			foreach (IGrouping<string, BaseTile> tiles in GroupedTiles().GroupBy(tile => tile.Group))
+			{
+				FileManagementFileGroup group = new FileManagementFileGroup();
+				group.Name = tiles.Key;
+				if (RelativeValuesStyle.ContainsKey(tiles.Key))
+				{
+					group.TilesBackColor = RelativeValuesStyle[tiles.Key].Item1;
+					group.TilesForeColor = RelativeValuesStyle[tiles.Key].Item2;
+				}
+				foreach (BaseTile tile in tiles)
+				{
+					FileManagementFile file = new FileManagementFile();
+					file.FilePath = Convert.ToString(tile.Tag);
+					group.Files.Add(file);
+				}
+				groups.Add(group);
+			}
+			owner.Settings.FileManagement.FileGroups = groups;
+		}
+
+		private Color GetTileBackColor(string name)
+		{
+			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item1;
+			if (color.ToArgb() == 0)
+				color = owner.ItemAppearance.Normal.BackColor;
+			if (color.ToArgb() == 0)
+				color = owner.DefaultTileBackColor;
+			return color;
+		}
+
+		private Color GetTileForeColor(string name)
+		{
+			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item2;
+			if (color.ToArgb() == 0)
+				color = owner.ItemAppearance.Normal.ForeColor;
+			if (color.ToArgb() == 0)
+				color = owner.DefaultTileForeColor;
+			return color;
+		}
+
+		private void OnItemClick(object sender, TileClickEventArgs e)
+		{
+			string path = Convert.ToString(e.Tile.Tag);
+			if (string.IsNullOrEmpty(e.Tile.Group) || !File.Exists(path))
+				return;
+			owner.OpenDocuments(new string[] { path });
+			e.Handled = true;
+		}
+	}
+}
