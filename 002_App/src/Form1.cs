@@ -287,7 +287,7 @@ namespace App.Docking
 
                     StartupHost.WorkspaceManager.AllowTransitionAnimation = (DefaultBoolean)NumericConstants.GetInt(6092);
 
-                    StartupHost.WorkspaceManager.ApplyWorkspace(DocumentViewer.Settings.Workspace.Name);
+                    StartupHost.WorkspaceManager.ApplyWorkspace(DocumentViewer.Settings.WorkspacesManagement.ActiveWorkspace);
 
                 }
 

@@ -281,6 +281,31 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 	public partial class BaseDocumentCollection : Collection<BaseDocument>
 	{
+		readonly BaseView owner;
+
+		public BaseDocumentCollection() { }
+		internal BaseDocumentCollection(BaseView owner) { this.owner = owner; }
+
+		protected override void InsertItem(int index, BaseDocument item)
+		{
+			base.InsertItem(index, item);
+			owner?.OnCollectionInsert(item);
+		}
+
+		protected override void RemoveItem(int index)
+		{
+			BaseDocument item = this[index];
+			base.RemoveItem(index);
+			owner?.OnCollectionRemove(item);
+		}
+
+		protected override void ClearItems()
+		{
+			List<BaseDocument> items = this.ToList();
+			base.ClearItems();
+			foreach (BaseDocument item in items) owner?.OnCollectionRemove(item);
+		}
+
 		public new bool Add(BaseDocument document)
 		{
 			if (document == null || Contains(document)) return false;
@@ -325,8 +350,16 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		int updateCount;
 		IBaseViewController controller;
 
-		public BaseDocumentCollection Documents { get; } = new BaseDocumentCollection();
-		public BaseDocumentCollection FloatDocuments { get; } = new BaseDocumentCollection();
+		bool moving;
+
+		protected BaseView()
+		{
+			Documents = new BaseDocumentCollection(this);
+			FloatDocuments = new BaseDocumentCollection(this);
+		}
+
+		public BaseDocumentCollection Documents { get; }
+		public BaseDocumentCollection FloatDocuments { get; }
 		public DocumentManager Manager { get; internal set; }
 		public string Caption { get; set; }
 		public object Tag { get; set; }
@@ -397,18 +430,32 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 		protected internal virtual void AddDocumentCore(BaseDocument document)
 		{
-			if (Documents.Contains(document)) return;
+			if (!Documents.Contains(document)) Documents.Add(document);
+		}
+
+		protected internal virtual bool RemoveDocumentCore(BaseDocument document)
+		{
+			if (Documents.Contains(document)) return Documents.Remove(document);
+			return FloatDocuments.Remove(document);
+		}
+
+		/// <summary>A document put into Documents (directly or through AddDocument) joins the view.</summary>
+		internal void OnCollectionInsert(BaseDocument document)
+		{
+			if (moving) return;
 			document.View = this;
-			Documents.Add(document);
 			DocumentAdded?.Invoke(this, new DocumentEventArgs(document));
 			if (document.Control != null) HostDocumentControl(document);
 			LayoutChanged();
 		}
 
-		protected internal virtual bool RemoveDocumentCore(BaseDocument document)
+		internal void OnCollectionRemove(BaseDocument document)
 		{
-			bool removed = Documents.Remove(document) | FloatDocuments.Remove(document);
-			if (!removed) return false;
+			if (!moving) ReleaseDocument(document);
+		}
+
+		protected virtual void ReleaseDocument(BaseDocument document)
+		{
 			if (activeDocument == document)
 			{
 				activeDocument = null;
@@ -422,7 +469,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			DocumentRemoved?.Invoke(this, new DocumentEventArgs(document));
 			document.View = null;
 			LayoutChanged();
-			return true;
 		}
 
 		/// <summary>Creates the document's control on first use: QueryControl asks for it, DeferredControlLoad reports it.</summary>
@@ -528,8 +574,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			DocumentCancelEventArgs begin = new DocumentCancelEventArgs(document);
 			BeginFloating?.Invoke(this, begin);
 			if (begin.Cancel || !EnsureControl(document)) return false;
-			Documents.Remove(document);
-			FloatDocuments.Add(document);
+			moving = true;
+			try { Documents.Remove(document); FloatDocuments.Add(document); }
+			finally { moving = false; }
 			FloatDocumentForm form = new FloatDocumentForm(document);
 			document.FloatForm = form;
 			document.Control.Parent?.Controls.Remove(document.Control);
@@ -552,8 +599,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			if (begin.Cancel) return false;
 			FloatDocumentForm form = document.FloatForm;
 			document.FloatForm = null;
-			FloatDocuments.Remove(document);
-			Documents.Add(document);
+			moving = true;
+			try { FloatDocuments.Remove(document); Documents.Add(document); }
+			finally { moving = false; }
 			if (document.Control != null)
 			{
 				form?.Controls.Remove(document.Control);
@@ -710,6 +758,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi
 				child.Activated += (s, e) => { if (document.View == this && ActiveDocument != document) Controller.Activate(document); };
 				childForms[document] = child;
 			}
+			else if (child != document.Control && document.Control.Parent != child)
+			{
+				document.Control.Dock = DockStyle.Fill;
+				child.Controls.Add(document.Control);
+			}
 			document.Control.Visible = true;
 		}
 
@@ -732,15 +785,21 @@ namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi
 			base.ShowDocument(document);
 		}
 
-		protected internal override bool RemoveDocumentCore(BaseDocument document)
+		protected internal override bool FloatDocumentCore(BaseDocument document)
 		{
-			bool removed = base.RemoveDocumentCore(document);
+			if (!base.FloatDocumentCore(document)) return false;
+			if (childForms.TryGetValue(document, out Form child) && child != document.Control) child.Hide();
+			return true;
+		}
+
+		protected override void ReleaseDocument(BaseDocument document)
+		{
+			base.ReleaseDocument(document);
 			if (childForms.TryGetValue(document, out Form child))
 			{
 				childForms.Remove(document);
 				if (child != document.Control) { child.Controls.Clear(); child.Dispose(); }
 			}
-			return removed;
 		}
 
 		protected override void UpdateHost()

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress DevExpress.XtraSpellChecker, .XtraSplashScreen, .XtraPrinting, .XtraCharts, .XtraCharts.Native (DevExpress cannot be had here): a spell checker that keeps its dictionaries and checks a control's words, and a splash screen manager that shows and closes a wait window.
+// Stand-in for DevExpress DevExpress.XtraSpellChecker, .XtraSplashScreen, .XtraPrinting, .XtraCharts, .XtraCharts.Native (DevExpress cannot be had here): a spell checker that keeps its dictionaries and checks a control's words, and a splash screen manager that closes the splash form it keeps.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -97,45 +97,43 @@ namespace DevExpress.XtraSpellChecker
 
 namespace DevExpress.XtraSplashScreen
 {
-	/// <summary>Shows a small wait window on its own thread and closes it.</summary>
+	/// <summary>Keeps the splash or wait form shown through it and closes it.</summary>
 	public partial class SplashScreenManager : Component
 	{
-		static Form waitForm;
-		static System.Threading.Thread waitThread;
+		static Form splashForm;
 
-		public static bool IsSplashFormVisible => waitForm != null;
+		public static bool IsSplashFormVisible => splashForm != null && !splashForm.IsDisposed && splashForm.Visible;
+
+		public static void ShowForm(Form form)
+		{
+			CloseForm(false);
+			splashForm = form;
+			form.StartPosition = FormStartPosition.CenterScreen;
+			form.ShowInTaskbar = false;
+			form.Show();
+			form.Refresh();
+		}
 
 		public static void ShowDefaultWaitForm(string caption, string description)
 		{
-			if (waitForm != null) return;
-			System.Threading.ManualResetEvent ready = new System.Threading.ManualResetEvent(false);
-			waitThread = new System.Threading.Thread(() =>
-			{
-				Form form = new Form { FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, StartPosition = FormStartPosition.CenterScreen, Size = new Size(260, 90), ShowInTaskbar = false, TopMost = true, Text = caption ?? string.Empty };
-				form.Controls.Add(new Label { Text = description ?? "Loading…", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
-				waitForm = form;
-				form.Shown += (s, e) => ready.Set();
-				Application.Run(form);
-			}) { IsBackground = true };
-			waitThread.SetApartmentState(System.Threading.ApartmentState.STA);
-			waitThread.Start();
-			ready.WaitOne(5000);
+			Form form = new Form { FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, Size = new Size(280, 100), Text = caption ?? string.Empty, TopMost = true };
+			form.Controls.Add(new Label { Text = description ?? string.Empty, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+			ShowForm(form);
 		}
-
-		public static void ShowDefaultWaitForm() => ShowDefaultWaitForm("Please wait", "Loading…");
 
 		public static void CloseForm() => CloseForm(true);
 
 		public static void CloseForm(bool throwExceptionIfAlreadyClosed)
 		{
-			Form form = waitForm;
-			if (form == null)
+			Form form = splashForm;
+			splashForm = null;
+			if (form == null || form.IsDisposed)
 			{
-				if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash Form has already been closed or not yet opened.");
+				if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash Form has already been closed or has not been opened.");
 				return;
 			}
-			waitForm = null;
-			if (form.IsHandleCreated) form.BeginInvoke(new MethodInvoker(form.Close));
+			form.Close();
+			form.Dispose();
 		}
 	}
 }

@@ -95,6 +95,7 @@ namespace DevExpress.XtraBars.Ribbon
 			ExpandCollapseItem = new BarButtonItem { Caption = "Expand/Collapse" };
 			Controls.Add(tabs);
 			Controls.Add(applicationButton);
+			applicationButton.Visible = false;
 			applicationButton.Click += (s, e) => ShowApplicationButtonContentControl();
 			Pages.Changed += (s, e) => Rebuild();
 			PageCategories.Changed += (s, e) => Rebuild();
@@ -130,7 +131,13 @@ namespace DevExpress.XtraBars.Ribbon
 			Rebuild();
 		}
 
-		public Control ApplicationButtonDropDownControl { get; set; }
+		Control applicationButtonDropDownControl;
+
+		public Control ApplicationButtonDropDownControl
+		{
+			get => applicationButtonDropDownControl;
+			set { applicationButtonDropDownControl = value; applicationButton.Visible = value != null; }
+		}
 
 		public bool Minimized
 		{
@@ -159,6 +166,7 @@ namespace DevExpress.XtraBars.Ribbon
 			Form form = FindForm();
 			if (content == null || form == null) return;
 			if (content is BackstageViewControl backstage) backstage.Ribbon = this;
+			if (content.Parent == form && content.Visible) return;
 			if (content.Parent != form) form.Controls.Add(content);
 			content.Dock = DockStyle.Fill;
 			content.Visible = true;
@@ -243,7 +251,6 @@ namespace DevExpress.XtraBars.Ribbon
 			}
 			tabs.ResumeLayout();
 			if (selected != null) SelectedPage = selected;
-			applicationButton.Visible = ApplicationButtonDropDownControl != null;
 		}
 
 		static Control CreateButton(BarItem item)

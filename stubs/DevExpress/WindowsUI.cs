@@ -254,7 +254,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		public void BeginUpdate() => updateCount++;
 		public void EndUpdate() { if (updateCount > 0) updateCount--; if (updateCount == 0) View?.RefreshContainer(this); }
 
-		public void PerformButtonClick(WindowsUIButton button) => ButtonClick?.Invoke(this, new ButtonEventArgs(button));
+		public void PerformButtonClick(IButton button) => ButtonClick?.Invoke(this, new ButtonEventArgs(button));
 
 		internal List<IContentContainerAction> GetActions()
 		{
@@ -451,6 +451,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
 	public partial class ContentContainerCollection : Collection<IContentContainer>
 	{
+		readonly WindowsUIView owner;
+		public ContentContainerCollection() { }
+		internal ContentContainerCollection(WindowsUIView owner) { this.owner = owner; }
+
+		protected override void InsertItem(int index, IContentContainer item)
+		{
+			base.InsertItem(index, item);
+			if (owner != null && item is BaseContentContainer container) container.View = owner;
+		}
+
 		public void AddRange(IContentContainer[] containers) { foreach (IContentContainer c in containers) Add(c); }
 	}
 
@@ -469,6 +479,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		readonly Panel header = new Panel { Dock = DockStyle.Top, Height = 40 };
 		readonly Button backButton = new Button { Dock = DockStyle.Left, Width = 40, Text = "\u2190", FlatStyle = FlatStyle.Flat };
 		readonly Label captionLabel = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
+		readonly FlowLayoutPanel headerButtons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false };
 		readonly FlowLayoutPanel actionBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Visible = false };
 		readonly Stack<IContentContainer> history = new Stack<IContentContainer>();
 		IContentContainer activeContainer;
@@ -476,7 +487,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
 		public WindowsUIView()
 		{
+			ContentContainers = new ContentContainerCollection(this);
 			header.Controls.Add(captionLabel);
+			header.Controls.Add(headerButtons);
 			header.Controls.Add(backButton);
 			backButton.Click += (s, e) => GoBack();
 			page.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ToggleActionBar(); };
@@ -485,7 +498,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		public WindowsUIView(IContainer container) : this() { container?.Add(this); }
 
 		public override ViewType Type => ViewType.WindowsUI;
-		public ContentContainerCollection ContentContainers { get; } = new ContentContainerCollection();
+		public ContentContainerCollection ContentContainers { get; }
 		public IContentContainer ActiveContentContainer => activeContainer;
 		public new WindowsUIViewController Controller => (WindowsUIViewController)base.Controller;
 		public DefaultBoolean AllowCaptionDragMove { get; set; }
@@ -574,6 +587,15 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 			if (HostControl == null || container != activeContainer) return;
 			captionLabel.Text = string.IsNullOrEmpty(container.Caption) ? Caption : container.Caption;
 			backButton.Visible = container.Parent != null || history.Count > 0;
+			headerButtons.Controls.Clear();
+			if (container is BaseContentContainer buttonsOwner)
+				foreach (WindowsUIButton b in buttonsOwner.Buttons.OfType<WindowsUIButton>().Where(b => b.Visible))
+				{
+					WindowsUIButton current = b;
+					Button button = new Button { Text = b.Image == null ? b.Caption : string.Empty, Image = b.Image, Enabled = b.Enabled, AutoSize = true, FlatStyle = FlatStyle.Flat, MinimumSize = new Size(32, 32) };
+					button.Click += (s, e) => buttonsOwner.PerformButtonClick(current);
+					headerButtons.Controls.Add(button);
+				}
 			if (content != null && !(content.Tag is BaseDocument))
 			{
 				page.Controls.Remove(content);

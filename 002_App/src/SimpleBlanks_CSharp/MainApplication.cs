@@ -151,8 +151,8 @@ namespace App.Docking
                     this.Context.BackstageView.BeginUpdate();
                     try
                     {
-                        this.Context.PrimaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab;
-                        this.Context.SecondaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab;
+                        this.Context.PrimaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                        this.Context.SecondaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
                     }
                     finally
                     {

@@ -191,7 +191,7 @@ namespace App.Docking
     {
         internal static readonly MarbleSlot Default;
         protected internal static readonly MarbleSlot Instance;
-        internal static void Invoke(ApplicationThemeSettings argTheme, Color argColor) => argTheme.BackColor = argColor;
+        internal static void Invoke(FileManagementSettings argSettings, Color argColor) => argSettings.TilesBackColor = argColor;
     }
     internal sealed class NectarSlot
     {

@@ -102,6 +102,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		public SearchPanelProperties SearchPanelProperties { get; } = new SearchPanelProperties();
 		public LoadingIndicatorProperties LoadingIndicatorProperties { get; } = new LoadingIndicatorProperties();
 		public TileDefaultProperties TileProperties { get; } = new TileDefaultProperties();
+
+		public void HideNavigationBars() => actionBar.Visible = false;
 	}
 
 	public partial class SplashScreenProperties

@@ -55,6 +55,29 @@ namespace App.Docking
 
 		#endregion Properties
 
+		#region Methods
+
+		public void InitializeLayout()
+		{
+			WindowsUIView loView = null;
+
+			try
+			{
+				loView = WindowsUIViewCaster.TryCast(DualHolder04.Call(this));
+				if (loView != null)
+				{
+					InstanceHolder1064.Invoke(loView, (DevExpress.Utils.DefaultBoolean)(((int)DualHolder03.Invoke(appShell.MainForm) == 0) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
+				}
+			}
+			catch (Exception loException)
+			{
+				ExceptionLogger.LogErrorWithValue(loException, this, loView);
+				throw;
+			}
+		}
+
+		#endregion Methods
+
 		#region Event Handlers
 
 		private void OnDocumentAdded(object argSender, DocumentEventArgs argArgs)

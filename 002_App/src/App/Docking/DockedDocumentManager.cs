@@ -5,7 +5,7 @@ namespace App.Docking
 	public sealed partial class DockedDocumentManager : DocumentManager
 	{
 		private System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> ContentContainerChanged;
-		private System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> QueryControlRequested;
+		public event System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> QueryControlRequested;
 		private System.EventHandler Opened;
 		private System.EventHandler Closed;
 		private System.EventHandler Activated;

@@ -52,7 +52,7 @@ namespace App.Docking
 
 		bool IDocumentEditor.IsInitialized
 		{
-			get { return IsReady; }
+			get { return BaseDocument != null; }
 		}
 
 		bool IDocumentEditor.IsLoaded

@@ -182,7 +182,7 @@ namespace App.Docking
 
 	internal static class InstanceHolder05
 	{
-		internal static Color Invoke(ApplicationThemeSettings argTheme) => argTheme.BackColor;
+		internal static Color Invoke(FileManagementSettings argSettings) => argSettings.TilesBackColor;
 	}
 
 	internal static class InstanceHolder0173

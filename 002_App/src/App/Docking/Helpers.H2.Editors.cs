@@ -82,22 +82,22 @@ namespace App.Docking
 
 	internal static class InstanceHolder24
 	{
-		internal static ApplicationThemeSettings Invoke(ApplicationSettings argSettings) => argSettings.ApplicationTheme;
+		internal static FileManagementSettings Invoke(ApplicationSettings argSettings) => argSettings.FileManagement;
 	}
 
 	internal static class InstanceHolder1093
 	{
-		internal static bool Invoke(ApplicationThemeSettings argTheme) => argTheme.AutoSwitch;
+		internal static bool Invoke(FileManagementSettings argSettings) => argSettings.UseAutosave;
 	}
 
 	internal static class SetRegistry
 	{
-		internal static Color Invoke(ApplicationThemeSettings argTheme) => argTheme.ForeColor;
+		internal static Color Invoke(FileManagementSettings argSettings) => argSettings.TilesForeColor;
 	}
 
 	internal static class PointRegistry
 	{
-		internal static void Invoke(ApplicationThemeSettings argTheme, Color argColor) => argTheme.ForeColor = argColor;
+		internal static void Invoke(FileManagementSettings argSettings, Color argColor) => argSettings.TilesForeColor = argColor;
 	}
 
 	internal static class InstanceHolder38

@@ -15,7 +15,7 @@ namespace App.Docking
 
 		bool IDocumentEditor.IsInitialized
 		{
-			get { return IsLoaded; }
+			get { return Document != null; }
 		}
 
 		bool IDocumentEditor.IsModified

@@ -401,7 +401,7 @@ namespace App.Docking
             BaseDocument target = Document;
             string[] captionParts = new string[5];
             captionParts[0] = DocumentInfo != null && !DocumentInfo.IsSaved ? ResourceKeys.GetString(26002) : string.Empty;
-            captionParts[1] = snapshot.FileName;
+            captionParts[1] = snapshot.Name;
             captionParts[2] = snapshot.Extension;
             captionParts[3] = IsFooterVisible ? ResourceKeys.GetString(1745) : string.Empty;
             captionParts[4] = DocumentInfo != null && !DocumentInfo.IsSaved ? ResourceKeys.GetString(26005) : string.Empty;

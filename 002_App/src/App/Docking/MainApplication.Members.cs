@@ -36,6 +36,7 @@ namespace App.Docking
 		private LoginSession context;
 		private SimpleFramework.Classes.Settings.ApplicationSettings settings;
 		private DockedDocumentManager applicationContext;
+		private DevExpress.XtraBars.Docking.DockManager dockManager;
 		private StartupAction navigator;
 		private ViewMode state;
 		private Icon appIcon;
@@ -112,6 +113,10 @@ namespace App.Docking
 		public void Dispose()
 		{
 			autoSaveTimer.Dispose();
+			if (dockManager != null)
+			{
+				dockManager.Dispose();
+			}
 			if (applicationContext != null)
 			{
 				applicationContext.Dispose();
@@ -257,6 +262,11 @@ namespace App.Docking
 
 		public Color CategoryColor { get; set; }
 
+		public DevExpress.XtraBars.Docking.DockManager DockManager
+		{
+			get { return dockManager; }
+		}
+
 		public System.Timers.Timer AutoSaveTimer
 		{
 			get { return autoSaveTimer; }
@@ -285,7 +295,7 @@ namespace App.Docking
 
 		public bool NavigatedToTab
 		{
-			get { return Context != null && Context.State != 0; }
+			get { return DocumentManager != null && DocumentManager.View != null && DocumentManager.View.ActiveDocument != null; }
 		}
 
 		public int ActiveTab
@@ -354,6 +364,8 @@ namespace App.Docking
 			{
 				MainForm = new MainRibbonForm(this);
 			}
+			dockManager = new DevExpress.XtraBars.Docking.DockManager();
+			dockManager.Form = MainForm;
 			applicationContext = new DockedDocumentManager(this);
 			applicationContext.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
 			MainForm.Shown += new EventHandler(OnMainFormShown);
@@ -407,7 +419,7 @@ namespace App.Docking
 				return;
 			}
 			ObservableValue loValue = DocumentIdentity.Invoke(e.Document) as ObservableValue;
-			if (loValue != null && Equals(loValue.Value, StartPageKeys.StartPage))
+			if (loValue != null && !loValue.IsSaved)
 			{
 				e.Control = new MailMergeDocumentView(this, e.Document);
 			}
@@ -443,6 +455,7 @@ namespace App.Docking
 
 		private void OnMainFormShown(object sender, EventArgs e)
 		{
+			ThreadPool.QueueUserWorkItem(new WaitCallback(CheckForUpdates));
 			EventHandler loHandler = FormLoaded;
 			if (loHandler != null)
 			{
@@ -458,7 +471,6 @@ namespace App.Docking
 			{
 				loHandler(this, EventArgs.Empty);
 			}
-			ThreadPool.QueueUserWorkItem(new WaitCallback(CheckForUpdates));
 		}
 
 		private void OnMainFormActivated(object sender, EventArgs e)
@@ -632,7 +644,7 @@ namespace App.Docking
 
 		private void ExecuteThirdAction()
 		{
-			DocumentManager.ShowDocument(new ObservableValue(string.Empty, false));
+			DocumentManager.ShowDocument(string.Empty);
 		}
 
 		private void OnLastButtonClick(object sender, BackstageViewItemEventArgs e)

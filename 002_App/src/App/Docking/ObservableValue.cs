@@ -2,7 +2,7 @@ using System;
 
 namespace App.Docking
 {
-	public sealed class ObservableValue
+	public sealed class ObservableValue : IConvertible
 	{
 		#region Fields
 
@@ -52,8 +52,6 @@ namespace App.Docking
 			get { return isSaved; }
 		}
 
-		public int State { get; set; }
-
 		#endregion Properties
 
 		#region Methods
@@ -61,12 +59,12 @@ namespace App.Docking
 		public override bool Equals(object argOther)
 		{
 			ObservableValue loOther = argOther as ObservableValue;
-			return loOther != null && loOther.isSaved == isSaved && Equals(loOther.value, value);
+			return loOther != null && Equals(loOther.value, value);
 		}
 
 		public override int GetHashCode()
 		{
-			return (value == null ? 0 : value.GetHashCode()) ^ isSaved.GetHashCode();
+			return value == null ? 0 : value.GetHashCode();
 		}
 
 		public override string ToString()
@@ -75,5 +73,98 @@ namespace App.Docking
 		}
 
 		#endregion Methods
+
+		#region IConvertible
+
+		TypeCode IConvertible.GetTypeCode()
+		{
+			return TypeCode.Object;
+		}
+
+		bool IConvertible.ToBoolean(IFormatProvider argProvider)
+		{
+			return isSaved;
+		}
+
+		string IConvertible.ToString(IFormatProvider argProvider)
+		{
+			return Convert.ToString(value, argProvider);
+		}
+
+		object IConvertible.ToType(Type argType, IFormatProvider argProvider)
+		{
+			if (argType == typeof(bool))
+				return isSaved;
+			if (argType == typeof(string))
+				return Convert.ToString(value, argProvider);
+			throw new InvalidCastException();
+		}
+
+		char IConvertible.ToChar(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		sbyte IConvertible.ToSByte(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		byte IConvertible.ToByte(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		short IConvertible.ToInt16(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		ushort IConvertible.ToUInt16(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		int IConvertible.ToInt32(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		uint IConvertible.ToUInt32(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		long IConvertible.ToInt64(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		ulong IConvertible.ToUInt64(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		float IConvertible.ToSingle(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		double IConvertible.ToDouble(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		decimal IConvertible.ToDecimal(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		DateTime IConvertible.ToDateTime(IFormatProvider argProvider)
+		{
+			throw new InvalidCastException();
+		}
+
+		#endregion IConvertible
 	}
 }

@@ -72,7 +72,7 @@ namespace App.Docking {
                     if (l != null) {
                         l.Dispose();
                     }
-                    int ah = DestroyIcon(k);
+                    int ah = k != IntPtr.Zero ? DestroyIcon(k) : 0;
                 }
                 return q;
             } catch (Exception ai) {

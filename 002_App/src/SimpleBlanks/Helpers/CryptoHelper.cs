@@ -95,7 +95,7 @@ namespace App.Docking
 			int fInt1, fInt2;
 			BigNumber fLowVar1, fLowVar2, fLowVar3;
 
-			fInt1 = (parameters.KeyBitLength + 3) / 4;
+			fInt1 = (parameters.KeyBitLength + 1) / 2;
 			fInt2 = parameters.KeyBitLength - fInt1;
 
 			fVar5 = parameters.Exponent;

@@ -46,12 +46,14 @@ namespace App.Docking
 				BeginUpdate();
 			try
 			{
-				Image image = Environment.OSVersion.Platform == PlatformID.Win32NT ? null : owner.TileImage;
 				foreach (IGrouping<string, BaseTile> group in GroupedTiles().GroupBy(tile => tile.Group).ToList())
 				{
 					int count = group.Count();
 					foreach (BaseTile tile in group)
-						TileStyler.StyleTileItem(tile, Convert.ToString(tile.Tag), image, count, GetTileForeColor(group.Key), GetTileBackColor(group.Key));
+					{
+						string path = Convert.ToString(tile.Tag);
+						TileStyler.StyleTileItem(tile, path, GetTileImage(path), count, GetTileForeColor(group.Key), GetTileBackColor(group.Key));
+					}
 				}
 				SaveGroups();
 			}
@@ -60,6 +62,24 @@ namespace App.Docking
 				if (!isUpdateLocked)
 					EndUpdate();
 			}
+		}
+
+		protected override void OnActivated()
+		{
+			base.OnActivated();
+			UpdateTileAppearance();
+		}
+
+		private Image GetTileImage(string path)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				return null;
+			if (File.Exists(path))
+			{
+				using (Icon icon = Icon.ExtractAssociatedIcon(path))
+					return icon.ToBitmap();
+			}
+			return owner.LogoImage ?? SystemIcons.Application.ToBitmap();
 		}
 
 		private IEnumerable<BaseTile> GroupedTiles()

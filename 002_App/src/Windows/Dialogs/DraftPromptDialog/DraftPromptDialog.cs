@@ -19,7 +19,7 @@ namespace App.Docking
 
             _application = application;
 
-            ApplicationFormSettings settings = application.Settings.MainForm;
+            ApplicationFormSettings settings = application.Settings.ApplicationForm;
 
             this.Name = ResourceKeys.GetString(28808);
             this.StartPosition = (FormStartPosition)NumericConstants.GetInt(8992);
@@ -63,7 +63,7 @@ namespace App.Docking
 
         protected override void OnClosed(EventArgs e)
         {
-            ApplicationFormSettings settings = HostApplication.Settings.MainForm;
+            ApplicationFormSettings settings = HostApplication.Settings.ApplicationForm;
 
             if (this.WindowState == FormWindowState.Normal)
             {

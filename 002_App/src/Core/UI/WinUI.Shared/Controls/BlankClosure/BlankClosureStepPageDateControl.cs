@@ -71,6 +71,15 @@ namespace App.Docking
         /// </summary>
         public event EventHandler SettingsReloaded;
 
+        /// <summary>
+        /// raised when the settings are shown again (the same event as SettingsReloaded)
+        /// </summary>
+        public event EventHandler Saving
+        {
+            add { SettingsReloaded += value; }
+            remove { SettingsReloaded -= value; }
+        }
+
         #endregion
 
         /// <summary>
