@@ -200,8 +200,23 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 	public partial class QueryControlEventArgs : DocumentEventArgs
 	{
+		Control control;
+
 		public QueryControlEventArgs(BaseDocument document) : base(document) { }
-		public Control Control { get; set; }
+
+		/// <summary>A control given for a document is placed in the document's own form (not top-level), as DevExpress hosts document controls.</summary>
+		public Control Control
+		{
+			get => control;
+			set
+			{
+				control = value;
+				if (value == null || value is Form || value.FindForm() != null || Document == null) return;
+				if (Document.ContainerForm == null) Document.ContainerForm = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, Dock = DockStyle.Fill, Text = Document.Caption };
+				value.Dock = DockStyle.Fill;
+				Document.ContainerForm.Controls.Add(value);
+			}
+		}
 	}
 
 	public partial class DeferredControlLoadEventArgs : DocumentEventArgs
@@ -259,6 +274,12 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		public bool IsActive => View != null && View.ActiveDocument == this;
 		public bool IsVisible => control != null && control.Visible;
 
+		/// <summary>The form that holds the document's control while it is docked.</summary>
+		internal Form ContainerForm { get; set; }
+
+		/// <summary>What the view places in its host: the document's form, or the control itself.</summary>
+		internal Control Outer => ContainerForm != null && control != null && control.Parent == ContainerForm ? ContainerForm : control;
+
 		/// <summary>The value the program keeps with the document (its Tag).</summary>
 		public object Form => Tag;
 
@@ -274,6 +295,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			{
 				FloatForm?.Dispose();
 				FloatForm = null;
+				ContainerForm?.Dispose();
+				ContainerForm = null;
 			}
 			base.Dispose(disposing);
 		}
@@ -464,7 +487,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			if (document.Control != null)
 			{
 				ControlReleasing?.Invoke(this, new DocumentEventArgs(document));
-				document.Control.Parent?.Controls.Remove(document.Control);
+				document.Outer.Parent?.Controls.Remove(document.Outer);
 			}
 			DocumentRemoved?.Invoke(this, new DocumentEventArgs(document));
 			document.View = null;
@@ -486,8 +509,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 		protected virtual void HostDocumentControl(BaseDocument document)
 		{
-			Control control = document.Control;
-			if (control == null || document.IsFloating) return;
+			if (document.Control == null || document.IsFloating) return;
+			if (document.ContainerForm != null && document.Control.Parent != document.ContainerForm) { document.Control.Dock = DockStyle.Fill; document.Control.Visible = true; document.ContainerForm.Controls.Add(document.Control); }
+			Control control = document.Outer;
 			if (control is Form form) { form.TopLevel = false; form.FormBorderStyle = FormBorderStyle.None; }
 			control.Dock = DockStyle.Fill;
 			control.Visible = false;
@@ -627,7 +651,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			if (HostControl != null)
 			{
 				foreach (BaseDocument document in Documents)
-					if (document.Control != null && document.Control.Parent == HostControl) HostControl.Controls.Remove(document.Control);
+					if (document.Control != null && document.Outer.Parent == HostControl) HostControl.Controls.Remove(document.Outer);
 				OnDetached(HostControl);
 			}
 			HostControl = null;
@@ -642,12 +666,12 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		{
 			if (HostControl == null) return;
 			foreach (BaseDocument document in Documents)
-				if (document.Control != null && document != activeDocument && document.Control.Parent == HostControl) document.Control.Visible = false;
+				if (document.Control != null && document != activeDocument && document.Outer.Parent == HostControl) document.Outer.Visible = false;
 			if (activeDocument != null && activeDocument.Control != null && !activeDocument.IsFloating)
 			{
-				if (activeDocument.Control.Parent != HostControl) HostDocumentControl(activeDocument);
-				activeDocument.Control.Visible = true;
-				activeDocument.Control.BringToFront();
+				if (activeDocument.Outer.Parent != HostControl) HostDocumentControl(activeDocument);
+				activeDocument.Outer.Visible = true;
+				activeDocument.Outer.BringToFront();
 			}
 		}
 	}

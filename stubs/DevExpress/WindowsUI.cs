@@ -282,7 +282,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		}
 
 		public void AddRange(Document[] documents) { foreach (Document d in documents) Add(d); }
-		public bool Contains(BaseDocument document) => document is Document d && Contains(d);
+		public bool Contains(BaseDocument document) => document is Document d && base.Contains(d);
 	}
 
 	public abstract partial class DocumentGroup : BaseContentContainer
@@ -640,8 +640,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
 		protected override void HostDocumentControl(BaseDocument document)
 		{
-			Control control = document.Control;
-			if (control == null || document.IsFloating) return;
+			if (document.Control == null || document.IsFloating) return;
+			if (document.ContainerForm != null && document.Control.Parent != document.ContainerForm) { document.Control.Dock = DockStyle.Fill; document.Control.Visible = true; document.ContainerForm.Controls.Add(document.Control); }
+			Control control = document.Outer;
 			if (control is Form form) { form.TopLevel = false; form.FormBorderStyle = FormBorderStyle.None; }
 			control.Dock = DockStyle.Fill;
 			control.Visible = false;
@@ -654,13 +655,13 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 			if (HostControl == null) return;
 			if (activeContainer == null && ContentContainers.Count > 0) { ActivateContainer(ContentContainers[0]); return; }
 			foreach (BaseDocument document in Documents)
-				if (document.Control != null && document != ActiveDocument && document.Control.Parent == page) document.Control.Visible = false;
+				if (document.Control != null && document != ActiveDocument && document.Outer.Parent == page) document.Outer.Visible = false;
 			BaseDocument active = ActiveDocument;
 			if (active?.Control != null && !active.IsFloating && (activeContainer == null || Shows(activeContainer, active)))
 			{
-				if (active.Control.Parent != page) HostDocumentControl(active);
-				active.Control.Visible = true;
-				active.Control.BringToFront();
+				if (active.Outer.Parent != page) HostDocumentControl(active);
+				active.Outer.Visible = true;
+				active.Outer.BringToFront();
 			}
 		}
 

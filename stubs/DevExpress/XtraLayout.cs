@@ -61,7 +61,8 @@ namespace DevExpress.XtraLayout
 		public LayoutVisibility Visibility { get; set; }
 		public object Tag { get; set; }
 		public LayoutControlGroup Parent { get; internal set; }
-		public Rectangle Bounds { get; internal set; }
+		Rectangle bounds;
+		public Rectangle Bounds { get => bounds; internal set { bounds = value; size = value.Size; } }
 		internal Rectangle TextBounds { get; set; }
 
 		public virtual LayoutControl Owner => Parent?.Owner;
@@ -348,7 +349,10 @@ namespace DevExpress.XtraLayout
 		internal void RequestLayout()
 		{
 			if (updateCount > 0 || IsDisposed) return;
-			Root.Arrange(new Rectangle(Padding.Left, Padding.Top, Math.Max(0, ClientSize.Width - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical)), Font);
+			Size min = Root.MinSize;
+			Size needed = new Size(min.Width + Padding.Horizontal, min.Height + Padding.Vertical);
+			if (MinimumSize != needed) MinimumSize = needed;
+			Root.Arrange(new Rectangle(Padding.Left, Padding.Top, Math.Max(min.Width, ClientSize.Width - Padding.Horizontal), Math.Max(min.Height, ClientSize.Height - Padding.Vertical)), Font);
 			Invalidate();
 		}
 

@@ -467,7 +467,7 @@ namespace App.Docking
 				loHandler(this, EventArgs.Empty);
 			}
 			loHandler = ContextReady;
-			if (loHandler != null)
+			if (loHandler != null && Context != null && Context.Messages.Count > 0)
 			{
 				loHandler(this, EventArgs.Empty);
 			}

@@ -246,7 +246,7 @@ namespace App.Docking
 						string name = Convert.ToString(tile.Tag);
 						name = FixedDateValues.ContainsKey(name) ? FixedDateValues[name] : name;
 						int count = GetTileCount(name);
-						TileStyler.StyleTileItemWithImage(tile, owner.LogoImage, name, count, groups[groupKey].IndexOf(tile) + NumericConstants.GetInt(9428), GetTileBackColor(name), GetTileForeColor(name));
+						TileStyler.StyleTileItemWithImage(tile, owner.LogoImage, name, count, groups[groupKey].IndexOf(tile) + NumericConstants.GetInt(9428), GetTileForeColor(name), GetTileBackColor(name));
 					}
 				}
 			}
