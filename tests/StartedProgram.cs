@@ -15,6 +15,8 @@ namespace App.Docking.Tests
 		readonly byte[] savedSettings;
 		readonly List<string> files = new List<string>();
 
+		readonly UserAnswers answers = new UserAnswers();
+
 		public StartedProgram(string settingsXml = null, bool show = true)
 		{
 			using (MainApplication probe = new MainApplication())
@@ -35,6 +37,18 @@ namespace App.Docking.Tests
 		}
 
 		public MainApplication App { get; }
+
+		/// <summary>What each dialog answered so far showed; "unexpected: ..." for one nobody answered (closed with Cancel).</summary>
+		public List<string> Shown
+		{
+			get { return answers.Shown; }
+		}
+
+		/// <summary>Queues the answers to the next dialogs the program opens.</summary>
+		public void Answer(params Action<Form>[] next)
+		{
+			answers.Add(next);
+		}
 
 		public Form MainForm
 		{
@@ -75,6 +89,29 @@ namespace App.Docking.Tests
 			}
 		}
 
+		/// <summary>Types the text into the control (or the text box inside it) as keyboard characters.</summary>
+		public static void Type(Control control, string text)
+		{
+			Control target = control is TextBoxBase ? control : All(control).OfType<TextBoxBase>().First();
+			target.Focus();
+			((TextBoxBase)target).SelectionStart = target.Text.Length;
+			foreach (char c in text)
+				Send(target, 0x0102, (IntPtr)c);
+		}
+
+		/// <summary>Presses a key on the control (or the text box inside it).</summary>
+		public static void Press(Control control, Keys key)
+		{
+			Control target = control is TextBoxBase ? control : All(control).OfType<TextBoxBase>().First();
+			Send(target, 0x0100, (IntPtr)(int)key);
+		}
+
+		static void Send(Control target, int msg, IntPtr wParam)
+		{
+			Message message = Message.Create(target.Handle, msg, wParam, IntPtr.Zero);
+			Call(target, "WndProc", message);
+		}
+
 		public static void Pump()
 		{
 			for (int i = 0; i < 20; i++)
@@ -98,6 +135,7 @@ namespace App.Docking.Tests
 
 		public void Dispose()
 		{
+			answers.Dispose();
 			foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != MainForm).ToList())
 				form.Dispose();
 			if (MainForm != null)
@@ -115,14 +153,13 @@ namespace App.Docking.Tests
 	/// <summary>Answers the modal dialogs the program opens, one answer a dialog, the way a user would.</summary>
 	internal sealed class UserAnswers : IDisposable
 	{
-		readonly Queue<Action<Form>> answers;
+		readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		readonly HashSet<Form> answered = new HashSet<Form>();
 		readonly Timer timer = new Timer();
 		DateTime unexpectedSince = DateTime.MaxValue;
 
-		public UserAnswers(params Action<Form>[] answers)
+		public UserAnswers()
 		{
-			this.answers = new Queue<Action<Form>>(answers);
 			timer.Interval = 30;
 			timer.Tick += OnTick;
 			timer.Start();
@@ -131,9 +168,10 @@ namespace App.Docking.Tests
 		/// <summary>The texts shown by each dialog that was answered (its caption and labels).</summary>
 		public List<string> Shown { get; } = new List<string>();
 
-		public int Unanswered
+		public void Add(IEnumerable<Action<Form>> next)
 		{
-			get { return answers.Count; }
+			foreach (Action<Form> answer in next)
+				answers.Enqueue(answer);
 		}
 
 		public static Action<Form> Press(DialogResult result)

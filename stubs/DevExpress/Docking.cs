@@ -272,7 +272,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		public FloatDocumentForm FloatForm { get; internal set; }
 		public bool IsFloating => FloatForm != null;
 		public bool IsActive => View != null && View.ActiveDocument == this;
-		public bool IsVisible => control != null && control.Visible;
+		public bool IsVisible => control != null && !control.IsDisposed && View != null;
 
 		/// <summary>The form that holds the document's control while it is docked.</summary>
 		internal Form ContainerForm { get; set; }
@@ -725,7 +725,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 
 		protected override void OnDetached(DocumentsHost host) => host.Controls.Remove(tabs);
 
-		protected internal override void OnDocumentCaptionChanged(BaseDocument document) => UpdateHost();
+		protected internal override void OnDocumentCaptionChanged(BaseDocument document)
+		{
+			TabPage tab = tabs.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Tag == document);
+			if (tab != null) tab.Text = document.Caption; else UpdateHost();
+		}
 
 		protected override void UpdateHost()
 		{

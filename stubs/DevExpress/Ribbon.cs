@@ -214,7 +214,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 		IEnumerable<RibbonPage> AllPages()
 		{
-			foreach (RibbonPage page in Pages) yield return page;
+			foreach (RibbonPage page in Pages) if (page.Category == null || !PageCategories.Contains(page.Category)) yield return page;
 			foreach (RibbonPageCategory category in PageCategories)
 				if (category.Visible)
 					foreach (RibbonPage page in category.Pages) yield return page;
@@ -520,13 +520,15 @@ namespace DevExpress.XtraBars.Ribbon
 			back.FlatAppearance.BorderSize = 0;
 			back.Click += (s, e) => Ribbon?.HideApplicationButtonContentControl();
 			itemPanel.Controls.Add(back);
-			itemPanel.MouseDown += (s, e) => OnMouseDown(e);
-			itemPanel.Paint += PaintItems;
-			itemPanel.MouseClick += (s, e) =>
+			itemPanel.MouseDown += (s, e) =>
 			{
+				DXMouseEventArgs args = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+				OnMouseDown(args);
+				if (args.Handled || e.Button != MouseButtons.Left) return;
 				BackstageViewItemViewInfo info = ViewInfo.GetItemByPoint(e.Location);
 				if (info != null && info.Item.Enabled && !(info.Item is BackstageViewItemSeparator)) info.Item.RaiseClick();
 			};
+			itemPanel.Paint += PaintItems;
 			Visible = false;
 		}
 

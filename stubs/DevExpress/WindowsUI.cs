@@ -292,7 +292,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
 		protected internal override Control CreateContent(WindowsUIView view)
 		{
-			BaseDocument document = SelectedDocument ?? Items.FirstOrDefault();
+			BaseDocument document = SelectedDocument ?? (Items.Contains(view.ActiveDocument) ? view.ActiveDocument : Items.FirstOrDefault());
 			if (document == null) return new Panel();
 			view.ShowInContainer(document);
 			return null;
@@ -493,6 +493,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 			header.Controls.Add(backButton);
 			backButton.Click += (s, e) => GoBack();
 			page.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ToggleActionBar(); };
+			captionLabel.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ToggleActionBar(); };
 		}
 
 		public WindowsUIView(IContainer container) : this() { container?.Add(this); }
@@ -696,6 +697,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 			if (!actionBar.Visible && activeContainer is BaseContentContainer container)
 			{
 				List<IContentContainerAction> actions = container.GetActions();
+				if (ActiveDocument is Document document && Shows(container, document)) actions.AddRange(document.Actions);
 				ContentContainerActionCustomization?.Invoke(this, new ContentContainerActionCustomizationEventArgs(container, actions));
 				foreach (IContentContainerAction action in actions)
 				{

@@ -114,7 +114,7 @@ namespace App.Docking
 			{
 				try
 				{
-					argArgs.Cancel = true;
+					argArgs.Cancel = NumericConstants.GetInt(15032) != 0;
 				}
 				catch (Exception loException)
 				{

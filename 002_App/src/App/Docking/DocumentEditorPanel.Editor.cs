@@ -67,7 +67,7 @@ namespace App.Docking
 
 		bool IDocumentEditor.ShowsContextTools
 		{
-			get { return IsLocked; }
+			get { return IsLocked && System.IO.File.Exists(Filename); }
 		}
 
 		bool IDocumentEditor.CanActivate

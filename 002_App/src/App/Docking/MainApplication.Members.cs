@@ -37,6 +37,7 @@ namespace App.Docking
 		private SimpleFramework.Classes.Settings.ApplicationSettings settings;
 		private DockedDocumentManager applicationContext;
 		private DevExpress.XtraBars.Docking.DockManager dockManager;
+		private RibbonControl ribbon;
 		private StartupAction navigator;
 		private ViewMode state;
 		private Icon appIcon;
@@ -113,6 +114,10 @@ namespace App.Docking
 		public void Dispose()
 		{
 			autoSaveTimer.Dispose();
+			if (ribbon != null)
+			{
+				ribbon.Dispose();
+			}
 			if (dockManager != null)
 			{
 				dockManager.Dispose();
@@ -277,7 +282,7 @@ namespace App.Docking
 			get
 			{
 				RibbonForm loForm = RibbonFormConverter.As(MainForm);
-				return loForm == null ? null : KestrelHolder.Invoke(loForm);
+				return loForm == null ? (ribbon ?? (ribbon = new RibbonControl())) : KestrelHolder.Invoke(loForm);
 			}
 		}
 
@@ -355,7 +360,6 @@ namespace App.Docking
 
 		protected override void OnCreateMainForm()
 		{
-			StartSession(Title, ApplicationDirectory, default(SelectionStage), Version, Copyright);
 			if (Settings.ModernUI)
 			{
 				MainForm = new App.Docking.MainForm(this);
@@ -364,6 +368,7 @@ namespace App.Docking
 			{
 				MainForm = new MainRibbonForm(this);
 			}
+			StartSession(Title, ApplicationDirectory, default(SelectionStage), Version, Copyright);
 			dockManager = new DevExpress.XtraBars.Docking.DockManager();
 			dockManager.Form = MainForm;
 			applicationContext = new DockedDocumentManager(this);

@@ -38,7 +38,7 @@ namespace App.Docking
 			{ 6188, 0 },	// DocumentCapability.Default
 			{ 6192, 2 },	// DocumentCapability.Enabled
 			{ 6196, 0 },	// DocumentCapability.Default
-			{ 6200, 0 },	// ready after the first load
+			{ 6200, 1 },	// ready once constructed; the first load sets it again
 			{ 6752, 1 },	// AllowGlyphSkinning
 			{ 6756, 0 },	// ShowPopupContainerEdit
 			{ 6760, 0 },	// BackstageViewPaintStyle.Default
@@ -514,7 +514,7 @@ namespace App.Docking
 			{ 11700, 0 },
 			{ 11704, 0 },
 			{ 11708, 1 },	// an existing document counts as saved
-			{ 11712, 1 },
+			{ 11712, 0 },
 			{ 11716, 1 },
 			{ 11720, 0 },
 			{ 11724, 1 },
@@ -579,7 +579,7 @@ namespace App.Docking
 			{ 11960, 1 },	// ActionType.Context
 			{ 11964, 2 },	// ActionEdge.Right
 			{ 11968, 1 },	// ActionBehavior.HideBarOnClick
-			{ 11972, 13 },	// DocumentManagerStringId.CommandDocuments
+			{ 11972, 1 },	// DocumentManagerStringId.CommandCloseAll: the action closes the documents
 			{ 11976, 2 },	// ActionType.Navigation
 			{ 11980, 1 },	// ActionEdge.Left
 			{ 11984, 1 },	// ActionBehavior.HideBarOnClick
@@ -745,7 +745,7 @@ namespace App.Docking
 			{ 14964, 0 },
 			{ 14968, 0 },	// tiles with a group
 			{ 14972, 0 },	// tiles with a group
-			{ 14976, 1 },
+			{ 14976, 0 },
 			{ 14992, 0 },	// WindowState != Normal
 			{ 14996, 0 },
 			{ 15000, 0 },
@@ -754,6 +754,7 @@ namespace App.Docking
 			{ 15012, 0 },	// FormWindowState.Normal
 			{ 15016, 0 },	// DefaultBoolean.True
 			{ 15028, 1 },
+			{ 15032, 0 },	// the navigation bars show the actions
 			{ 15040, 1 },
 			{ 15044, 1 },
 			{ 15048, 0 },	// the other documents

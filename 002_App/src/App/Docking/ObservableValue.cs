@@ -59,7 +59,7 @@ namespace App.Docking
 		public override bool Equals(object argOther)
 		{
 			ObservableValue loOther = argOther as ObservableValue;
-			return loOther != null && Equals(loOther.value, value);
+			return loOther != null && Equals(loOther.value, value) && loOther.isSaved == isSaved;
 		}
 
 		public override int GetHashCode()

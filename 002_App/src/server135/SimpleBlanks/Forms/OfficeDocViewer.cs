@@ -75,7 +75,7 @@ namespace App.Docking {
                 if (IsCheckedOut) {
                     if (File.Exists(this.snapControl.Options.DocumentSaveOptions.CurrentFileName)) {
                         this.snapControl.ReadOnly = NumericConstants.GetInt(6140) != 0;
-                        SaveDocument();
+                        this.snapControl.SaveDocument();
                     }
                 }
             } catch {

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Snap;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraBars.Docking2010.Views;
+using Microsoft.VisualBasic.ApplicationServices;
+using Xunit;
+
+namespace App.Docking.Tests
+{
+	/// <summary>J2-J5: documents opened the way the program opens them and edited, saved and closed as a user does.</summary>
+	public sealed class DocumentTests : IDisposable
+	{
+		readonly StartedProgram program = new StartedProgram();
+
+		public void Dispose()
+		{
+			program.Dispose();
+		}
+
+		void SecondLaunch(params string[] arguments)
+		{
+			StartedProgram.Call(program.App, "OnStartupNextInstance", new StartupNextInstanceEventArgs(new ReadOnlyCollection<string>(arguments), true));
+			StartedProgram.Pump();
+		}
+
+		BaseDocument Open(string path)
+		{
+			program.App.DocumentManager.ShowDocument(path);
+			StartedProgram.Pump();
+			return program.Documents.Single(document => document.Caption == Path.GetFileName(path));
+		}
+
+		static SnapControl Editor(BaseDocument document)
+		{
+			return StartedProgram.Find<SnapControl>(document.Control);
+		}
+
+		static bool IsModified(BaseDocument document)
+		{
+			return ((IDocumentEditor)document.Control).IsModified;
+		}
+
+		bool Close(BaseDocument document)
+		{
+			bool closed = program.App.DocumentManager.View.Controller.Close(document);
+			StartedProgram.Pump();
+			return closed;
+		}
+
+		[Fact]
+		public void SecondLaunchOpensEachNamedFileAsDocument()
+		{
+			string first = program.NewFile("first text"), second = program.NewFile("second text");
+			SecondLaunch(first, second);
+			Assert.Equal(new[] { Path.GetFileName(first), Path.GetFileName(second) }, program.Documents.Select(document => document.Caption));
+			Assert.Equal(new[] { "first text", "second text" }, program.Documents.Select(document => Editor(document).Text));
+			Assert.Empty(program.Shown);
+			SecondLaunch(first);
+			Assert.Equal(2, program.Documents.Length);
+		}
+
+		[Fact]
+		public void MissingFileShowsTheErrorAndOpensNoDocument()
+		{
+			string missing = program.NewFile(null), existing = program.NewFile("text");
+			program.Answer(UserAnswers.Press(DialogResult.OK));
+			SecondLaunch(missing, existing);
+			Assert.Contains(Path.GetFileName(missing), Assert.Single(program.Shown));
+			Assert.Equal(Path.GetFileName(existing), Assert.Single(program.Documents).Caption);
+		}
+
+		[Fact]
+		public void StartPageArgumentOpensTheStartPage()
+		{
+			SecondLaunch(program.NewFile(null, ".sp"));
+			Assert.Empty(program.Shown);
+			Assert.IsAssignableFrom<IDocumentEditor>(Assert.Single(program.Documents).Control);
+		}
+
+		[Fact]
+		public void NewDocumentGetsTheDefaultNameWithItsNumber()
+		{
+			program.App.DocumentManager.ShowDocument(string.Empty);
+			StartedProgram.Pump();
+			string name = MainApplication.Resources.GetString("NewDocumentCaption");
+			BaseDocument document = Assert.Single(program.Documents);
+			Assert.Matches("^" + Regex.Escape(name) + "[0-9]+$", document.Caption);
+			Assert.IsType<DocumentEditorPanel>(document.Control);
+			Assert.Empty(program.Shown);
+		}
+
+		[Fact]
+		public void TypingMarksModifiedAndSaveWritesTheFileAndItsFacts()
+		{
+			string path = program.NewFile("text");
+			File.SetLastWriteTime(path, new DateTime(2020, 1, 2, 3, 4, 0));
+			BaseDocument document = Open(path);
+			Assert.Contains(Path.GetDirectoryName(path), document.ToolTip);
+			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
+			Assert.False(IsModified(document));
+
+			StartedProgram.Type(Editor(document), " more");
+			Assert.True(IsModified(document));
+			Editor(document).SaveDocument();
+			StartedProgram.Pump();
+			Assert.Equal("text more", File.ReadAllText(path));
+			Assert.False(IsModified(document));
+			Assert.Equal(Path.GetFileName(path), document.Caption);
+			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
+			Assert.DoesNotContain("2020", document.ToolTip);
+		}
+
+		[Fact]
+		public void ClosingModifiedDocumentYesSavesNoDropsCancelKeepsIt()
+		{
+			string first = program.NewFile("one"), second = program.NewFile("two"), third = program.NewFile("three");
+			BaseDocument cancelled = Open(first), saved = Open(second), untouched = Open(third);
+			StartedProgram.Type(Editor(cancelled), "1");
+			StartedProgram.Type(Editor(saved), "2");
+
+			program.Answer(UserAnswers.Press(DialogResult.Cancel));
+			Assert.False(Close(cancelled));
+			Assert.Contains(cancelled, program.Documents);
+			Assert.True(IsModified(cancelled));
+			Assert.Contains(first, Assert.Single(program.Shown));
+
+			program.Answer(UserAnswers.Press(DialogResult.No));
+			Assert.True(Close(cancelled));
+			Assert.Equal("one", File.ReadAllText(first));
+
+			program.Answer(UserAnswers.Press(DialogResult.Yes));
+			Assert.True(Close(saved));
+			Assert.Equal("two2", File.ReadAllText(second));
+			Assert.Equal(3, program.Shown.Count);
+
+			Assert.True(Close(untouched));
+			Assert.Equal(3, program.Shown.Count);
+			Assert.Empty(program.Documents);
+		}
+
+		[Fact]
+		public void MailMergeViewShowsTheFileWithItsFactsAndMailMergePage()
+		{
+			string path = program.NewFile("Dear {Name}");
+			program.App.DocumentManager.ShowDocument(new ObservableValue(path, false));
+			StartedProgram.Pump();
+			BaseDocument document = Assert.Single(program.Documents);
+			MailMergeDocumentView view = Assert.IsType<MailMergeDocumentView>(document.Control);
+			Assert.Equal("Dear {Name}", Editor(document).Text);
+			Assert.Equal("[" + Path.GetFileName(path) + "]", document.Caption);
+			Assert.Equal(document.Caption, document.Header);
+			Assert.Equal(path, document.Footer);
+			string mailMergePage = MainApplication.StringResources.GetString("MailMergeToolsPageCaption");
+			Assert.Contains(view.Ribbon.PageCategories.Cast<RibbonPageCategory>().SelectMany(category => category.Pages.Cast<RibbonPage>()), page => page.Text == mailMergePage);
+			Assert.Empty(program.Shown);
+		}
+	}
+}
