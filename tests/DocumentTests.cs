@@ -102,6 +102,7 @@ namespace App.Docking.Tests
 			BaseDocument document = Open(path);
 			Assert.Contains(Path.GetDirectoryName(path), document.ToolTip);
 			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
+			Assert.Equal(document.ToolTip, document.Footer);
 			Assert.False(IsModified(document));
 
 			StartedProgram.Type(Editor(document), " more");

@@ -14,7 +14,6 @@ namespace App.Docking.Tests
 		readonly string settingsFile;
 		readonly byte[] savedSettings;
 		readonly List<string> files = new List<string>();
-
 		readonly UserAnswers answers = new UserAnswers();
 
 		public StartedProgram(string settingsXml = null, bool show = true)
@@ -53,11 +52,6 @@ namespace App.Docking.Tests
 		public Form MainForm
 		{
 			get { return App.MainForm; }
-		}
-
-		public string SettingsFile
-		{
-			get { return settingsFile; }
 		}
 
 		public BaseDocument[] Documents
@@ -116,6 +110,10 @@ namespace App.Docking.Tests
 		{
 			for (int i = 0; i < 20; i++)
 				Application.DoEvents();
+			Exception failure = UserAnswers.Failure;
+			UserAnswers.Failure = null;
+			if (failure != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		}
 
 		public static T Find<T>(Control root) where T : Control
@@ -136,6 +134,7 @@ namespace App.Docking.Tests
 		public void Dispose()
 		{
 			answers.Dispose();
+			UserAnswers.Failure = null;
 			foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != MainForm).ToList())
 				form.Dispose();
 			if (MainForm != null)
@@ -167,6 +166,9 @@ namespace App.Docking.Tests
 
 		/// <summary>The texts shown by each dialog that was answered (its caption and labels).</summary>
 		public List<string> Shown { get; } = new List<string>();
+
+		/// <summary>An assertion that failed while a dialog was answered; thrown again by the next <see cref="StartedProgram.Pump"/>.</summary>
+		public static Exception Failure;
 
 		public void Add(IEnumerable<Action<Form>> next)
 		{
@@ -209,7 +211,15 @@ namespace App.Docking.Tests
 			}
 			answered.Add(dialog);
 			Shown.Add(Texts(dialog));
-			answers.Dequeue()(dialog);
+			try
+			{
+				answers.Dequeue()(dialog);
+			}
+			catch (Exception ex)
+			{
+				Failure = ex;
+				dialog.DialogResult = DialogResult.Cancel;
+			}
 		}
 
 		public void Dispose()

@@ -235,12 +235,10 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		public DefaultBoolean AllowClose { get; set; }
 		public DefaultBoolean AllowActivate { get; set; }
 		public DefaultBoolean AllowFloat { get; set; }
-		public DefaultBoolean AllowDock { get; set; }
 		public DefaultBoolean ShowCaption { get; set; }
 		public DefaultBoolean AllowAnimation { get; set; }
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public DefaultBoolean ShowLoadingIndicator { get; set; }
-		public DefaultBoolean AllowPin { get; set; }
 		public bool CanClose => AllowClose != DefaultBoolean.False;
 		public bool CanActivate => AllowActivate != DefaultBoolean.False;
 		public bool CanFloat => AllowFloat != DefaultBoolean.False;

@@ -44,7 +44,6 @@ namespace DevExpress.XtraSpellChecker
 		}
 
 		public bool Contains(string word) => words.Contains(word);
-		public void AddWord(string word) => words.Add(word);
 	}
 
 	public partial class DictionaryCollection : List<ISpellCheckerDictionary> { }
@@ -54,8 +53,6 @@ namespace DevExpress.XtraSpellChecker
 		public bool IgnoreUpperCaseWords { get; set; } = true;
 		public bool IgnoreMixedCaseWords { get; set; } = true;
 		public bool IgnoreWordsWithNumbers { get; set; } = true;
-		public bool IgnoreUri { get; set; } = true;
-		public bool IgnoreEmails { get; set; } = true;
 	}
 
 	public partial class SpellChecker : Component

@@ -15,7 +15,6 @@ namespace DevExpress.Snap
 	public partial class SnapMailMergeVisualOptions
 	{
 		public string DataSourceName { get; set; }
-		public int CurrentRecordIndex { get; set; }
 	}
 
 	public partial class SnapControlOptions : RichEditControlOptions
@@ -101,7 +100,6 @@ namespace DevExpress.Snap.Extensions
 	{
 		public SnapDocumentManager() { }
 		public SnapDocumentManager(IContainer container) : base(container) { }
-		public SnapControl ClientControl { get; set; }
 	}
 
 	public partial class SnapDockManager : DevExpress.XtraBars.Docking.DockManager

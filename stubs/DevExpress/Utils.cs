@@ -19,7 +19,6 @@ namespace DevExpress.Utils
 	public partial class TextOptions
 	{
 		public HorzAlignment HAlignment { get; set; }
-		public VertAlignment VAlignment { get; set; }
 		public WordWrap WordWrap { get; set; }
 		public Trimming Trimming { get; set; }
 	}
@@ -27,11 +26,7 @@ namespace DevExpress.Utils
 	public partial class AppearanceOptions
 	{
 		public bool UseFont { get; set; }
-		public bool UseForeColor { get; set; }
-		public bool UseBackColor { get; set; }
 		public bool UseTextOptions { get; set; }
-		public bool UseImage { get; set; }
-		public bool UseBorderColor { get; set; }
 	}
 
 	public partial class AppearanceObject
@@ -39,7 +34,6 @@ namespace DevExpress.Utils
 		public Font Font { get; set; }
 		public Color ForeColor { get; set; }
 		public Color BackColor { get; set; }
-		public Color BackColor2 { get; set; }
 		public Color BorderColor { get; set; }
 		public Image Image { get; set; }
 		public TextOptions TextOptions { get; } = new TextOptions();

@@ -374,7 +374,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		public AppearanceObject AppearanceGroupText { get; } = new AppearanceObject();
 
 		public event TileClickEventHandler ItemClick;
-		public event TileItemDragEventHandler StartItemDragging;
 		public event TileItemDragEventHandler EndItemDragging;
 
 		public IEnumerable<BaseTile> GetCheckedTiles() => Items.Where(t => t.Checked == true);

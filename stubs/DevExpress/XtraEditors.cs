@@ -225,7 +225,6 @@ namespace DevExpress.XtraEditors
 			dropDown.Show(this, new Point(0, Height));
 		}
 
-		public void ClosePopup() => dropDown?.Close();
 	}
 
 	public partial class ToggleSwitch : BaseEdit
@@ -365,8 +364,6 @@ namespace DevExpress.XtraEditors
 	public partial class TileItemAppearances
 	{
 		public AppearanceObject Normal { get; } = new AppearanceObject();
-		public AppearanceObject Hovered { get; } = new AppearanceObject();
-		public AppearanceObject Pressed { get; } = new AppearanceObject();
 		public AppearanceObject Selected { get; } = new AppearanceObject();
 	}
 

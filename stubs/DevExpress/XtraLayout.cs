@@ -38,7 +38,6 @@ namespace DevExpress.XtraLayout
 	public partial class OptionsItemText
 	{
 		public TextAlignModeGroup TextAlignMode { get; set; }
-		public int TextToControlDistance { get; set; } = 5;
 	}
 
 	public abstract partial class BaseLayoutItem

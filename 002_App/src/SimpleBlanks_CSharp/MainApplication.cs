@@ -237,7 +237,7 @@ namespace App.Docking
             {
                 try
                 {
-                    bool contains = (this.documents.View as DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).ContentContainers.Contains(this.contentHost);
+                    bool contains = (this.documents.View as DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).Controller.Activate(this.contentHost);
                 }
                 catch (System.Exception ex)
                 {

@@ -103,7 +103,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 		public LoadingIndicatorProperties LoadingIndicatorProperties { get; } = new LoadingIndicatorProperties();
 		public TileDefaultProperties TileProperties { get; } = new TileDefaultProperties();
 
-		public void HideNavigationBars() => actionBar.Visible = false;
 	}
 
 	public partial class SplashScreenProperties

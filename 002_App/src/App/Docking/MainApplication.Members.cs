@@ -373,6 +373,7 @@ namespace App.Docking
 			dockManager.Form = MainForm;
 			applicationContext = new DockedDocumentManager(this);
 			applicationContext.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
+			MainForm.Load += new EventHandler(OnMainFormLoad);
 			MainForm.Shown += new EventHandler(OnMainFormShown);
 			MainForm.Activated += new EventHandler(OnMainFormActivated);
 			MainForm.FormClosing += new FormClosingEventHandler(OnMainFormClosing);
@@ -458,15 +459,19 @@ namespace App.Docking
 			return loGroup;
 		}
 
-		private void OnMainFormShown(object sender, EventArgs e)
+		private void OnMainFormLoad(object sender, EventArgs e)
 		{
-			ThreadPool.QueueUserWorkItem(new WaitCallback(CheckForUpdates));
 			EventHandler loHandler = FormLoaded;
 			if (loHandler != null)
 			{
 				loHandler(this, EventArgs.Empty);
 			}
-			loHandler = Started;
+		}
+
+		private void OnMainFormShown(object sender, EventArgs e)
+		{
+			ThreadPool.QueueUserWorkItem(new WaitCallback(CheckForUpdates));
+			EventHandler loHandler = Started;
 			if (loHandler != null)
 			{
 				loHandler(this, EventArgs.Empty);

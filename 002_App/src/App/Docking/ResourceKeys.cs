@@ -79,7 +79,7 @@ namespace App.Docking
 			{ 27090, "All files (*.*)|*.*" },
 			{ 27129, "BackstageCommandButton" },
 			{ 27174, "Command32" },
-			{ 27193, "{0} {1} {2}" },
+			{ 27193, " {0}{1}{2} " },
 			{ 27216, ", " },
 			{ 27221, "Back.png" },
 			{ 27238, "{0}/{1}" },
