@@ -77,7 +77,7 @@ namespace App.Docking.Tests
 		[Fact]
 		public void StartPageArgumentOpensTheStartPage()
 		{
-			SecondLaunch(program.NewFile(null, ".sp"));
+			SecondLaunch(ResourceKeys.GetString(27083));
 			Assert.Empty(program.Shown);
 			Assert.IsAssignableFrom<IDocumentEditor>(Assert.Single(program.Documents).Control);
 		}
@@ -114,6 +114,22 @@ namespace App.Docking.Tests
 			Assert.Equal(Path.GetFileName(path), document.Caption);
 			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
 			Assert.DoesNotContain("2020", document.ToolTip);
+		}
+
+		[Fact]
+		public void AutosaveWritesTheOpenFileOnItsInterval()
+		{
+			string path = program.NewFile("text");
+			BaseDocument document = Open(path);
+			StartedProgram.Type(Editor(document), " typed");
+			program.App.AutoSaveTimer.Interval = 50;
+			program.App.AutoSaveTimer.Enabled = true;
+			DateTime end = DateTime.Now.AddSeconds(5);
+			while (File.ReadAllText(path) == "text" && DateTime.Now < end)
+				StartedProgram.Pump();
+			program.App.AutoSaveTimer.Enabled = false;
+			Assert.Equal("text typed", File.ReadAllText(path));
+			Assert.False(IsModified(document));
 		}
 
 		[Fact]
@@ -156,8 +172,7 @@ namespace App.Docking.Tests
 			Assert.Equal("[" + Path.GetFileName(path) + "]", document.Caption);
 			Assert.Equal(document.Caption, document.Header);
 			Assert.Equal(path, document.Footer);
-			string mailMergePage = MainApplication.StringResources.GetString("MailMergeToolsPageCaption");
-			Assert.Contains(view.Ribbon.PageCategories.Cast<RibbonPageCategory>().SelectMany(category => category.Pages.Cast<RibbonPage>()), page => page.Text == mailMergePage);
+			Assert.Contains(view.Ribbon.Pages.Cast<RibbonPage>(), page => page.Groups.Cast<RibbonPageGroup>().Any(group => group is DevExpress.Snap.Extensions.UI.FinishAndMergeRibbonPageGroup));
 			Assert.Empty(program.Shown);
 		}
 	}

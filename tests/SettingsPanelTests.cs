@@ -26,7 +26,7 @@ namespace App.Docking.Tests
 			BackstageViewControl backstage = BackstageTests.Backstage(program);
 			program.Answer(answers);
 			BackstageTests.Click(backstage, backstage.Items.OfType<BackstageViewButtonItem>().Single(button => button.Description == MainApplication.DialogStrings.GetString("SettingsDialogCaption")));
-			Assert.DoesNotContain(program.Shown, shown => shown.StartsWith("unexpected"));
+			Assert.DoesNotContain(program.Shown, shown => shown.StartsWith("unexpected") || shown.StartsWith("still open"));
 		}
 
 		static T[] Editors<T>(Form dialog) where T : Control

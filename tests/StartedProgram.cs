@@ -149,13 +149,15 @@ namespace App.Docking.Tests
 		}
 	}
 
-	/// <summary>Answers the modal dialogs the program opens, one answer a dialog, the way a user would.</summary>
+	/// <summary>Answers the modal dialogs the program opens, one answer a dialog, the way a user would. A dialog that no answer
+	/// closes is closed after a second with Cancel (after four such, with its other buttons in turn, so no loop of dialogs hangs a test).</summary>
 	internal sealed class UserAnswers : IDisposable
 	{
 		readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		readonly HashSet<Form> answered = new HashSet<Form>();
 		readonly Timer timer = new Timer();
 		DateTime unexpectedSince = DateTime.MaxValue;
+		int unexpected;
 
 		public UserAnswers()
 		{
@@ -193,32 +195,33 @@ namespace App.Docking.Tests
 
 		void OnTick(object sender, EventArgs e)
 		{
-			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible && !answered.Contains(form));
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible);
 			if (dialog == null)
 				return;
-			if (answers.Count == 0)
+			if (!answered.Contains(dialog) && answers.Count > 0)
 			{
-				if (unexpectedSince == DateTime.MaxValue)
-					unexpectedSince = DateTime.Now;
-				else if (DateTime.Now - unexpectedSince > TimeSpan.FromSeconds(3))
+				answered.Add(dialog);
+				Shown.Add(Texts(dialog));
+				unexpectedSince = DateTime.MaxValue;
+				try
 				{
-					answered.Add(dialog);
-					Shown.Add("unexpected: " + Texts(dialog));
+					answers.Dequeue()(dialog);
+				}
+				catch (Exception ex)
+				{
+					Failure = ex;
 					dialog.DialogResult = DialogResult.Cancel;
-					unexpectedSince = DateTime.MaxValue;
 				}
 				return;
 			}
-			answered.Add(dialog);
-			Shown.Add(Texts(dialog));
-			try
+			if (unexpectedSince == DateTime.MaxValue)
+				unexpectedSince = DateTime.Now;
+			else if (DateTime.Now - unexpectedSince > TimeSpan.FromSeconds(1))
 			{
-				answers.Dequeue()(dialog);
-			}
-			catch (Exception ex)
-			{
-				Failure = ex;
-				dialog.DialogResult = DialogResult.Cancel;
+				Shown.Add((answered.Add(dialog) ? "unexpected: " : "still open: ") + Texts(dialog));
+				DialogResult[] results = StartedProgram.All(dialog).OfType<IButtonControl>().Select(button => button.DialogResult).Where(result => result != DialogResult.None).ToArray();
+				dialog.DialogResult = ++unexpected < 5 || results.Length == 0 ? DialogResult.Cancel : results[unexpected % results.Length];
+				unexpectedSince = DateTime.MaxValue;
 			}
 		}
 
