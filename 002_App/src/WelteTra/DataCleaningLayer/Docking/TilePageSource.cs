@@ -72,14 +72,13 @@ namespace App.Docking
 
 		private Image GetTileImage(string path)
 		{
-			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-				return null;
-			if (File.Exists(path))
+			Image image = new FileSnapshot(path).Image;
+			if (image == null && File.Exists(path))
 			{
 				using (Icon icon = Icon.ExtractAssociatedIcon(path))
-					return icon.ToBitmap();
+					image = icon.ToBitmap();
 			}
-			return owner.LogoImage ?? SystemIcons.Application.ToBitmap();
+			return image ?? owner.LogoImage ?? SystemIcons.Application.ToBitmap();
 		}
 
 		private IEnumerable<BaseTile> GroupedTiles()
