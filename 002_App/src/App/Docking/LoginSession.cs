@@ -14,7 +14,6 @@ namespace App.Docking
     {
         #region Fields
 
-        private readonly Dictionary<ReportKind, bool> fields = new Dictionary<ReportKind, bool>();
         private readonly Queue<Tuple<string, string>> messages = new Queue<Tuple<string, string>>();
         private MessageQueueReader activeReader;
         private DateTime lastUpdate = DateTime.MinValue;
@@ -25,19 +24,6 @@ namespace App.Docking
 
         internal string splashVersionNumber;
         internal string splashCopyright;
-
-        #endregion
-
-        #region Constructor
-
-        public LoginSession()
-        {
-            foreach (ReportKind kind in Enum.GetValues(typeof(ReportKind)))
-            {
-                if (kind != ReportKind.None)
-                    fields[kind] = true;
-            }
-        }
 
         #endregion
 
@@ -184,8 +170,7 @@ namespace App.Docking
 
         public bool HasField(ReportKind kind, bool enabled)
         {
-            bool value;
-            return fields.TryGetValue(kind, out value) && value == enabled;
+            return kind != ReportKind.None && Enum.IsDefined(typeof(ReportKind), kind) && enabled;
         }
 
         internal void Attach(MessageQueueReader reader)
