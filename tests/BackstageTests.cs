@@ -141,12 +141,12 @@ namespace App.Docking.Tests
 		}
 
 		[Fact]
-		public void LeavingOrClosingWithChangedGroupsAsksYesStaysNoAppliesCancelDrops()
+		public void LeavingOrClosingWithChangedGroupsAsksYesAppliesNoDropsCancelStays()
 		{
 			BackstageViewTabItem otherTab = backstage.Items.OfType<BackstageViewTabItem>().First(tab => tab != groupsTab);
 			Click(backstage, groupsTab);
 			Tile("B").Checked = true;
-			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Cancel));
+			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Cancel), UserAnswers.Press(DialogResult.No));
 			RunAction("CustomTileContainerRemoveCaption");
 			Click(backstage, otherTab);
 			Assert.Same(groupsTab, backstage.SelectedTab);
@@ -157,7 +157,7 @@ namespace App.Docking.Tests
 			Click(backstage, groupsTab);
 			Assert.Equal(2, groups.Items.Count);
 			Tile("B").Checked = true;
-			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.No));
+			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Yes));
 			RunAction("CustomTileContainerRemoveCaption");
 			Click(backstage, otherTab);
 			Assert.Same(otherTab, backstage.SelectedTab);
@@ -166,11 +166,11 @@ namespace App.Docking.Tests
 
 			Click(backstage, groupsTab);
 			Tile("A").Checked = true;
-			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.No));
+			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Cancel), UserAnswers.Press(DialogResult.Yes));
 			RunAction("CustomTileContainerRemoveCaption");
 			program.MainForm.Close();
 			StartedProgram.Pump();
-			Assert.True(program.MainForm.Visible, "Yes keeps the window open");
+			Assert.True(program.MainForm.Visible, "Cancel keeps the window open");
 			program.MainForm.Close();
 			StartedProgram.Pump();
 			Assert.False(program.MainForm.Visible);

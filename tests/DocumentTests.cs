@@ -100,8 +100,7 @@ namespace App.Docking.Tests
 			string path = program.NewFile("text");
 			File.SetLastWriteTime(path, new DateTime(2020, 1, 2, 3, 4, 0));
 			BaseDocument document = Open(path);
-			Assert.Contains(Path.GetDirectoryName(path), document.ToolTip);
-			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
+			Assert.StartsWith(Path.GetDirectoryName(path) + Environment.NewLine + new FileSnapshot(path).LastModified, document.ToolTip);
 			Assert.Equal(document.ToolTip, document.Footer);
 			Assert.False(IsModified(document));
 
@@ -133,7 +132,7 @@ namespace App.Docking.Tests
 		}
 
 		[Fact]
-		public void ClosingModifiedDocumentYesSavesNoDropsCancelKeepsIt()
+		public void ClosingModifiedDocumentOrTheWindowYesSavesNoDropsCancelKeepsIt()
 		{
 			string first = program.NewFile("one"), second = program.NewFile("two"), third = program.NewFile("three");
 			BaseDocument cancelled = Open(first), saved = Open(second), untouched = Open(third);
@@ -158,6 +157,20 @@ namespace App.Docking.Tests
 			Assert.True(Close(untouched));
 			Assert.Equal(3, program.Shown.Count);
 			Assert.Empty(program.Documents);
+
+			BaseDocument modified = Open(second);
+			Open(third);
+			StartedProgram.Type(Editor(modified), "3");
+			program.Answer(UserAnswers.Press(DialogResult.Cancel), UserAnswers.Press(DialogResult.Yes));
+			program.MainForm.Close();
+			StartedProgram.Pump();
+			Assert.True(program.MainForm.Visible, "Cancel keeps the window open");
+			Assert.Contains(modified, program.Documents);
+			program.MainForm.Close();
+			StartedProgram.Pump();
+			Assert.False(program.MainForm.Visible);
+			Assert.Equal("two23", File.ReadAllText(second));
+			Assert.Equal(5, program.Shown.Count);
 		}
 
 		[Fact]

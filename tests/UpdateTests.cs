@@ -72,7 +72,7 @@ namespace App.Docking.Tests
 		{
 			app.Settings.UICultureString = "es-MX";
 			string message = "<es-MX>Hay una versión nueva</es-MX>";
-			Assert.Empty(CheckForUpdates(installed.ToString(), message));
+			Assert.Empty(CheckForUpdates(typeof(MainApplication).Assembly.GetName().Version.ToString(), message));
 			Assert.True(new Version(0, 1) < installed);
 			Assert.Empty(CheckForUpdates("0.1", message));
 			Assert.Empty(CheckForUpdates(null, message));

@@ -23,19 +23,19 @@ namespace App.Docking.Tests
 			foreach (string name in new[] { "Starting", "Exiting2", "Initializing" })
 			{
 				string current = name;
-				Set(app, name, new EventHandler<CancelEventArgs>((sender, e) => { heard.Add(current); e.Cancel = current == cancelled; }));
+				Add(app, name, new EventHandler<CancelEventArgs>((sender, e) => { heard.Add(current); e.Cancel = current == cancelled; }));
 			}
 			foreach (string name in new[] { "Opened", "Loaded", "Started2" })
 			{
 				string current = name;
-				Set(app, name, new EventHandler((sender, e) => heard.Add(current)));
+				Add(app, name, new EventHandler((sender, e) => heard.Add(current)));
 			}
 			return heard;
 		}
 
-		static void Set(MainApplication app, string field, Delegate handler)
+		static void Add(MainApplication app, string name, Delegate handler)
 		{
-			typeof(MainApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, handler);
+			typeof(MainApplication).GetMethod("add_" + name).Invoke(app, new object[] { handler });
 		}
 
 		static void Send(Form form, int command)
@@ -51,11 +51,11 @@ namespace App.Docking.Tests
 		{
 			using (StartedProgram program = new StartedProgram("<Settings ModernUI=\"" + modernUI.ToString().ToLowerInvariant() + "\" />"))
 			{
-				List<string> heard = Listen(program.App, "Exiting2");
+				List<string> heard = Listen(program.App, "Starting");
 				Send(program.MainForm, Minimize);
 				Send(program.MainForm, Maximize);
 				Send(program.MainForm, Restore);
-				Assert.Equal(new[] { "Starting", "Opened", "Exiting2", "Initializing", "Started2" }, heard);
+				Assert.Equal(new[] { "Starting", "Exiting2", "Loaded", "Initializing", "Started2" }, heard);
 			}
 		}
 

@@ -90,7 +90,11 @@ namespace App.Docking
                 if (flagImage == null)
                 {
                     CultureInfo culture = InputLanguage.CurrentInputLanguage.Culture;
-                    RegionInfo region = new RegionInfo((culture.IsNeutralCulture ? CultureInfo.CreateSpecificCulture(culture.Name) : culture).Name);
+                    culture = culture.Name.Length == 0 ? DocumentViewer.Settings.UICulture : culture;
+                    culture = culture.IsNeutralCulture ? CultureInfo.CreateSpecificCulture(culture.Name) : culture;
+                    if (culture.Name.Length == 0)
+                        return null;
+                    RegionInfo region = new RegionInfo(culture.Name);
 
                     flagImage = MainApplication.FlagResources.GetObject(region.TwoLetterISORegionName.ToLowerInvariant()) as Image;
                     if (flagImage == null)

@@ -107,6 +107,7 @@ namespace DevExpress.XtraBars.Docking2010
 		Form mdiParent;
 		Control containerControl;
 		BaseView view;
+		Form hostForm;
 
 		public DocumentManager() { }
 		public DocumentManager(IContainer container) { container?.Add(this); }
@@ -157,6 +158,12 @@ namespace DevExpress.XtraBars.Docking2010
 		{
 			Control host = Host;
 			if (host == null) return;
+			if (host.FindForm() != hostForm)
+			{
+				if (hostForm != null) hostForm.FormClosing -= OnHostFormClosing;
+				hostForm = host.FindForm();
+				if (hostForm != null) hostForm.FormClosing += OnHostFormClosing;
+			}
 			if (DocumentsHost == null) DocumentsHost = new DocumentsHost(this);
 			if (DocumentsHost.Parent != host)
 			{
@@ -165,6 +172,14 @@ namespace DevExpress.XtraBars.Docking2010
 			}
 			view?.AttachTo(DocumentsHost);
 			ViewChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		// The host form's close closes the documents through the view; one that stays open cancels it.
+		void OnHostFormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (e.Cancel || view == null) return;
+			view.Controller.CloseAll();
+			e.Cancel = view.Documents.Count + view.FloatDocuments.Count > 0;
 		}
 
 		internal RibbonControl HostRibbon => (mdiParent as RibbonForm)?.Ribbon ?? (Host?.FindForm() as RibbonForm)?.Ribbon;

@@ -351,7 +351,7 @@ namespace App.Docking
             {
                 try
                 {
-                    return DirectoryName;
+                    return DirectoryName + Environment.NewLine;
                 }
                 catch (Exception ex)
                 {

@@ -123,13 +123,13 @@ namespace App.Docking
                             result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
                             switch (result)
                             {
-                                case System.Windows.Forms.DialogResult.Yes:
+                                case System.Windows.Forms.DialogResult.Cancel:
                                     {
                                         e.Cancel = true;
                                         break;
                                     }
 
-                                case System.Windows.Forms.DialogResult.No:
+                                case System.Windows.Forms.DialogResult.Yes:
                                     {
                                         this.ExitState.ResetTiles();
                                         return;
@@ -201,13 +201,13 @@ namespace App.Docking
                                     result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
                                     switch (result)
                                     {
-                                        case System.Windows.Forms.DialogResult.Yes:
+                                        case System.Windows.Forms.DialogResult.Cancel:
                                             {
                                                 DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e).Handled = true;
                                                 break;
                                             }
 
-                                        case System.Windows.Forms.DialogResult.No:
+                                        case System.Windows.Forms.DialogResult.Yes:
                                             {
                                                 this.ExitState.ResetTiles();
                                                 return;
@@ -309,13 +309,13 @@ namespace App.Docking
                                 result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
                                 switch (result)
                                 {
-                                    case System.Windows.Forms.DialogResult.Yes:
+                                    case System.Windows.Forms.DialogResult.Cancel:
                                         {
                                             e.Cancel = true;
                                             break;
                                         }
 
-                                    case System.Windows.Forms.DialogResult.No:
+                                    case System.Windows.Forms.DialogResult.Yes:
                                         {
                                             this.Context.contentHost.ResetTiles();
                                             return;
@@ -350,13 +350,13 @@ namespace App.Docking
                             result = FlyoutDialogs.ShowFlyout(mainForm, caption, description, commands);
                             switch (result)
                             {
-                                case System.Windows.Forms.DialogResult.Yes:
+                                case System.Windows.Forms.DialogResult.Cancel:
                                     {
                                         e.Handled = true;
                                         break;
                                     }
 
-                                case System.Windows.Forms.DialogResult.No:
+                                case System.Windows.Forms.DialogResult.Yes:
                                     {
                                         this.Context.contentHost.ResetTiles();
                                         return;

@@ -96,7 +96,7 @@ namespace App.Docking
 			Title = System.Windows.Forms.Application.ProductName;
 			Product = System.Windows.Forms.Application.ProductName;
 			Company = System.Windows.Forms.Application.CompanyName;
-			Version = System.Windows.Forms.Application.ProductVersion;
+			Version = loAssembly.GetName().Version.ToString();
 			Copyright = loCopyright == null ? string.Empty : loCopyright.Copyright;
 			Description = loDescription == null ? string.Empty : loDescription.Description;
 			AppIcon = Icon.ExtractAssociatedIcon(loAssembly.Location);
@@ -373,7 +373,7 @@ namespace App.Docking
 			dockManager.Form = MainForm;
 			applicationContext = new DockedDocumentManager(this);
 			applicationContext.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
-			MainForm.Load += new EventHandler(OnMainFormLoad);
+			MainForm.Shown += new EventHandler(OnMainFormLoad);
 			MainForm.Shown += new EventHandler(OnMainFormShown);
 			MainForm.Activated += new EventHandler(OnMainFormActivated);
 			MainForm.FormClosing += new FormClosingEventHandler(OnMainFormClosing);
@@ -464,7 +464,7 @@ namespace App.Docking
 			EventHandler loHandler = FormLoaded;
 			if (loHandler != null)
 			{
-				loHandler(this, EventArgs.Empty);
+				MainForm.BeginInvoke(loHandler, this, EventArgs.Empty);
 			}
 		}
 

@@ -4,6 +4,21 @@ namespace App.Docking
     {
         
         [System.Runtime.CompilerServices.SpecialName()]
+        public void add_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        {
+            System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
+            System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
+            System.EventHandler<System.ComponentModel.CancelEventArgs> updated = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
+            current = this.Starting;
+            do {
+                expected = current;
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Starting, updated, expected);
+            }
+            while ((object)(current) != (object)(expected));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
         public void remove_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
