@@ -158,11 +158,12 @@ namespace DevExpress.XtraBars.Docking2010
 		{
 			Control host = Host;
 			if (host == null) return;
-			if (host.FindForm() != hostForm)
+			Form form = host.FindForm();
+			if (form != hostForm)
 			{
 				if (hostForm != null) hostForm.FormClosing -= OnHostFormClosing;
-				hostForm = host.FindForm();
-				if (hostForm != null) hostForm.FormClosing += OnHostFormClosing;
+				hostForm = form;
+				if (form != null) form.FormClosing += OnHostFormClosing;
 			}
 			if (DocumentsHost == null) DocumentsHost = new DocumentsHost(this);
 			if (DocumentsHost.Parent != host)

@@ -373,7 +373,6 @@ namespace App.Docking
 			dockManager.Form = MainForm;
 			applicationContext = new DockedDocumentManager(this);
 			applicationContext.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
-			MainForm.Shown += new EventHandler(OnMainFormLoad);
 			MainForm.Shown += new EventHandler(OnMainFormShown);
 			MainForm.Activated += new EventHandler(OnMainFormActivated);
 			MainForm.FormClosing += new FormClosingEventHandler(OnMainFormClosing);
@@ -459,19 +458,15 @@ namespace App.Docking
 			return loGroup;
 		}
 
-		private void OnMainFormLoad(object sender, EventArgs e)
+		private void OnMainFormShown(object sender, EventArgs e)
 		{
 			EventHandler loHandler = FormLoaded;
 			if (loHandler != null)
 			{
 				MainForm.BeginInvoke(loHandler, this, EventArgs.Empty);
 			}
-		}
-
-		private void OnMainFormShown(object sender, EventArgs e)
-		{
 			ThreadPool.QueueUserWorkItem(new WaitCallback(CheckForUpdates));
-			EventHandler loHandler = Started;
+			loHandler = Started;
 			if (loHandler != null)
 			{
 				loHandler(this, EventArgs.Empty);
