@@ -164,6 +164,7 @@ namespace App.Docking.Tests
 			Assert.Equal(new[] { "A" }, program.App.Settings.FileManagement.FileGroups.Select(group => group.Name));
 			Assert.Equal(5, program.Shown.Count);
 
+			program.App.DocumentManager.ShowDocument(first);
 			Click(backstage, groupsTab);
 			Tile("A").Checked = true;
 			program.Answer(UserAnswers.Press(DialogResult.Yes), UserAnswers.Press(DialogResult.Cancel), UserAnswers.Press(DialogResult.Yes));
@@ -171,6 +172,7 @@ namespace App.Docking.Tests
 			program.MainForm.Close();
 			StartedProgram.Pump();
 			Assert.True(program.MainForm.Visible, "Cancel keeps the window open");
+			Assert.Equal(Path.GetFileName(first), Assert.Single(program.Documents).Caption);
 			program.MainForm.Close();
 			StartedProgram.Pump();
 			Assert.False(program.MainForm.Visible);

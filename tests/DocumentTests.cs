@@ -158,14 +158,13 @@ namespace App.Docking.Tests
 			Assert.Equal(3, program.Shown.Count);
 			Assert.Empty(program.Documents);
 
-			BaseDocument modified = Open(second);
-			Open(third);
+			BaseDocument other = Open(third), modified = Open(second);
 			StartedProgram.Type(Editor(modified), "3");
 			program.Answer(UserAnswers.Press(DialogResult.Cancel), UserAnswers.Press(DialogResult.Yes));
 			program.MainForm.Close();
 			StartedProgram.Pump();
 			Assert.True(program.MainForm.Visible, "Cancel keeps the window open");
-			Assert.Contains(modified, program.Documents);
+			Assert.Equal(new[] { other, modified }, program.Documents);
 			program.MainForm.Close();
 			StartedProgram.Pump();
 			Assert.False(program.MainForm.Visible);

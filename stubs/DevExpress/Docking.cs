@@ -175,12 +175,11 @@ namespace DevExpress.XtraBars.Docking2010
 			ViewChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		// The host form's close closes the documents through the view; one that stays open cancels it.
+		// The host form's close asks each document first, as a form asks its MDI children; the first that stays cancels it.
 		void OnHostFormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (e.Cancel || view == null) return;
-			view.Controller.CloseAll();
-			e.Cancel = view.Documents.Count + view.FloatDocuments.Count > 0;
+			e.Cancel = view.Documents.Concat(view.FloatDocuments).ToList().Any(view.IsClosingCancelled);
 		}
 
 		internal RibbonControl HostRibbon => (mdiParent as RibbonForm)?.Ribbon ?? (Host?.FindForm() as RibbonForm)?.Ribbon;
@@ -587,10 +586,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		protected internal virtual bool CloseDocumentCore(BaseDocument document)
 		{
 			if (document == null || document.View != this) return false;
-			if (!document.Properties.CanClose) return false;
-			DocumentCancelEventArgs closing = new DocumentCancelEventArgs(document);
-			DocumentClosing?.Invoke(this, closing);
-			if (closing.Cancel) return false;
+			if (!document.Properties.CanClose || IsClosingCancelled(document)) return false;
 			bool wasActive = activeDocument == document;
 			FloatDocumentForm floatForm = document.FloatForm;
 			document.FloatForm = null;
@@ -604,6 +600,13 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			document.Dispose();
 			if (wasActive && Documents.Count > 0) ActivateDocumentCore(Documents[Documents.Count - 1]);
 			return true;
+		}
+
+		internal bool IsClosingCancelled(BaseDocument document)
+		{
+			DocumentCancelEventArgs closing = new DocumentCancelEventArgs(document);
+			DocumentClosing?.Invoke(this, closing);
+			return closing.Cancel;
 		}
 
 		protected internal virtual bool FloatDocumentCore(BaseDocument document)

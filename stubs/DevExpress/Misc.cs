@@ -108,7 +108,7 @@ namespace DevExpress.XtraSplashScreen
 			form.StartPosition = FormStartPosition.CenterScreen;
 			form.ShowInTaskbar = false;
 			form.Show();
-			form.Refresh();
+			Application.DoEvents();
 		}
 
 		public static void ShowDefaultWaitForm(string caption, string description)
