@@ -141,6 +141,31 @@ namespace App.Docking.Tests
 		}
 
 		[Fact]
+		public void RenamingAGroupToAnotherGroupsNameMergesThemWithTheChosenColours()
+		{
+			Click(backstage, groupsTab);
+			program.Answer(EditGroup("B", Color.Red, Color.Blue));
+			StartedProgram.All(StartedProgram.Find<TabClientHandler>(groupsTab.ContentControl)).OfType<Button>().Single(button => button.Tag == Tile("A")).PerformClick();
+			StartedProgram.Pump();
+			Assert.Single(groups.Items);
+
+			groups.ResetTiles();
+			FileManagementFileGroup merged = Assert.Single(program.App.Settings.FileManagement.FileGroups);
+			Assert.Equal(new[] { first, second, third }, merged.Files.Select(file => file.FilePath));
+			Assert.Equal(Color.Red.ToArgb(), merged.TilesBackColor.ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), merged.TilesForeColor.ToArgb());
+		}
+
+		[Fact]
+		public void TilesWithNoCountAreStyled()
+		{
+			Tile group = new Tile();
+			TileStyler.StyleTileItem(new Tile(), first, null, 0, Color.Empty, Color.Empty);
+			TileStyler.StyleTileItemWithImage(group, null, "None", 0, 0, Color.Empty, Color.Empty);
+			Assert.Equal("0", group.Elements[2].Text);
+		}
+
+		[Fact]
 		public void LeavingOrClosingWithChangedGroupsAsksYesAppliesNoDropsCancelStays()
 		{
 			BackstageViewTabItem otherTab = backstage.Items.OfType<BackstageViewTabItem>().First(tab => tab != groupsTab);

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Snap;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraSpellChecker;
 using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
@@ -113,6 +117,35 @@ namespace App.Docking.Tests
 			Assert.Equal(Path.GetFileName(path), document.Caption);
 			Assert.Contains(new FileSnapshot(path).LastModified, document.ToolTip);
 			Assert.DoesNotContain("2020", document.ToolTip);
+		}
+
+		sealed class HeldDictionary : ISpellCheckerDictionary
+		{
+			public readonly ManualResetEvent Release = new ManualResetEvent(false);
+			public CultureInfo Culture { get; set; }
+			public bool Loaded { get; private set; }
+			public void Load() { Loaded = Release.WaitOne(); }
+			public bool Contains(string word) { return true; }
+		}
+
+		[Fact]
+		public void DictionaryLoadedAfterTheDocumentOpenedReachesItsSpellChecker()
+		{
+			HeldDictionary dictionary = new HeldDictionary();
+			StartupHost.LoadDictionaries(new[] { dictionary });
+			try
+			{
+				BaseDocument document = Open(program.NewFile("text"));
+				dictionary.Release.Set();
+				while (StartupHost.IsLoading)
+					Thread.Sleep(10);
+				StartedProgram.Pump();
+				Assert.Contains(dictionary, ((SpellChecker)typeof(DocumentEditorPanel).GetField("spellChecker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document.Control)).Dictionaries);
+			}
+			finally
+			{
+				StartupHost.LoadedDictionaries.Remove(dictionary);
+			}
 		}
 
 		[Fact]

@@ -36,6 +36,7 @@ namespace App.Docking.Tests
 					program.App.Context.CompanyName = folder;
 					program.App.Context.ProductDirectory = folder;
 					StartedProgram.Call(program.App, "HandleIdle", new object[] { null });
+					Assert.False(new SessionUpdater { Session = program.App.Context }.Run());
 
 					string confirm = program.App.ApplicationTitle.GetString("PendingMessagesConfirmationTitle");
 					program.Answer(UserAnswers.Press(DialogResult.OK), UserAnswers.Press(DialogResult.OK),

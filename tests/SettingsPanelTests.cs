@@ -116,8 +116,10 @@ namespace App.Docking.Tests
 				Assert.Equal(after.ActiveCulture, ((ImageComboBoxItem)cultures.Properties.Items[cultures.SelectedIndex]).Value);
 				Assert.Equal(after.RequireBlank, Editors<ToggleSwitch>(dialog).First().IsOn);
 				Assert.Equal(after.SampleReport.Template.Replace("Option1:", ResourceKeys.GetString(31138)), Editors<PopupContainerEdit>(dialog).Single().Text);
+				TemplateEditor.Instance.Template = "Option1: cancelled";
 				UserAnswers.Press(DialogResult.Cancel)(dialog);
 			});
+			Assert.Equal("Option1: sample", program.App.Settings.SampleReport.Template);
 		}
 	}
 }

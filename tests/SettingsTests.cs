@@ -140,9 +140,12 @@ namespace App.Docking.Tests
 				kept.Files.Add(new FileManagementFile { FilePath = path });
 			FileManagementFileGroup emptied = new FileManagementFileGroup { Name = "Emptied" };
 			emptied.Files.Add(new FileManagementFile { FilePath = missing });
-			files.FileGroups.AddRange(new[] { kept, emptied, new FileManagementFileGroup { Name = "Empty" } });
+			FileManagementFileGroup unnamed = new FileManagementFileGroup();
+			unnamed.Files.Add(new FileManagementFile { FilePath = existing });
+			files.FileGroups.AddRange(new[] { kept, unnamed, emptied, new FileManagementFileGroup { Name = "Empty" }, new FileManagementFileGroup() });
 			files.PruneEmptyGroups();
-			Assert.Equal(new[] { "Kept" }, files.FileGroups.Select(group => group.Name));
+			Assert.Equal(new[] { "Kept", "" }, files.FileGroups.Select(group => group.Name));
+			Assert.Same(unnamed, files.FileGroups[1]);
 			Assert.Equal(new[] { existing }, kept.Files.Select(file => file.FilePath));
 
 			ApplicationWorkspacesManagement workspaces = new ApplicationWorkspacesManagement();

@@ -313,7 +313,7 @@ namespace App.Docking
             {
                 spellChecker.Dictionaries.AddRange(StartupHost.LoadedDictionaries);
             }
-            if (!StartupHost.IsLoading)
+            if (StartupHost.IsLoading)
             {
                 StartupHost.LoadCompleted += OnDocumentChanged;
 

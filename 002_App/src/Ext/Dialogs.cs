@@ -44,7 +44,8 @@ namespace App.Docking
             }
             else
             {
-                CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon).ShowDialog();
+                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon))
+                    flyout.ShowDialog();
             }
 
         }
@@ -63,7 +64,8 @@ namespace App.Docking
             }
             else
             {
-                return CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon).ShowDialog();
+                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon))
+                    return flyout.ShowDialog();
             }
         }
 
@@ -102,10 +104,11 @@ namespace App.Docking
                     return StartPageKeys.NoValue;
                 return edit.EditValue;
             }            
-            if (CreateFlyoutForm(edit, caption, prompt, buttons, IconHolder069.AppIcon).ShowDialog() != System.Windows.Forms.DialogResult.OK)
-            {                    
-                    return StartPageKeys.NoValue;
-            }
+            using (Form flyout = CreateFlyoutForm(edit, caption, prompt, buttons, IconHolder069.AppIcon))
+                if (flyout.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {                    
+                        return StartPageKeys.NoValue;
+                }
             return edit.EditValue;
             
         }
@@ -150,6 +153,7 @@ namespace App.Docking
                 };
             flyout.Controls.Add(layout);                
                 layout.Click += layout_Click;
+            flyout.FormClosed += (sender, e) => content.Parent = null;
 
             layout.BeginUpdate();
             try

@@ -254,6 +254,10 @@ namespace App.Docking
                     {
                         key = SingletonHolder0172.Invoke(Registry.CurrentUser, SubKeyPath);
                         xml = key != null ? StringTryCaster.TryCast(ValueSlot76.Invoke(key, string.Empty, StartPageKeys.DefaultValue)) : StaticHolder103.ConfigValue;
+                        if (key != null)
+                        {
+                            ComponentDisposer.Dispose(key);
+                        }
                         if (xml != null)
                         {
                             reader = SingletonHolder140.Call(xml);

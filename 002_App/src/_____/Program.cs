@@ -94,7 +94,7 @@ namespace App.Docking
                 item.Elements.Add(imageElement);
             }
 
-            int digits = Convert.ToInt32(Math.Floor(Math.Log10(count) + NumericConstants.GetDouble(13492)));
+            int digits = Convert.ToInt32(Math.Floor(Math.Log10(Math.Max(count, 1)) + NumericConstants.GetDouble(13492)));
             int offset = Convert.ToInt32(NumericConstants.GetDouble(13500) / digits);
             item.Elements[NumericConstants.GetInt(13508)].TextLocation = new Point(offset, NumericConstants.GetInt(13512));
 
@@ -164,7 +164,7 @@ namespace App.Docking
                 item.Elements.Add(imageElement);
             }
 
-            int digits = Convert.ToInt32(Math.Floor(Math.Log10(total) + NumericConstants.GetDouble(13736)));
+            int digits = Convert.ToInt32(Math.Floor(Math.Log10(Math.Max(total, 1)) + NumericConstants.GetDouble(13736)));
             int offset = Convert.ToInt32(NumericConstants.GetDouble(13744) / digits) + NumericConstants.GetInt(13752);
             item.Elements[NumericConstants.GetInt(13756)].TextLocation = new Point(offset, NumericConstants.GetInt(13760));
 

@@ -96,7 +96,7 @@ namespace App.Docking
 
 	internal static class SharedHolder56
 	{
-		internal static DevExpress.XtraBars.Docking2010.Views.WindowsUI.DocumentCollection Invoke(DocumentGroup argGroup) => argGroup.Items;
+		internal static DevExpress.XtraBars.Docking2010.Views.WindowsUI.DocumentCollection Invoke(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DocumentGroup argGroup) => argGroup.Items;
 	}
 
 	internal static class SingletonHolder097

@@ -122,6 +122,8 @@ namespace App.Docking
             {
                 try
                 {
+                    if (SplashImage != null)
+                        SplashImage.Dispose();
                     using (Image image = Image.FromFile(imagePath))
                         SplashImage = new Bitmap(image);
                 }

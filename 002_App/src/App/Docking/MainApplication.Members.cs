@@ -640,6 +640,7 @@ namespace App.Docking
 				ApplyAutoSaveSettings();
 				SaveSettings();
 			}
+			loPanel.Dispose();
 		}
 
 		private void OnFourthButtonClick(object sender, BackstageViewItemEventArgs e)

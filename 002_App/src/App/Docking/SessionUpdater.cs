@@ -17,7 +17,7 @@ namespace App.Docking
             if (Session == null)
                 return false;
             string file = Session.MessageFile;
-            if (file == null || !File.Exists(file))
+            if (!Session.NeedsUpdate())
                 return false;
 
             DateTime written = File.GetLastWriteTimeUtc(file);

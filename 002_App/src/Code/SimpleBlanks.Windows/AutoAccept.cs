@@ -64,7 +64,8 @@ namespace App.Docking {
                         int aa = SHGetImageList(j, ref o, out p);
                         int ab = p.ResolveHandle(m.IconIndex, NumericConstants.GetInt(13992), ref k);
                         l = Icon.FromHandle(k);
-                        q = l != null ? ((Icon)l.Clone()).ToBitmap() : ImageHolder.Picture;
+                        using (Icon r = l != null ? (Icon)l.Clone() : null)
+                            q = r != null ? r.ToBitmap() : ImageHolder.Picture;
                     }
                 } catch {
                     q = ImageHolder.Picture;

@@ -70,9 +70,13 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                     bool objplasch = this.context.initSplash();
                 }
 
+                this.DocumentContainersRequested -= this.ConfigureWindowsUiAction;
                 this.DocumentContainersRequested += new EventHandler<DocumentContainersEventArgs>(this.ConfigureWindowsUiAction);
+                this.BackstageRequested -= this.BuildBackstageItems;
                 this.BackstageRequested += new EventHandler<BackstageEventArgs>(this.BuildBackstageItems);
+                this.LayoutRequested -= this.ApplyLayoutGroup;
                 this.LayoutRequested += new EventHandler<LayoutEventArgs>(this.ApplyLayoutGroup);
+                this.ContextReady -= this.HandleContextReady;
                 this.ContextReady += new EventHandler(this.HandleContextReady);
                 bool feh = SingletonHolder0662.Invoke(new WaitCallback(this.HandleIdle));
             }

@@ -134,7 +134,7 @@ namespace SimpleFramework.Classes.Settings {
             }
 
             foreach (var group in remonveList) {
-                FileGroups.Remove(group);
+                FileGroups.RemoveAll(x => ReferenceEquals(x, group));
             }
         }
 

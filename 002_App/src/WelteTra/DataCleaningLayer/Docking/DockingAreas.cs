@@ -113,7 +113,7 @@ namespace App.Docking
 					foreach (BaseTile tile in mergedTiles)
 					{
 						tileName = Convert.ToString(tile.Tag);
-						if (RelativeValuesStyle.ContainsKey(tileName))
+						if (RelativeValuesStyle.ContainsKey(tileName) && tileName != editor.GroupName)
 							RelativeValuesStyle.Remove(tileName);
 						if (FixedDateValues.ContainsKey(tileName))
 							FixedDateValues[tileName] = editor.GroupName;

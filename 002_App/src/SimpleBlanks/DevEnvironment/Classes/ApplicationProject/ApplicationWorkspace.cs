@@ -40,7 +40,7 @@ namespace SimpleFramework.Classes.Settings
 
 		public override int GetHashCode()
 		{
-			return FileName.GetHashCode();
+			return StringComparer.CurrentCultureIgnoreCase.GetHashCode(FileName);
 		}
 		#endregion
 	}

@@ -215,11 +215,11 @@ namespace App.Docking
                             imgCollection.AddImage(img, item.Key.Name);
 
                             cultureItem.ImageIndex = imgIdx;
+
+                            imgIdx = imgIdx + 1;
                         }
 
                         wCurrentCulture.Properties.Items.Add(cultureItem);
-
-                        imgIdx = imgIdx + 1;
                     }
 
                     wCurrentCulture.SelectedIndexChanged += wCurrentCulture_SelectedIndexChanged;
@@ -278,6 +278,8 @@ namespace App.Docking
                         galleryIndex = galleryIndex + 1;
                     }
 
+                    textTemplates.EndInit();
+
                     PopupContainerControl container = new PopupContainerControl();
                     container.Controls.Add(textTemplates);
                     container.Size = new System.Drawing.Size(400, 300);
@@ -335,6 +337,20 @@ namespace App.Docking
         #endregion
 
         #region methods
+        /// <summary>
+        /// stops following the shared template editor
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                TemplateEditor.Instance.TemplateChanged -= TemplateEditor_TemplateChanged;
+            }
+
+            base.Dispose(disposing);
+        }
+
         public void ReloadSettings()
         {
             _settings = _wizardForm.GetCustomSetting() ?? new ApplicationSettings();
