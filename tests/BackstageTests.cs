@@ -58,6 +58,12 @@ namespace App.Docking.Tests
 			return groups.Items.Single(tile => (string)tile.Tag == name);
 		}
 
+		/// <summary>The button that shows the group tile on the backstage tab.</summary>
+		Button TileButton(string name)
+		{
+			return StartedProgram.All(StartedProgram.Find<TabClientHandler>(groupsTab.ContentControl)).OfType<Button>().Single(button => button.Tag == Tile(name));
+		}
+
 		void RunAction(string caption)
 		{
 			string text = MainApplication.StringResources.GetString(caption);
@@ -119,8 +125,7 @@ namespace App.Docking.Tests
 				Assert.Equal("A", StartedProgram.Find<TileEditor>(dialog).GroupName);
 				EditGroup("Renamed", Color.Empty, Color.White)(dialog);
 			});
-			Button tileButton = StartedProgram.All(StartedProgram.Find<TabClientHandler>(groupsTab.ContentControl)).OfType<Button>().Single(button => button.Tag == Tile("A"));
-			tileButton.PerformClick();
+			TileButton("A").PerformClick();
 			StartedProgram.Pump();
 			Assert.Single(program.Shown);
 			Assert.True(groups.HasChanges);
@@ -145,7 +150,7 @@ namespace App.Docking.Tests
 		{
 			Click(backstage, groupsTab);
 			program.Answer(EditGroup("B", Color.Red, Color.Blue));
-			StartedProgram.All(StartedProgram.Find<TabClientHandler>(groupsTab.ContentControl)).OfType<Button>().Single(button => button.Tag == Tile("A")).PerformClick();
+			TileButton("A").PerformClick();
 			StartedProgram.Pump();
 			Assert.Single(groups.Items);
 
