@@ -12,7 +12,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J7, J8: the backstage the ribbon window builds, its buttons and its tab of file tile groups.</summary>
+	/// <summary>The backstage the ribbon window builds, its buttons and its tab of file tile groups.</summary>
 	public sealed class BackstageTests : IDisposable
 	{
 		readonly string first = Path.GetTempFileName(), second = Path.GetTempFileName(), third = Path.GetTempFileName();

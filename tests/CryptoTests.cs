@@ -8,7 +8,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J17: RSA key pairs of KeyPairFactory, KeyParameters key blocks and the ResourceBuffer accumulator.</summary>
+	/// <summary>RSA key pairs of KeyPairFactory, KeyParameters key blocks and the ResourceBuffer accumulator.</summary>
 	public sealed class CryptoTests
 	{
 		static byte[] Magnitude(BigNumber number)

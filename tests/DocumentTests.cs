@@ -16,7 +16,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J2-J5: documents opened the way the program opens them and edited, saved and closed as a user does.</summary>
+	/// <summary>Documents opened the way the program opens them and edited, saved and closed as a user does.</summary>
 	public sealed class DocumentTests : IDisposable
 	{
 		readonly StartedProgram program = new StartedProgram();

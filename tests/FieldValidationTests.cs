@@ -4,7 +4,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J14: field names and numbers checked against the fields of the session that the start opens.</summary>
+	/// <summary>Field names and numbers checked against the fields of the session that the start opens.</summary>
 	public sealed class FieldValidationTests : IDisposable
 	{
 		readonly MainApplication app = new MainApplication();

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J18: FileSnapshot facts of a file and ShellFileHelper.FormatFileSize.</summary>
+	/// <summary>FileSnapshot facts of a file and ShellFileHelper.FormatFileSize.</summary>
 	public sealed class FileFactsTests : IDisposable
 	{
 		readonly string folder = Path.Combine(Path.GetTempPath(), "T1-files-" + Guid.NewGuid().ToString("N"));

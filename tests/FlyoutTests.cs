@@ -7,7 +7,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J15: the flyout dialogs, answered as a user answers them.</summary>
+	/// <summary>The flyout dialogs, answered as a user answers them.</summary>
 	public sealed class FlyoutTests : System.IDisposable
 	{
 		readonly StartedProgram program = new StartedProgram();

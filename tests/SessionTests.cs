@@ -7,7 +7,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J13: the session the start opens, its caption and its queued messages.</summary>
+	/// <summary>The session the start opens, its caption and its queued messages.</summary>
 	public sealed class SessionTests
 	{
 		[Fact]

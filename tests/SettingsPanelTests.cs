@@ -11,7 +11,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J9, J10: the settings flyout the backstage's Settings button opens, and what it writes to the settings.</summary>
+	/// <summary>The settings flyout the backstage's Settings button opens, and what it writes to the settings.</summary>
 	public sealed class SettingsPanelTests : IDisposable
 	{
 		readonly StartedProgram program = new StartedProgram("<Settings><FileManagement UseAutosave=\"false\" AutosaveInterval=\"5\" TilesForeColor=\"#102030\" /></Settings>");

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J11: the settings file that MainApplication loads at start and saves back, and the rules of its values.</summary>
+	/// <summary>The settings file that MainApplication loads at start and saves back, and the rules of its values.</summary>
 	public sealed class SettingsTests : IDisposable
 	{
 		readonly string settingsFile;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J19: SignatureFormatter text of real types, fields and methods.</summary>
+	/// <summary>SignatureFormatter text of real types, fields and methods.</summary>
 	public sealed class SignatureFormatterTests
 	{
 		public sealed class Sample

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J1: the main window as the start opens it, its bounds kept in the settings.</summary>
+	/// <summary>The main window as the start opens it, its bounds kept in the settings.</summary>
 	public sealed class StartTests
 	{
 		[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J20: the touch skin library registers its skin.</summary>
+	/// <summary>The touch skin library registers its skin.</summary>
 	public sealed class TouchSkinsTests
 	{
 		[Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J12: CheckForUpdates reads the feed named by UpdateUrl and raises an alert on the main form.</summary>
+	/// <summary>CheckForUpdates reads the feed named by UpdateUrl and raises an alert on the main form.</summary>
 	public sealed class UpdateTests : IDisposable
 	{
 		readonly string feed = Path.Combine(Path.GetTempPath(), "T1-update-" + Guid.NewGuid().ToString("N") + ".xml");

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J16: the window command messages of both main windows and the ribbon merging of documents.</summary>
+	/// <summary>The window command messages of both main windows and the ribbon merging of documents.</summary>
 	public sealed class WindowCommandTests
 	{
 		const int SystemCommand = 0x0112;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace App.Docking.Tests
 {
-	/// <summary>J6: documents in the WindowsUI view of the ModernUI setting, opened from the start tiles and closed to the adjacent one.</summary>
+	/// <summary>Documents in the WindowsUI view of the ModernUI setting, opened from the start tiles and closed to the adjacent one.</summary>
 	public sealed class WindowsUiTests
 	{
 		[Fact]

@@ -21,7 +21,7 @@ namespace App.Docking
 			{
 				try
 				{
-					bool result = InstanceHolder52.Invoke(args, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerAction.Back);
+					bool result = ContainerActionRemover.Invoke(args, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerAction.Back);
 				}
 				catch (global::System.Exception ex)
 				{
@@ -75,7 +75,7 @@ namespace App.Docking
 			{
 				try
 				{
-					Owner.SelectAdjacentDocument(ValueSlot28.Invoke(QueryArgs));
+					Owner.SelectAdjacentDocument(EventArgsDocumentReader.Invoke(QueryArgs));
 				}
 				catch (global::System.Exception ex)
 				{
@@ -91,7 +91,7 @@ namespace App.Docking
 
 				try
 				{
-					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DocumentCollection documents = SharedHolder56.Invoke(Owner.ActiveView);
+					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DocumentCollection documents = DocumentGroupItemsReader.Invoke(Owner.ActiveView);
 					global::System.Func<DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document, bool> cached = AnyDocumentPredicate;
 
 					if (cached == null)
@@ -114,9 +114,9 @@ namespace App.Docking
 			{
 				try
 				{
-					if (BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document)))
+					if (BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document)))
 					{
-						return (AnchorMarker.Invoke(ValueSlot28.Invoke(QueryArgs), document) ? 1 : 0) == NumericConstants.GetInt(15048);
+						return (ObjectEqualityChecker.Invoke(EventArgsDocumentReader.Invoke(QueryArgs), document) ? 1 : 0) == NumericConstants.GetInt(15048);
 					}
 
 					return NumericConstants.GetInt(15052) != 0;
@@ -133,9 +133,9 @@ namespace App.Docking
 			{
 				try
 				{
-					if (BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document)))
+					if (BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document)))
 					{
-						return (AnchorMarker.Invoke(ValueSlot28.Invoke(QueryArgs), document) ? 1 : 0) == NumericConstants.GetInt(15056);
+						return (ObjectEqualityChecker.Invoke(EventArgsDocumentReader.Invoke(QueryArgs), document) ? 1 : 0) == NumericConstants.GetInt(15056);
 					}
 
 					return NumericConstants.GetInt(15060) != 0;
@@ -152,7 +152,7 @@ namespace App.Docking
 			{
 				try
 				{
-					Owner.RestoreDocument(ValueSlot28.Invoke(QueryArgs));
+					Owner.RestoreDocument(EventArgsDocumentReader.Invoke(QueryArgs));
 				}
 				catch (global::System.Exception ex)
 				{
@@ -166,7 +166,7 @@ namespace App.Docking
 			{
 				try
 				{
-					Owner.RestoreDocument(ValueSlot28.Invoke(QueryArgs));
+					Owner.RestoreDocument(EventArgsDocumentReader.Invoke(QueryArgs));
 				}
 				catch (global::System.Exception ex)
 				{
@@ -204,9 +204,9 @@ namespace App.Docking
 			{
 				try
 				{
-					DualHolder01.Invoke(DefaultPalette.Invoke(ValueSlot28.Invoke(LoadArgs)), (System.Windows.Forms.FormWindowState)NumericConstants.GetInt(15064));
-					JournalHolder.Invoke(DefaultPalette.Invoke(ValueSlot28.Invoke(LoadArgs)), new global::System.Drawing.Size(NumericConstants.GetInt(15068), NumericConstants.GetInt(15072)));
-					DualHolder01.Invoke(DefaultPalette.Invoke(ValueSlot28.Invoke(LoadArgs)), (System.Windows.Forms.FormWindowState)NumericConstants.GetInt(15076));
+					FormWindowStateSetter.Invoke(FloatFormReader.Invoke(EventArgsDocumentReader.Invoke(LoadArgs)), (System.Windows.Forms.FormWindowState)NumericConstants.GetInt(15064));
+					ControlSizeSetter.Invoke(FloatFormReader.Invoke(EventArgsDocumentReader.Invoke(LoadArgs)), new global::System.Drawing.Size(NumericConstants.GetInt(15068), NumericConstants.GetInt(15072)));
+					FormWindowStateSetter.Invoke(FloatFormReader.Invoke(EventArgsDocumentReader.Invoke(LoadArgs)), (System.Windows.Forms.FormWindowState)NumericConstants.GetInt(15076));
 				}
 				catch (global::System.Exception ex)
 				{
@@ -229,7 +229,7 @@ namespace App.Docking
 			{
 				try
 				{
-					return AnchorMarker.Invoke(Target, DocumentIdentity.Invoke(document));
+					return ObjectEqualityChecker.Invoke(Target, DocumentTagReader.Invoke(document));
 				}
 				catch (global::System.Exception ex)
 				{

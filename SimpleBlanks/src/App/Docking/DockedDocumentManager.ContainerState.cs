@@ -17,38 +17,38 @@ namespace App.Docking {
             BaseDocument item = null;
             try {
                 mainForm = RibbonFormConverter.As(appShell.MainForm);
-                if (mainForm == null || KestrelHolder.Invoke(mainForm) == null)
+                if (mainForm == null || FormRibbonReader.Invoke(mainForm) == null)
                     return;
-                StaticHolder097.Invoke(KestrelHolder.Invoke(mainForm));
-                documentEnumerator = CheckDefaults.Invoke(InstanceHolder1182.Invoke(DualHolder04.Execute(this)));
+                RibbonUnmerger.Invoke(FormRibbonReader.Invoke(mainForm));
+                documentEnumerator = DocumentEnumeratorProvider.Invoke(ViewDocumentsReader.Invoke(ManagerViewReader.Execute(this)));
                 try {
-                    while (InstanceHolder0643.Invoke(documentEnumerator)) {
+                    while (MoveNextInvoker.Invoke(documentEnumerator)) {
                         item = CurrentDocumentReader.Invoke(documentEnumerator);
-                        if (AnchorToken.Invoke(item))
+                        if (DocumentIsFloatingReader.Invoke(item))
                             continue;
-                        if (NativeMdiDocumentTryCaster.TryCast(item) != null && !StaticHolder108.Invoke(item))
+                        if (NativeMdiDocumentTryCaster.TryCast(item) != null && !DocumentIsVisibleReader.Invoke(item))
                             continue;
-                        var itemForm = ToolbarItemConverter.As(InstanceHolder17.Invoke(item));
+                        var itemForm = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(item));
                         if (itemForm == null)
                             continue;
                         if (itemForm.Toolbar != null)
-                            SingletonHolder066.Invoke(itemForm.Toolbar, NumericConstants.GetInt(11732) != 0);
-                        if (itemForm.Toolbar != null && ChildPanelReader.Invoke(itemForm.Toolbar) != null)
-                            SingletonHolder066.Invoke(ChildPanelReader.Invoke(itemForm.Toolbar), NumericConstants.GetInt(11736) != 0);
+                            ControlVisibilitySetter.Invoke(itemForm.Toolbar, NumericConstants.GetInt(11732) != 0);
+                        if (itemForm.Toolbar != null && RibbonStatusBarReader.Invoke(itemForm.Toolbar) != null)
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(itemForm.Toolbar), NumericConstants.GetInt(11736) != 0);
                     }
                 }
                 finally {
                     if (documentEnumerator != null)
                         ComponentDisposer.Invoke(documentEnumerator);
                 }
-                var selectedDocument = SingletonHolder013.Invoke(DualHolder04.Execute(this));
+                var selectedDocument = ActiveDocumentReader.Invoke(ManagerViewReader.Execute(this));
                 if (selectedDocument == null)
                     return;
-                if (NativeMdiDocumentTryCaster.TryCast(selectedDocument) != null && !StaticHolder108.Invoke(selectedDocument))
+                if (NativeMdiDocumentTryCaster.TryCast(selectedDocument) != null && !DocumentIsVisibleReader.Invoke(selectedDocument))
                     return;
-                var selectedForm = ToolbarItemConverter.As(InstanceHolder17.Invoke(selectedDocument));
+                var selectedForm = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(selectedDocument));
                 if (selectedForm != null && selectedForm.Toolbar != null)
-                    RibbonMerger.Invoke(KestrelHolder.Invoke(mainForm), selectedForm.Toolbar);
+                    RibbonMerger.Invoke(FormRibbonReader.Invoke(mainForm), selectedForm.Toolbar);
             }
             catch (Exception updateException) {
                 ExceptionLogger.LogErrorWithValues(updateException, this, mainForm, documentEnumerator, item);
@@ -60,14 +60,14 @@ namespace App.Docking {
             WindowsUIView view = null;
             IEnumerator<IContentContainer> windowsUIDocumentEnumerator = null;
             try {
-                view = WindowsUIViewCaster.TryCast(DualHolder04.Execute(this));
+                view = WindowsUIViewTryCaster.TryCast(ManagerViewReader.Execute(this));
                 if (view == null)
                     return;
-                WillowKey.Invoke(view, appShell.Caption);
-                windowsUIDocumentEnumerator = InstanceHolder1382.Invoke(InstanceHolder66.Invoke(view));
+                WindowsUIViewCaptionSetter.Invoke(view, appShell.Caption);
+                windowsUIDocumentEnumerator = ContentContainerEnumeratorProvider.Invoke(ContentContainersReader.Invoke(view));
                 try {
-                    while (InstanceHolder0643.Invoke(windowsUIDocumentEnumerator)) {
-                        ContainerActionsApplier.Invoke(CurrentContainerReader.Invoke(windowsUIDocumentEnumerator), appShell.Caption);
+                    while (MoveNextInvoker.Invoke(windowsUIDocumentEnumerator)) {
+                        ContentContainerCaptionSetter.Invoke(CurrentContainerReader.Invoke(windowsUIDocumentEnumerator), appShell.Caption);
                     }
                 }
                 finally {
@@ -85,17 +85,17 @@ namespace App.Docking {
             List<Document>.Enumerator documentEnumerator = default(List<Document>.Enumerator);
             Document document = null;
             try {
-                DocumentCollection items = SharedHolder56.Invoke(DocumentContainer);
+                DocumentCollection items = DocumentGroupItemsReader.Invoke(DocumentContainer);
                 Func<Document, bool> filter = CachedPredicates.isActivePredicate;
                 if (filter == null) {
                     filter = new Func<Document, bool>(CachedPredicates.Instance.IsDocumentDocked);
                     CachedPredicates.isActivePredicate = filter;
                 }
-                documentEnumerator = StaticHolder038.Invoke(items.Where(filter).ToList());
+                documentEnumerator = DocumentListEnumeratorProvider.Invoke(items.Where(filter).ToList());
                 try {
-                    while (ValueSlot21.Execute(ref documentEnumerator)) {
-                        document = ZoneHolder.Execute(ref documentEnumerator);
-                        if (!BoolNegator.Invoke(IdentityProvider.Invoke(DualHolder04.Execute(this)), document))
+                    while (DocumentListMoveNextInvoker.Execute(ref documentEnumerator)) {
+                        document = DocumentListCurrentReader.Execute(ref documentEnumerator);
+                        if (!DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Execute(this)), document))
                             break;
                     }
                 }
@@ -124,10 +124,10 @@ namespace App.Docking {
             try {
                 handler = Opened;
                 if (handler != null)
-                    PointerDefaults.Invoke(handler, sender, e);
+                    EventHandlerRaiser.Invoke(handler, sender, e);
                 if (DocumentContainer != null) {
-                    ValueSlot19.Invoke(DocumentContainer);
-                    StaticHolder105.Invoke(DocumentContainer);
+                    ContainerBeginUpdateInvoker.Invoke(DocumentContainer);
+                    ContainerEndUpdateInvoker.Invoke(DocumentContainer);
                 }
             }
             catch (Exception activateException) {
@@ -141,7 +141,7 @@ namespace App.Docking {
             try {
                 handler = Closed;
                 if (handler != null)
-                    PointerDefaults.Invoke(handler, sender, e);
+                    EventHandlerRaiser.Invoke(handler, sender, e);
             }
             catch (Exception deactivateException) {
                 ExceptionLogger.LogErrorWithValues(deactivateException, this, sender, e, handler);
@@ -155,8 +155,8 @@ namespace App.Docking {
 
             internal void CheckViewWidth() {
                 try {
-                    StaticHolder012.Invoke(ViewStateReader.Invoke(view),
-                        (uint)(int)DualHolder03.Invoke(owner.host.MainForm) > (uint)NumericConstants.GetInt(14992));
+                    ShowToolbarsContextMenuSetter.Invoke(ViewManagerReader.Invoke(view),
+                        (uint)(int)FormWindowStateReader.Invoke(owner.host.MainForm) > (uint)NumericConstants.GetInt(14992));
                 }
                 catch (Exception widthException) {
                     ExceptionLogger.LogError(widthException, this);
@@ -167,10 +167,10 @@ namespace App.Docking {
             internal bool HasVisibleDocuments() {
                 try {
                     if (ActiveContainerReader.Invoke(view) == owner.manager.StartContainer
-                        && SharedHolder56.Invoke(owner.manager.DocumentContainer).Any(CachedPredicates.isPinnedPredicate ?? (CachedPredicates.isPinnedPredicate = CachedPredicates.Instance.IsDocumentActive)))
+                        && DocumentGroupItemsReader.Invoke(owner.manager.DocumentContainer).Any(CachedPredicates.isPinnedPredicate ?? (CachedPredicates.isPinnedPredicate = CachedPredicates.Instance.IsDocumentActive)))
                         return NumericConstants.GetInt(15004) != 0;
                     if (ActiveContainerReader.Invoke(view) == owner.manager.DocumentContainer)
-                        return SharedHolder56.Invoke(owner.manager.DocumentContainer)
+                        return DocumentGroupItemsReader.Invoke(owner.manager.DocumentContainer)
                             .Where(CachedPredicates.isVisiblePredicate ?? (CachedPredicates.isVisiblePredicate = CachedPredicates.Instance.IsDocumentVisible))
                             .Count() > NumericConstants.GetInt(14996);
                     return NumericConstants.GetInt(15000) != 0;
@@ -188,7 +188,7 @@ namespace App.Docking {
 
             internal bool IsHostMaximized() {
                 try {
-                    return (int)DualHolder03.Invoke(host.MainForm) == NumericConstants.GetInt(15008);
+                    return (int)FormWindowStateReader.Invoke(host.MainForm) == NumericConstants.GetInt(15008);
                 }
                 catch (Exception stateException) {
                     ExceptionLogger.LogError(stateException, this);
@@ -198,7 +198,7 @@ namespace App.Docking {
 
             internal void RestoreHostWindow() {
                 try {
-                    DualHolder01.Invoke(host.MainForm, (FormWindowState)NumericConstants.GetInt(15012));
+                    FormWindowStateSetter.Invoke(host.MainForm, (FormWindowState)NumericConstants.GetInt(15012));
                 }
                 catch (Exception restoreException) {
                     ExceptionLogger.LogError(restoreException, this);
@@ -208,8 +208,8 @@ namespace App.Docking {
 
             internal void OnCustomizeSearchItems(object sender, CustomizeSearchItemsEventArgs e) {
                 try {
-                    HarborToken.Invoke(e, (DefaultBoolean)NumericConstants.GetInt(15016));
-                    InstanceHolder1152.Invoke(e, host.SearchItems);
+                    SearchShowDocumentsSetter.Invoke(e, (DefaultBoolean)NumericConstants.GetInt(15016));
+                    SearchItemsRangeAdder.Invoke(e, host.SearchItems);
                 }
                 catch (Exception searchException) {
                     ExceptionLogger.LogErrorWithState(searchException, this, sender, e);
@@ -229,11 +229,11 @@ namespace App.Docking {
                     DockedDocumentManager manager = viewContext.owner.manager;
                     if (manager.activeDocument == null)
                         return;
-                    if (WindowsUIViewCaster.TryCast(DualHolder04.Execute(manager)) != null
+                    if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Execute(manager)) != null
                         && manager.DocumentContainer != null
-                        && SharedHolder56.Invoke(manager.DocumentContainer).Contains<BaseDocument>(manager.activeDocument))
-                        ButtonStyles.Invoke(WindowsUIViewCaster.TryCast(DualHolder04.Execute(manager)), manager.DocumentContainer);
-                    SharedHolder49.Invoke(IdentityProvider.Invoke(DualHolder04.Execute(manager)), manager.activeDocument);
+                        && DocumentGroupItemsReader.Invoke(manager.DocumentContainer).Contains<BaseDocument>(manager.activeDocument))
+                        ContainerActivator.Invoke(WindowsUIViewTryCaster.TryCast(ManagerViewReader.Execute(manager)), manager.DocumentContainer);
+                    DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Execute(manager)), manager.activeDocument);
                 }
                 catch (Exception clickException) {
                     ExceptionLogger.LogErrorWithState(clickException, this, sender, e);
@@ -266,7 +266,7 @@ namespace App.Docking {
 
             internal bool IsDocumentActive(Document document) {
                 try {
-                    return BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document));
+                    return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
                 }
                 catch (Exception readException) {
                     ExceptionLogger.LogErrorWithValue(readException, this, document);
@@ -276,7 +276,7 @@ namespace App.Docking {
 
             internal bool IsDocumentVisible(Document document) {
                 try {
-                    return BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document));
+                    return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
                 }
                 catch (Exception readException) {
                     ExceptionLogger.LogErrorWithValue(readException, this, document);
@@ -286,7 +286,7 @@ namespace App.Docking {
 
             internal bool IsDocumentDocked(Document document) {
                 try {
-                    return BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document));
+                    return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
                 }
                 catch (Exception readException) {
                     ExceptionLogger.LogErrorWithValue(readException, this, document);

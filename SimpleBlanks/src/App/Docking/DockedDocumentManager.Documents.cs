@@ -63,10 +63,10 @@ namespace App.Docking
 
 			try
 			{
-				loView = WindowsUIViewCaster.TryCast(DualHolder04.Call(this));
+				loView = WindowsUIViewTryCaster.TryCast(ManagerViewReader.Call(this));
 				if (loView != null)
 				{
-					InstanceHolder1064.Invoke(loView, (DevExpress.Utils.DefaultBoolean)(((int)DualHolder03.Invoke(appShell.MainForm) == 0) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
+					ViewShowCaptionSetter.Invoke(loView, (DevExpress.Utils.DefaultBoolean)(((int)FormWindowStateReader.Invoke(appShell.MainForm) == 0) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
 				}
 			}
 			catch (Exception loException)
@@ -133,7 +133,7 @@ namespace App.Docking
 				try
 				{
 					loPredicate = CloseDocumentPredicate ?? (CloseDocumentPredicate = new Func<Document, bool>(IsClosableDocument));
-					foreach (Document loDocument in SharedHolder56.Invoke(Owner.ActiveView).Where(loPredicate).ToList())
+					foreach (Document loDocument in DocumentGroupItemsReader.Invoke(Owner.ActiveView).Where(loPredicate).ToList())
 					{
 						Owner.View.Controller.Close(loDocument);
 					}

@@ -32,7 +32,7 @@ namespace App.Docking
 
             try
             {
-                if (DocumentIdentity.Invoke(ValueSlot28.Invoke(j)) == null)
+                if (DocumentTagReader.Invoke(EventArgsDocumentReader.Invoke(j)) == null)
                 {
                     return;
                 }
@@ -40,11 +40,11 @@ namespace App.Docking
                 k = LayoutChanged;
                 if (k != null)
                 {
-                    PointerDefaults.Invoke(
-                        k, ValueSlot28.Invoke(j), EventArgs.Empty);
+                    EventHandlerRaiser.Invoke(
+                        k, EventArgsDocumentReader.Invoke(j), EventArgs.Empty);
                 }
 
-                if (WindowsUIViewCaster.TryCast(DualHolder04.Get(this)) != null)
+                if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                 {
                     if (StartContainer != null)
                     {
@@ -52,14 +52,14 @@ namespace App.Docking
                         {
                             if (
                                 ItemCounter.Invoke(
-                                    SharedHolder56.Invoke(ActiveDocumentGroup)) == 0)
+                                    DocumentGroupItemsReader.Invoke(ActiveDocumentGroup)) == 0)
                             {
                                 if (
                                     ActiveContainerReader.Invoke(
-                                        WindowsUIViewCaster.TryCast(DualHolder04.Get(this))) != StartContainer)
+                                        WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this))) != StartContainer)
                                 {
-                                    ButtonStyles.Invoke(
-                                        WindowsUIViewCaster.TryCast(DualHolder04.Get(this)), StartContainer);
+                                    ContainerActivator.Invoke(
+                                        WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)), StartContainer);
                                 }
                             }
                         }
@@ -72,17 +72,17 @@ namespace App.Docking
 
                 if (l != null)
                 {
-                    if (KestrelHolder.Invoke(l) != null)
+                    if (FormRibbonReader.Invoke(l) != null)
                     {
-                        if (RibbonStateReader.Invoke(KestrelHolder.Invoke(l)) != null)
+                        if (ApplicationButtonDropDownControlReader.Invoke(FormRibbonReader.Invoke(l)) != null)
                         {
                             if (!
                                 Enumerable.Any(
                                     Enumerable.Union(
-                                        InstanceHolder1182.Invoke(DualHolder04.Get(this)),
-                                        AnchorKey.Invoke(DualHolder04.Get(this)))))
+                                        ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)),
+                                        FloatDocumentsReader.Invoke(ManagerViewReader.Get(this)))))
                             {
-                                SingletonHolder133.Invoke(KestrelHolder.Invoke(l));
+                                ShowApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(l));
                             }
                         }
                     }
@@ -102,17 +102,17 @@ namespace App.Docking
             try
             {
                 k =
-                    ToolbarItemConverter.As(
-                        InstanceHolder17.Invoke(KestrelToken.Invoke(j)));
+                    DocumentEditorTryCaster.As(
+                        DocumentControlReader.Invoke(CancelArgsDocumentReader.Invoke(j)));
                 if (k != null)
                 {
                     if (k.EditorControl != null)
                     {
-                        SingletonHolder066.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(k.EditorControl,
                                                   NumericConstants.GetInt(11688) != 0);
-                        if (ChildPanelReader.Invoke(k.EditorControl) != null)
+                        if (RibbonStatusBarReader.Invoke(k.EditorControl) != null)
                         {
-                            SingletonHolder066.Invoke(ChildPanelReader.Invoke(k.EditorControl),
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(k.EditorControl),
                                                       NumericConstants.GetInt(11692) != 0);
                         }
                     }
@@ -132,17 +132,17 @@ namespace App.Docking
             try
             {
                 k =
-                    ToolbarItemConverter.As(
-                        InstanceHolder17.Invoke(ValueSlot28.Invoke(j)));
+                    DocumentEditorTryCaster.As(
+                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(j)));
                 if (k != null)
                 {
                     if (k.EditorControl != null)
                     {
-                        SingletonHolder066.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(k.EditorControl,
                                                   NumericConstants.GetInt(11696) != 0);
-                        if (ChildPanelReader.Invoke(k.EditorControl) != null)
+                        if (RibbonStatusBarReader.Invoke(k.EditorControl) != null)
                         {
-                            SingletonHolder066.Invoke(ChildPanelReader.Invoke(k.EditorControl),
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(k.EditorControl),
                                                       NumericConstants.GetInt(11700) != 0);
                         }
                     }
@@ -162,13 +162,13 @@ namespace App.Docking
             try
             {
                 k =
-                    ToolbarItemConverter.As(
-                        InstanceHolder17.Invoke(ValueSlot28.Invoke(j)));
+                    DocumentEditorTryCaster.As(
+                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(j)));
                 if (k != null)
                 {
                     if (k.EditorControl != null)
                     {
-                        SingletonHolder066.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(k.EditorControl,
                                                   NumericConstants.GetInt(11704) != 0);
                     }
                 }
@@ -192,7 +192,7 @@ namespace App.Docking
             try
             {
                 j.Target = e;
-                if (ManagedFormInfoTryCaster.TryCast(j.Target) == null)
+                if (ObservableValueTryCaster.TryCast(j.Target) == null)
                 {
                     j.Target = new ObservableValue(j.Target,
                                                    NumericConstants.GetInt(11708) != 0);
@@ -201,89 +201,89 @@ namespace App.Docking
                 k =
                     Enumerable.FirstOrDefault(
                         Enumerable.Union(
-                            InstanceHolder1182.Invoke(DualHolder04.Get(this)),
-                            AnchorKey.Invoke(DualHolder04.Get(this))),
+                            ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)),
+                            FloatDocumentsReader.Invoke(ManagerViewReader.Get(this))),
                         j.MatchesTarget);
 
                 if (k == null)
                 {
-                    if (WindowsUIViewCaster.TryCast(DualHolder04.Get(this)) != null)
+                    if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = SingletonHolder0712.Get();
+                        k = WindowsUIDocumentFactory.Get();
                     }
 
-                    if (TabbedViewCaster.TryCast(DualHolder04.Get(this)) != null)
+                    if (TabbedViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = StaticHolder059.Get();
+                        k = TabbedDocumentFactory.Get();
                     }
-                    if (WidgetViewTryCaster.TryCast(DualHolder04.Get(this)) != null)
+                    if (WidgetViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = InstanceHolder162.Get();
-                    }
-
-                    if (NativeMdiViewCast.AsNativeMdiView(DualHolder04.Get(this)) != null)
-                    {
-                        k = NativeMdiDocumentHolder.Get();
+                        k = WidgetDocumentFactory.Get();
                     }
 
-                    if (NoDocumentsViewConverter.As(DualHolder04.Get(this)) != null)
+                    if (NativeMdiViewTryCaster.AsNativeMdiView(ManagerViewReader.Get(this)) != null)
                     {
-                        k = InstanceHolder0493.Get();
+                        k = NativeMdiDocumentFactory.Get();
                     }
 
-                    StackRegistry.Invoke(k, j.Target);
+                    if (NoDocumentsViewTryCaster.As(ManagerViewReader.Get(this)) != null)
+                    {
+                        k = NoDocumentsDocumentFactory.Get();
+                    }
+
+                    DocumentTagSetter.Invoke(k, j.Target);
                     bool ak =
-                        DocumentAdder.Invoke(InstanceHolder1182.Invoke(DualHolder04.Get(this)), k);
+                        DocumentAdder.Invoke(ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)), k);
 
                     if (ActiveDocumentGroup != null)
                     {
                         if (WindowsUIDocumentTryCaster.TryCast(k) != null)
                         {
                             bool aq =
-                                InstanceHolder0962.Invoke(SharedHolder56.Invoke(ActiveDocumentGroup),
+                                DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
                                                           WindowsUIDocumentTryCaster.TryCast(k));
                         }
                     }
                 }
 
-                bool at = SharedHolder49.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), k);
-                if (DocumentIdentity.Invoke(k) == null || ToolbarItemConverter.As(InstanceHolder17.Invoke(k)) != null &&
-                    !ToolbarItemConverter.As(InstanceHolder17.Invoke(k)).CanActivate)
+                bool at = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
+                if (DocumentTagReader.Invoke(k) == null || DocumentEditorTryCaster.As(DocumentControlReader.Invoke(k)) != null &&
+                    !DocumentEditorTryCaster.As(DocumentControlReader.Invoke(k)).CanActivate)
                 {
-                    bool bc = BoolNegator.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), k);
+                    bool bc = DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
                     return;
                 }
 
                 l = RibbonFormConverter.As(appShell.MainForm);
                 if (l != null)
                 {
-                    if (KestrelHolder.Invoke(l) != null)
+                    if (FormRibbonReader.Invoke(l) != null)
                     {
-                        InstanceHolder16.Invoke(KestrelHolder.Invoke(l));
+                        BaseHideApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(l));
                     }
                 }
 
 
                 if (ActiveDocumentGroup != null)
                 {
-                    if (!Enumerable.Contains(SharedHolder56.Invoke(ActiveDocumentGroup), k))
+                    if (!Enumerable.Contains(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), k))
                     {
                         if (WindowsUIDocumentTryCaster.TryCast(k) != null)
                         {
-                            bool bp = InstanceHolder0962.Invoke(SharedHolder56.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(k));
+                            bool bp = DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(k));
                         }
                     }
                 }
 
-                if (WindowsUIViewCaster.TryCast(DualHolder04.Get(this)) != null)
+                if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                 {
                     if (ActiveDocumentGroup != null)
                     {
-                        ButtonStyles.Invoke(WindowsUIViewCaster.TryCast(DualHolder04.Get(this)), ActiveDocumentGroup);
+                        ContainerActivator.Invoke(WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)), ActiveDocumentGroup);
                     }
                 }
 
-                bool by = SharedHolder49.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), k);
+                bool by = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
             }
             catch (Exception bz)
             {
@@ -303,7 +303,7 @@ namespace App.Docking
                     return;
                 }
 
-                j = ManagedFormInfoTryCaster.TryCast(DocumentIdentity.Invoke(e));
+                j = ObservableValueTryCaster.TryCast(DocumentTagReader.Invoke(e));
                 if (j == null)
                 {
                     return;
@@ -332,36 +332,36 @@ namespace App.Docking
             {
                 j = e;
 
-                if (WindowsUIViewCaster.TryCast(DualHolder04.Get(this)) != null)
+                if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                 {
                     k = DocumentSelectorTryCaster.TryCast(
-                        ActiveContainerReader.Invoke(WindowsUIViewCaster.TryCast(DualHolder04.Get(this))));
+                        ActiveContainerReader.Invoke(WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this))));
 
                     if (k != null)
                     {
-                        j = KestrelSlot.Invoke(k);
+                        j = SelectedDocumentReader.Invoke(k);
                     }
 
                     if (ActiveDocumentGroup != null)
                     {
-                        if (ItemCounter.Invoke(SharedHolder56.Invoke(ActiveDocumentGroup)) > NumericConstants.GetInt(11716))
+                        if (ItemCounter.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup)) > NumericConstants.GetInt(11716))
                         {
                             if (WindowsUIDocumentTryCaster.TryCast(j) != null)
                             {
-                                if (SingletonHolder097.Invoke(SharedHolder56.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(j)))
+                                if (DocumentContainsInvoker.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(j)))
                                 {
-                                    l = InstanceHolder0303.Invoke(SharedHolder56.Invoke(ActiveDocumentGroup),
+                                    l = ItemIndexFinder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
                                                                   WindowsUIDocumentTryCaster.TryCast(j));
 
                                     m = l > NumericConstants.GetInt(11720)
                                             ? l - NumericConstants.GetInt(11728)
                                             : l + NumericConstants.GetInt(11724);
 
-                                    n = InstanceHolder1364.Invoke(
-                                        SharedHolder56.Invoke(ActiveDocumentGroup), m);
+                                    n = DocumentAtIndexReader.Invoke(
+                                        DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), m);
 
                                     bool ao =
-                                        SharedHolder49.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), n);
+                                        DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), n);
                                 }
                             }
                         }
@@ -370,9 +370,9 @@ namespace App.Docking
 
                 if (j != null)
                 {
-                    if (!BoolNegator.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), j))
+                    if (!DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), j))
                     {
-                        bool au = SharedHolder49.Invoke(IdentityProvider.Invoke(DualHolder04.Get(this)), j);
+                        bool au = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), j);
                     }
                 }
             }

@@ -44,7 +44,7 @@ namespace App.Docking
             }
             else
             {
-                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon))
+                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, AppIconHolder.AppIcon))
                     flyout.ShowDialog();
             }
 
@@ -64,7 +64,7 @@ namespace App.Docking
             }
             else
             {
-                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, IconHolder069.AppIcon))
+                using (Form flyout = CreateFlyoutForm(ctl, caption, messageText, buttons, AppIconHolder.AppIcon))
                     return flyout.ShowDialog();
             }
         }
@@ -104,7 +104,7 @@ namespace App.Docking
                     return StartPageKeys.NoValue;
                 return edit.EditValue;
             }            
-            using (Form flyout = CreateFlyoutForm(edit, caption, prompt, buttons, IconHolder069.AppIcon))
+            using (Form flyout = CreateFlyoutForm(edit, caption, prompt, buttons, AppIconHolder.AppIcon))
                 if (flyout.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {                    
                         return StartPageKeys.NoValue;

@@ -56,27 +56,27 @@ namespace App.Docking
 		internal static Guid Call() => Guid.NewGuid();
 	}
 
-	internal static class HaloHolder
+	internal static class StringWriterFactory
 	{
 		internal static StringWriter Create() => new StringWriter();
 	}
 
-	internal static class InstanceHolder0232
+	internal static class LayoutItemAdder
 	{
 		internal static LayoutControlItem Invoke(LayoutControlGroup argGroup) => argGroup.AddItem();
 	}
 
-	internal static class InstanceHolder0403
+	internal static class LocalizerFactory
 	{
 		internal static Localizer Create() => new Localizer();
 	}
 
-	internal static class InstanceHolder0472
+	internal static class ColorPickEditFactory
 	{
 		internal static ColorPickEdit Create() => new ColorPickEdit();
 	}
 
-	internal static class InstanceHolder0493
+	internal static class NoDocumentsDocumentFactory
 	{
 		internal static BaseDocument Get() => new DevExpress.XtraBars.Docking2010.Views.NoDocuments.Document();
 	}
@@ -104,17 +104,17 @@ namespace App.Docking
 
 	#region View and control calls
 
-	internal static class BoolNegator
+	internal static class DocumentCloser
 	{
 		internal static bool Invoke(IBaseViewController argController, BaseDocument argDocument) => argController.Close(argDocument);
 	}
 
-	internal static class ButtonStyles
+	internal static class ContainerActivator
 	{
 		internal static void Invoke(WindowsUIView argView, IContentContainer argContainer) => argView.ActivateContainer(argContainer);
 	}
 
-	internal static class InstanceHolder0183
+	internal static class ViewEndInitInvoker
 	{
 		internal static void Invoke(BaseView argView) => argView.EndInit();
 	}
@@ -136,14 +136,14 @@ namespace App.Docking
 		internal static void Invoke(RibbonForm argForm, EventArgs argArgs) => (baseOnShown ?? (baseOnShown = BaseCall.Create<Action<RibbonForm, EventArgs>>(typeof(RibbonForm), "OnShown", typeof(EventArgs))))(argForm, argArgs);
 	}
 
-	internal static class InstanceHolder0533
+	internal static class BaseLoadInvoker
 	{
 		static Action<RibbonForm, EventArgs> baseOnLoad;
 
 		internal static void Invoke(RibbonForm argForm, EventArgs argArgs) => (baseOnLoad ?? (baseOnLoad = BaseCall.Create<Action<RibbonForm, EventArgs>>(typeof(RibbonForm), "OnLoad", typeof(EventArgs))))(argForm, argArgs);
 	}
 
-	internal static class InstanceHolder006
+	internal static class BaseWndProcInvoker
 	{
 		static WndProcCall baseWndProc;
 
@@ -154,7 +154,7 @@ namespace App.Docking
 
 	#region Framework calls
 
-	internal static class ColorChecker
+	internal static class ColorToArgbInvoker
 	{
 		internal static int InvokeStatic(ref Color argColor) => argColor.ToArgb();
 	}
@@ -166,9 +166,10 @@ namespace App.Docking
 		internal static void Invoke(IDisposable argValue) => argValue.Dispose();
 	}
 
-	internal static class EmberHolder
+	internal static class StringConcatenator
 	{
 		internal static string Invoke(string argFirst, string argSecond) => string.Concat(argFirst, argSecond);
+		internal static string InvokeStatic(string argFirst, string argSecond) => string.Concat(argFirst, argSecond);
 	}
 
 	internal static class EnumValueCheck
@@ -176,32 +177,33 @@ namespace App.Docking
 		internal static bool Invoke(Type argEnumType, object argValue) => Enum.IsDefined(argEnumType, argValue);
 	}
 
-	internal static class FileStateCheck
+	internal static class FileExistsChecker
 	{
 		internal static bool Call(string argPath) => File.Exists(argPath);
 	}
 
-	internal static class InstanceHolder0033
+	internal static class ProgramsFolderReader
 	{
 		internal static string Call() => Environment.GetFolderPath(Environment.SpecialFolder.Programs);
 	}
 
-	internal static class InstanceHolder004
+	internal static class LowerInvariantConverter
 	{
 		internal static string Invoke(string argText) => argText.ToLowerInvariant();
 	}
 
-	internal static class InstanceHolder024
+	internal static class TwoArgStringFormatter
 	{
 		internal static string Call(string argFormat, object argFirst, object argSecond) => string.Format(argFormat, argFirst, argSecond);
+		internal static string Invoke(string argFormat, object argFirst, object argSecond) => string.Format(argFormat, argFirst, argSecond);
 	}
 
-	internal static class InstanceHolder0312
+	internal static class ProcessStarter
 	{
 		internal static Process Call(string argTarget) => Process.Start(argTarget);
 	}
 
-	internal static class InstanceHolder0582
+	internal static class XmlStreamDeserializer
 	{
 		internal static object Invoke(XmlSerializer argSerializer, Stream argStream) => argSerializer.Deserialize(argStream);
 	}

@@ -15,7 +15,7 @@ namespace App.Docking
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ApplicationSettings).TypeHandle;
 	}
 
-	internal static class ContainerItemCaster
+	internal static class DockedDocumentManagerTryCaster
 	{
 		internal static DockedDocumentManager TryCast(object argValue) => argValue as DockedDocumentManager;
 	}

@@ -6,59 +6,59 @@ using SimpleFramework.Classes.Settings;
 
 namespace App.Docking
 {
-	internal static class TimberHolder
+	internal static class FormStartPositionSetter
 	{
 		internal static void Invoke(Form argForm, FormStartPosition argPosition) => argForm.StartPosition = argPosition;
 	}
 
-	internal static class SingletonHolder0212
+	internal static class ControlLeftReader
 	{
 		internal static int Invoke(Control argControl) => argControl.Left;
 	}
 
-	internal static class SingletonHolder059
+	internal static class ControlTopReader
 	{
 		internal static int Invoke(Control argControl) => argControl.Top;
 	}
 
-	internal static class SharedHolder41
+	internal static class FormSettingsReader
 	{
 		internal static ApplicationFormSettings Apply(ApplicationSettings argSettings) => argSettings.ApplicationForm;
 	}
 
-	internal static class StaticHolder055
+	internal static class SavedWindowStateReader
 	{
 		internal static FormWindowState Apply(ApplicationFormSettings argSettings) => argSettings.WindowState;
 	}
 
-	internal static class SingletonHolder095
+	internal static class SavedLeftSetter
 	{
 		internal static void Apply(ApplicationFormSettings argSettings, int argValue) => argSettings.Left = argValue;
 	}
 
-	internal static class SingletonHolder130
+	internal static class SavedWidthSetter
 	{
 		internal static void Apply(ApplicationFormSettings argSettings, int argValue) => argSettings.Width = argValue;
 	}
 
-	internal static class SharedHolder45
+	internal static class SavedHeightSetter
 	{
 		internal static void Apply(ApplicationFormSettings argSettings, int argValue) => argSettings.Height = argValue;
 	}
 
-	internal static class StaticHolder113
+	internal static class BaseClosedInvoker
 	{
 		static Action<RibbonForm, EventArgs> baseClosed;
 
 		internal static void Invoke(RibbonForm argForm, EventArgs argArgs) => (baseClosed ?? (baseClosed = BaseCall.Create<Action<RibbonForm, EventArgs>>(typeof(RibbonForm), "OnClosed", typeof(EventArgs))))(argForm, argArgs);
 	}
 
-	internal static class StartupFlagSetter
+	internal static class SplashScreenCloser
 	{
 		internal static void Invoke(bool argThrowIfClosed) => DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(argThrowIfClosed);
 	}
 
-	internal static class StaticHolder031
+	internal static class FormRibbonSetter
 	{
 		internal static void Apply(RibbonForm argForm, RibbonControl argRibbon) => argForm.Ribbon = argRibbon;
 	}
@@ -78,93 +78,88 @@ namespace App.Docking
 		internal static void Apply(RibbonStatusBar argStatusBar, DefaultBoolean argValue) => argStatusBar.AllowGlyphSkinning = argValue;
 	}
 
-	internal static class SingletonHolder094
+	internal static class MergedChildReader
 	{
 		internal static RibbonControl Apply(RibbonMergeEventArgs argArgs) => argArgs.MergedChild;
 	}
 
-	internal static class SingletonHolder1032
+	internal static class StatusBarMerger
 	{
 		internal static void Apply(RibbonStatusBar argStatusBar, RibbonStatusBar argChild) => argStatusBar.MergeStatusBar(argChild);
 	}
 
-	internal static class SingletonHolder1292
+	internal static class StatusBarUnmerger
 	{
 		internal static void Apply(RibbonStatusBar argStatusBar) => argStatusBar.UnMergeStatusBar();
 	}
 
-	internal static class SingletonHolder146
+	internal static class AllowKeyTipsSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AllowKeyTips = argValue;
 	}
 
-	internal static class StaticHolder132
-	{
-		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowToolbarCustomizeItem = argValue;
-	}
-
-	internal static class ZelkovaHolder
+	internal static class ApplicationButtonTextSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, string argText) => argRibbon.ApplicationButtonText = argText;
 	}
 
-	internal static class SingletonHolder1332
+	internal static class ShowQatLocationSelectorSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowQatLocationSelector = argValue;
 	}
 
-	internal static class StaticHolder004
+	internal static class ShowItemCaptionsInQatSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowItemCaptionsInQAT = argValue;
 	}
 
-	internal static class SingletonHolder0872
+	internal static class ShowExpandCollapseButtonSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, DefaultBoolean argValue) => argRibbon.ShowExpandCollapseButton = argValue;
 	}
 
-	internal static class SplitterDefaults
+	internal static class DrawGroupsBorderSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.DrawGroupsBorder = argValue;
 	}
 
-	internal static class SharedHolder15
+	internal static class FormOptionsShowIconSetter
 	{
 		internal static void Apply(RibbonFormOptions argOptions, bool argValue) => argOptions.ShowIcon = argValue;
 	}
 
-	internal static class SharedHolder53
+	internal static class FormOptionsShowCaptionSetter
 	{
 		internal static void Apply(RibbonFormOptions argOptions, bool argValue) => argOptions.ShowCaption = argValue;
 	}
 
-	internal static class SingletonHolder051
+	internal static class RibbonMergeSubscriber
 	{
 		internal static void Apply(RibbonControl argRibbon, RibbonMergeEventHandler argHandler) => argRibbon.Merge += argHandler;
 	}
 
-	internal static class SingletonHolder133
+	internal static class ShowApplicationButtonContentInvoker
 	{
 		internal static void Invoke(RibbonControl argRibbon) => argRibbon.ShowApplicationButtonContentControl();
 		internal static void Apply(RibbonControl argRibbon) => argRibbon.ShowApplicationButtonContentControl();
 	}
 
-	internal static class StaticHolder097
+	internal static class RibbonUnmerger
 	{
 		internal static void Invoke(RibbonControl argRibbon) => argRibbon.UnMergeRibbon();
 	}
 
-	internal static class SingletonHolder1202
+	internal static class BackstageViewReader
 	{
 		internal static BackstageViewControl Apply(BackstageEventArgs argArgs) => argArgs.BackstageView;
 	}
 
-	internal static class SingletonHolder1422
+	internal static class ApplicationButtonDropDownControlSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, Control argControl) => argRibbon.ApplicationButtonDropDownControl = argControl;
 	}
 
-	internal static class SingletonHolder066
+	internal static class ControlVisibilitySetter
 	{
 		internal static void Invoke(Control argControl, bool argVisible) => argControl.Visible = argVisible;
 	}

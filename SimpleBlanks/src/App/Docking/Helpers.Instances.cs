@@ -19,9 +19,9 @@ using SimpleFramework.Classes.Settings;
 
 namespace App.Docking
 {
-    internal sealed class AnchorToken
+    internal sealed class DocumentIsFloatingReader
     {
-        protected internal static readonly AnchorToken Instance;
+        protected internal static readonly DocumentIsFloatingReader Instance;
         internal static bool Invoke(BaseDocument argDocument) => argDocument.IsFloating;
     }
     internal sealed class BeaconToken
@@ -32,14 +32,14 @@ namespace App.Docking
     {
         internal static readonly CobaltToken Default;
     }
-    internal sealed class DeltaToken
+    internal sealed class BackstageItemAlignmentSetter
     {
-        protected internal static readonly DeltaToken Instance;
+        protected internal static readonly BackstageItemAlignmentSetter Instance;
         internal static void Invoke(BackstageViewItemBase argItem, DevExpress.Utils.Drawing.ItemHorizontalAlignment argAlignment) => argItem.HorizontalAlignment = argAlignment;
     }
-    internal sealed class EmberToken
+    internal sealed class ToastApplicationIdSetter
     {
-        protected internal static readonly EmberToken Instance;
+        protected internal static readonly ToastApplicationIdSetter Instance;
         internal static void Invoke(ToastNotificationsManager argManager, string argApplicationId) => argManager.ApplicationId = argApplicationId;
     }
     internal sealed class FjordToken
@@ -50,9 +50,9 @@ namespace App.Docking
     {
         internal static readonly GableToken Default;
     }
-    internal sealed class HarborToken
+    internal sealed class SearchShowDocumentsSetter
     {
-        protected internal static readonly HarborToken Instance;
+        protected internal static readonly SearchShowDocumentsSetter Instance;
         internal static void Invoke(CustomizeSearchItemsEventArgs argArgs, DefaultBoolean argValue) => argArgs.ShowDocuments = argValue;
     }
     internal sealed class IvoryToken
@@ -63,9 +63,9 @@ namespace App.Docking
     {
         internal static readonly JasperToken Default;
     }
-    internal sealed class KestrelToken
+    internal sealed class CancelArgsDocumentReader
     {
-        protected internal static readonly KestrelToken Instance;
+        protected internal static readonly CancelArgsDocumentReader Instance;
         internal static BaseDocument Invoke(DocumentCancelEventArgs argArgs) => argArgs.Document;
     }
     internal sealed class LumenToken
@@ -96,9 +96,9 @@ namespace App.Docking
     {
         protected internal static readonly RavenToken Instance;
     }
-    internal sealed class SableToken
+    internal sealed class ModernUIReader
     {
-        protected internal static readonly SableToken Instance;
+        protected internal static readonly ModernUIReader Instance;
         internal static bool Apply(ApplicationSettings argSettings) => argSettings.ModernUI;
         internal static bool Invoke(ApplicationSettings argSettings) => argSettings.ModernUI;
     }
@@ -107,14 +107,14 @@ namespace App.Docking
         protected internal static readonly TundraToken Instance;
         internal static readonly TundraToken Default;
     }
-    internal sealed class UmberToken
+    internal sealed class AlertAutoHeightSetter
     {
-        protected internal static readonly UmberToken Instance;
+        protected internal static readonly AlertAutoHeightSetter Instance;
         internal static void Invoke(AlertControl argControl, bool argValue) => argControl.AutoHeight = argValue;
     }
-    internal sealed class VelvetToken
+    internal sealed class RichEditDropSetter
     {
-        protected internal static readonly VelvetToken Instance;
+        protected internal static readonly RichEditDropSetter Instance;
         internal static void Invoke(RichEditBehaviorOptions argOptions, DocumentCapability argCapability) => argOptions.Drop = argCapability;
     }
     internal sealed class WillowToken
@@ -139,9 +139,9 @@ namespace App.Docking
     {
         internal static readonly AnchorSlot Default;
     }
-    internal sealed class BeaconSlot
+    internal sealed class ToastIdReader
     {
-        protected internal static readonly BeaconSlot Instance;
+        protected internal static readonly ToastIdReader Instance;
         internal static object Invoke(ToastNotification argNotification) => argNotification.ID;
     }
     internal sealed class CobaltSlot
@@ -172,34 +172,34 @@ namespace App.Docking
     {
         protected internal static readonly IvorySlot Instance;
     }
-    internal sealed class JasperSlot
+    internal sealed class ShowAutomaticColorSetter
     {
-        protected internal static readonly JasperSlot Instance;
+        protected internal static readonly ShowAutomaticColorSetter Instance;
         internal static void Invoke(RepositoryItemColorPickEdit argProperties, DefaultBoolean argValue) => argProperties.ShowAutomaticColor = argValue;
     }
-    internal sealed class KestrelSlot
+    internal sealed class SelectedDocumentReader
     {
-        protected internal static readonly KestrelSlot Instance;
+        protected internal static readonly SelectedDocumentReader Instance;
         internal static BaseDocument Invoke(DocumentGroup argGroup) => argGroup.SelectedDocument;
     }
-    internal sealed class LumenSlot
+    internal sealed class DocumentPinButtonSetter
     {
-        protected internal static readonly LumenSlot Instance;
+        protected internal static readonly DocumentPinButtonSetter Instance;
         internal static void Invoke(DevExpress.XtraBars.Docking2010.Views.DocumentProperties argProperties, bool argValue) => argProperties.ShowPinButton = argValue;
     }
-    internal sealed class MarbleSlot
+    internal sealed class TilesBackColorSetter
     {
-        internal static readonly MarbleSlot Default;
-        protected internal static readonly MarbleSlot Instance;
+        internal static readonly TilesBackColorSetter Default;
+        protected internal static readonly TilesBackColorSetter Instance;
         internal static void Invoke(FileManagementSettings argSettings, Color argColor) => argSettings.TilesBackColor = argColor;
     }
     internal sealed class NectarSlot
     {
         protected internal static readonly NectarSlot Instance;
     }
-    internal sealed class OnyxSlot
+    internal sealed class ControlEnabledSetter
     {
-        protected internal static readonly OnyxSlot Instance;
+        protected internal static readonly ControlEnabledSetter Instance;
         internal static void Invoke(System.Windows.Forms.Control argControl, bool argEnabled) => argControl.Enabled = argEnabled;
     }
     internal sealed class PrismSlot
@@ -210,9 +210,9 @@ namespace App.Docking
     {
         protected internal static readonly QuartzSlot Instance;
     }
-    internal sealed class RavenSlot
+    internal sealed class ExpressionCodeGenerator
     {
-        protected internal static readonly RavenSlot Instance;
+        protected internal static readonly ExpressionCodeGenerator Instance;
         internal static void Invoke(CodeDomProvider argProvider, CodeExpression argExpression, TextWriter argWriter, CodeGeneratorOptions argOptions) => argProvider.GenerateCodeFromExpression(argExpression, argWriter, argOptions);
     }
     internal sealed class SableSlot
@@ -224,14 +224,14 @@ namespace App.Docking
         internal static readonly TundraSlot Default;
     }
     internal delegate void ItemChangedHandler(object sender, ItemChangedEventArgs e);
-    internal sealed class UmberSlot
+    internal sealed class TileDefaultItemHoverSetter
     {
-        protected internal static readonly UmberSlot Instance;
+        protected internal static readonly TileDefaultItemHoverSetter Instance;
         internal static void Invoke(ITileContainerDefaultProperties argProperties, bool argValue) => argProperties.AllowItemHover = argValue;
     }
-    internal sealed class VelvetSlot
+    internal sealed class LayoutItemSpacingSetter
     {
-        protected internal static readonly VelvetSlot Instance;
+        protected internal static readonly LayoutItemSpacingSetter Instance;
         internal static void Invoke(BaseLayoutItem argItem, DevExpress.XtraLayout.Utils.Padding argSpacing) => argItem.Spacing = argSpacing;
     }
     internal sealed class WillowSlot
@@ -242,20 +242,20 @@ namespace App.Docking
     {
         internal static readonly XenonSlot Default;
     }
-    public enum StateKind
+    public enum SplashKind
     {
         None = 0,
         Low = 1,
         High = 2,
     }
-    internal sealed class YarrowSlot
+    internal sealed class RibbonApplicationButtonSetter
     {
-        protected internal static readonly YarrowSlot Instance;
+        protected internal static readonly RibbonApplicationButtonSetter Instance;
         internal static void Apply(RibbonControl argRibbon, DefaultBoolean argValue) => argRibbon.ShowApplicationButton = argValue;
     }
-    internal sealed class AnchorKey
+    internal sealed class FloatDocumentsReader
     {
-        protected internal static readonly AnchorKey Instance;
+        protected internal static readonly FloatDocumentsReader Instance;
         internal static IEnumerable<BaseDocument> Apply(BaseView argView) => argView.FloatDocuments;
         internal static IEnumerable<BaseDocument> Invoke(BaseView argView) => argView.FloatDocuments;
     }
@@ -279,9 +279,9 @@ namespace App.Docking
     {
         internal static readonly EmberKey Default;
     }
-    internal sealed class FjordKey
+    internal sealed class OSVersionReader
     {
-        internal static readonly FjordKey Default;
+        internal static readonly OSVersionReader Default;
         internal static OperatingSystem Call() => Environment.OSVersion;
     }
     internal sealed class GableKey
@@ -300,9 +300,9 @@ namespace App.Docking
     {
         internal static readonly JasperKey Default;
     }
-    internal sealed class KestrelKey
+    internal sealed class DelegateCombiner
     {
-        internal static readonly KestrelKey Default;
+        internal static readonly DelegateCombiner Default;
         internal static Delegate Invoke(Delegate argSource, Delegate argValue) => Delegate.Combine(argSource, argValue);
     }
     internal sealed class LumenKey
@@ -313,9 +313,9 @@ namespace App.Docking
     {
         internal static readonly MarbleKey Default;
     }
-    internal sealed class NectarKey
+    internal sealed class CompanyNameReader
     {
-        internal static readonly NectarKey Default;
+        internal static readonly CompanyNameReader Default;
         internal static string Invoke() => System.Windows.Forms.Application.CompanyName;
     }
     internal sealed class OnyxKey
@@ -350,9 +350,9 @@ namespace App.Docking
     {
         protected internal static readonly VelvetKey Instance;
     }
-    internal sealed class WillowKey
+    internal sealed class WindowsUIViewCaptionSetter
     {
-        protected internal static readonly WillowKey Instance;
+        protected internal static readonly WindowsUIViewCaptionSetter Instance;
         internal static void Invoke(WindowsUIView argView, string argCaption) => argView.Caption = argCaption;
     }
     internal sealed class XenonKey
@@ -399,18 +399,18 @@ namespace App.Docking
     {
         protected internal static readonly IvoryTag Instance;
     }
-    internal sealed class JasperTag
+    internal sealed class RibbonApplicationIconSetter
     {
-        protected internal static readonly JasperTag Instance;
+        protected internal static readonly RibbonApplicationIconSetter Instance;
         internal static void Apply(RibbonControl argRibbon, Image argImage) => argRibbon.ApplicationIcon = argImage;
     }
     internal sealed class KestrelTag
     {
         internal static readonly KestrelTag Default;
     }
-    internal sealed class LumenTag
+    internal sealed class RibbonMoreCommandsButtonSetter
     {
-        protected internal static readonly LumenTag Instance;
+        protected internal static readonly RibbonMoreCommandsButtonSetter Instance;
         internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowMoreCommandsButton = argValue;
     }
     internal sealed class MarbleTag
@@ -429,9 +429,9 @@ namespace App.Docking
     {
         internal static readonly PrismTag Default;
     }
-    internal sealed class QuartzTag
+    internal sealed class VersionAtLeastChecker
     {
-        internal static readonly QuartzTag Default;
+        internal static readonly VersionAtLeastChecker Default;
         internal static bool Call(Version argVersion, Version argMinimum) => argVersion >= argMinimum;
     }
     internal sealed class RavenTag
@@ -458,9 +458,9 @@ namespace App.Docking
     {
         internal static readonly WillowTag Default;
     }
-    internal sealed class XenonTag
+    internal sealed class TileContainerItemSizeSetter
     {
-        protected internal static readonly XenonTag Instance;
+        protected internal static readonly TileContainerItemSizeSetter Instance;
         internal static void Invoke(TileContainerProperties argProperties, int argSize) => argProperties.ItemSize = argSize;
     }
     internal sealed class YarrowTag
@@ -471,9 +471,9 @@ namespace App.Docking
     {
         protected internal static readonly AnchorHandle Instance;
     }
-    internal sealed class BeaconHandle
+    internal sealed class ColorDialogShowArrowsSetter
     {
-        protected internal static readonly BeaconHandle Instance;
+        protected internal static readonly ColorDialogShowArrowsSetter Instance;
         internal static void Invoke(ColorDialogOptions argOptions, ShowArrows argValue) => argOptions.ShowArrows = argValue;
     }
     internal sealed class CobaltHandle
@@ -484,9 +484,9 @@ namespace App.Docking
     {
         protected internal static readonly DeltaHandle Instance;
     }
-    internal sealed class EmberHandle
+    internal sealed class SplashShowImageSetter
     {
-        protected internal static readonly EmberHandle Instance;
+        protected internal static readonly SplashShowImageSetter Instance;
         internal static void Invoke(SplashScreenProperties argProperties, bool argValue) => argProperties.ShowImage = argValue;
     }
     internal sealed class FjordHandle
@@ -505,9 +505,9 @@ namespace App.Docking
     {
         protected internal static readonly IvoryHandle Instance;
     }
-    internal sealed class JasperHandle
+    internal sealed class SavedTopReader
     {
-        protected internal static readonly JasperHandle Instance;
+        protected internal static readonly SavedTopReader Instance;
         internal static int Apply(ApplicationFormSettings argSettings) => argSettings.Top;
     }
     internal sealed class KestrelHandle
@@ -570,9 +570,9 @@ namespace App.Docking
     {
         protected internal static readonly YarrowHandle Instance;
     }
-    internal sealed class AnchorMarker
+    internal sealed class ObjectEqualityChecker
     {
-        protected internal static readonly AnchorMarker Instance;
+        protected internal static readonly ObjectEqualityChecker Instance;
         internal static bool Invoke(object argFirst, object argSecond) => object.Equals(argFirst, argSecond);
     }
     internal sealed class BeaconMarker
@@ -595,33 +595,33 @@ namespace App.Docking
     {
         protected internal static readonly EmberMarker Instance;
     }
-    internal sealed class FjordMarker
+    internal sealed class DocumentGroupPropertiesReader
     {
-        protected internal static readonly FjordMarker Instance;
+        protected internal static readonly DocumentGroupPropertiesReader Instance;
         internal static DocumentGroupProperties Invoke(TabbedView argView) => argView.DocumentGroupProperties;
     }
     internal sealed class GableMarker
     {
         internal static readonly GableMarker Default;
     }
-    internal sealed class HarborMarker
+    internal sealed class RibbonPageChangedSubscriber
     {
-        protected internal static readonly HarborMarker Instance;
+        protected internal static readonly RibbonPageChangedSubscriber Instance;
         internal static void Apply(RibbonControl argRibbon, EventHandler argHandler) => argRibbon.SelectedPageChanged += argHandler;
     }
-    internal sealed class IvoryMarker
+    internal sealed class RibbonAllowCustomizationSetter
     {
-        protected internal static readonly IvoryMarker Instance;
+        protected internal static readonly RibbonAllowCustomizationSetter Instance;
         internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AllowCustomization = argValue;
     }
     internal sealed class JasperMarker
     {
         internal static readonly JasperMarker Default;
     }
-    internal sealed class KestrelMarker
+    internal sealed class FormWindowStateReader
     {
-        internal static readonly KestrelMarker Default;
-        protected internal static readonly KestrelMarker Instance;
+        internal static readonly FormWindowStateReader Default;
+        protected internal static readonly FormWindowStateReader Instance;
         internal static System.Windows.Forms.FormWindowState Invoke(System.Windows.Forms.Form argForm) => argForm.WindowState;
     }
     internal sealed class LumenMarker

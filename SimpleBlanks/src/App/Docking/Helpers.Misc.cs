@@ -12,89 +12,84 @@ using System.Xml;
 
 namespace App.Docking
 {
-	internal static class InstanceHolder0643
+	internal static class MoveNextInvoker
 	{
 		internal static bool Invoke(IEnumerator argEnumerator) => argEnumerator.MoveNext();
 	}
 
-	internal static class InstanceHolder070
+	internal static class SizeHeightReader
 	{
 		internal static int Invoke(ref Size argSize) => argSize.Height;
 	}
 
-	internal static class InstanceHolder102
+	internal static class ControlSizeReader
 	{
 		internal static Size Invoke(Control argControl) => argControl.Size;
 	}
 
-	internal static class JournalHolder
+	internal static class ControlSizeSetter
 	{
 		internal static void Invoke(Control argControl, Size argSize) => argControl.Size = argSize;
 	}
 
-	internal static class InstanceHolder094
+	internal static class ExecutablePathReader
 	{
 		internal static string Invoke() => Application.ExecutablePath;
 	}
 
-	internal static class InstanceHolder622
+	internal static class FileNameWithoutExtensionGetter
 	{
 		internal static string Invoke(string argPath) => Path.GetFileNameWithoutExtension(argPath);
 	}
 
-	internal static class InstanceHolder1010
+	internal static class VersionTryParser
 	{
 		internal static bool Call(string argText, ref Version argVersion) => Version.TryParse(argText, out argVersion);
 	}
 
-	internal static class InstanceHolder1042
+	internal static class CurrentThreadReader
 	{
 		internal static Thread Call() => Thread.CurrentThread;
 	}
 
-	internal static class InstanceHolder1210
+	internal static class SecurityProtocolSetter
 	{
 		internal static void Call(SecurityProtocolType argProtocol) => ServicePointManager.SecurityProtocol = argProtocol;
 	}
 
-	internal static class InstanceHolder112
+	internal static class FileOpener
 	{
 		internal static FileStream Call(string argPath, FileMode argMode) => File.Open(argPath, argMode);
 	}
 
-	internal static class InstanceHolder123
+	internal static class IgnoreCaseEqualityChecker
 	{
-		internal static bool IsNullOrEmpty(string argFirst, string argSecond) => string.Equals(argFirst, argSecond, StringComparison.OrdinalIgnoreCase);
+		internal static bool Invoke(string argFirst, string argSecond) => string.Equals(argFirst, argSecond, StringComparison.OrdinalIgnoreCase);
 	}
 
-	internal static class InstanceHolder1304
+	internal static class PlatformReader
 	{
 		internal static PlatformID Invoke(OperatingSystem argSystem) => argSystem.Platform;
 	}
 
-	internal static class InstanceHolder1354
+	internal static class InnerTextReader
 	{
 		internal static string Invoke(XmlNode argNode) => argNode.InnerText;
 	}
 
-	internal static class ListDefaults
-	{
-		internal static string Invoke(XmlNode argNode) => argNode.InnerText;
-	}
-
-	internal static class RibbonHolder2
+	internal static class XmlAttributeReader
 	{
 		internal static string Invoke(XmlElement argElement, string argName) => argElement.GetAttribute(argName);
 	}
 
-	internal static class InstanceHolder0743
+	internal static class IconBitmapConverter
 	{
 		internal static Bitmap Invoke(Icon argIcon) => argIcon.ToBitmap();
 
 		internal static Bitmap Call(Icon argIcon) => argIcon.ToBitmap();
 	}
 
-	internal static class InstanceHolder142
+	internal static class ApplicationSettingsFactory
 	{
 		internal static SimpleFramework.Classes.Settings.ApplicationSettings Invoke() => new SimpleFramework.Classes.Settings.ApplicationSettings();
 	}
@@ -109,7 +104,7 @@ namespace App.Docking
 		internal static object[] CreateArray(int argLength) => new object[argLength];
 	}
 
-	internal static class PointerDefaults
+	internal static class EventHandlerRaiser
 	{
 		internal static void Invoke(EventHandler argHandler, object argSender, EventArgs argArgs) => argHandler(argSender, argArgs);
 
@@ -123,7 +118,7 @@ namespace App.Docking
 		internal static MethodInfo Invoke(Type argType, string argName, BindingFlags argFlags) => argType.GetMethod(argName, argFlags);
 	}
 
-	internal static class MemberValueWriter
+	internal static class MethodInfoInvoker
 	{
 		internal static object Execute(MethodInfo argMethod, object argTarget, object[] argArguments) => argMethod.Invoke(argTarget, argArguments);
 	}
@@ -138,29 +133,19 @@ namespace App.Docking
 		internal static ReportKind Unbox(object argValue) => (ReportKind)argValue;
 	}
 
-	internal static class SeriesCatalog
-	{
-		internal static string Invoke(string argFormat, object argFirst, object argSecond) => string.Format(argFormat, argFirst, argSecond);
-	}
-
-	internal static class InstanceHolder1472
+	internal static class FourPartConcatenator
 	{
 		internal static string Create(string argFirst, string argSecond, string argThird, string argFourth) => string.Concat(argFirst, argSecond, argThird, argFourth);
 
 		internal static string Invoke(string argFirst, string argSecond, string argThird, string argFourth) => string.Concat(argFirst, argSecond, argThird, argFourth);
 	}
 
-	internal static class InstanceHolder50
-	{
-		internal static string InvokeStatic(string argFirst, string argSecond) => string.Concat(argFirst, argSecond);
-	}
-
-	internal static class InstanceHolder0842
+	internal static class TypeAssemblyReader
 	{
 		internal static Assembly Invoke(Type argType) => argType.Assembly;
 	}
 
-	internal static class InstanceHolder45
+	internal static class FontFactory
 	{
 		internal static Font Create(string argFamily, float argSize, FontStyle argStyle, GraphicsUnit argUnit, byte argCharSet) => new Font(argFamily, argSize, argStyle, argUnit, argCharSet);
 	}
@@ -170,27 +155,27 @@ namespace App.Docking
 		internal static CodePrimitiveExpression Create(object argValue) => new CodePrimitiveExpression(argValue);
 	}
 
-	internal static class LedgerHolder
+	internal static class WriterTextReader
 	{
 		internal static string Invoke(StringWriter argWriter) => argWriter.ToString();
 	}
 
-	internal static class InstanceHolder62
+	internal static class FileDialogFilterSetter
 	{
 		internal static void Invoke(FileDialog argDialog, string argFilter) => argDialog.Filter = argFilter;
 	}
 
-	internal static class ManagedFormInfoTryCaster
+	internal static class ObservableValueTryCaster
 	{
 		internal static ObservableValue TryCast(object argValue) => argValue as ObservableValue;
 	}
 
-	internal static class ItemStateTryCaster
+	internal static class MainApplicationTryCaster
 	{
 		internal static MainApplication TryCast(object argValue) => argValue as MainApplication;
 	}
 
-	internal static class PaintInfoTryCaster
+	internal static class SettingsPanelTryCaster
 	{
 		internal static SettingsPanel TryCast(object argValue) => argValue as SettingsPanel;
 	}

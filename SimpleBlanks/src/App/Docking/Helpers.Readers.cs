@@ -21,7 +21,7 @@ namespace App.Docking
 {
 	#region Document manager and views
 
-	internal static class DualHolder04
+	internal static class ManagerViewReader
 	{
 		internal static BaseView Apply(DocumentManager argManager) => argManager.View;
 		internal static BaseView Call(DocumentManager argManager) => argManager.View;
@@ -30,7 +30,7 @@ namespace App.Docking
 		internal static BaseView Invoke(DocumentManager argManager) => argManager.View;
 	}
 
-	internal static class IdentityProvider
+	internal static class ViewControllerReader
 	{
 		internal static IBaseViewController Invoke(BaseView argView) => argView.Controller;
 	}
@@ -40,27 +40,27 @@ namespace App.Docking
 		internal static IContentContainer Invoke(WindowsUIView argView) => argView.ActiveContentContainer;
 	}
 
-	internal static class FontRegistry2
+	internal static class PagePropertiesReader
 	{
 		internal static PageProperties Invoke(WindowsUIView argView) => argView.PageProperties;
 	}
 
-	internal static class InstanceHolder0553
+	internal static class LoadingCaptionAppearanceReader
 	{
 		internal static AppearanceObject Invoke(LoadingIndicatorProperties argProperties) => argProperties.AppearanceCaption;
 	}
 
-	internal static class ActionSource
+	internal static class ArgsContainerReader
 	{
 		internal static BaseContentContainer Invoke(DocumentContainersEventArgs argArgs) => argArgs.Container;
 	}
 
-	internal static class InstanceHolder0542
+	internal static class ArgsDocumentGroupReader
 	{
 		internal static DocumentGroup Invoke(DocumentContainersEventArgs argArgs) => argArgs.DocumentGroup;
 	}
 
-	internal static class EdgeHolder
+	internal static class ContainerActionsReader
 	{
 		internal static ContentContainerActionCollection Invoke(BaseContentContainer argContainer) => argContainer.Actions;
 	}
@@ -70,17 +70,12 @@ namespace App.Docking
 		internal static IButton Invoke(ButtonEventArgs argArgs) => argArgs.Button;
 	}
 
-	internal static class DocumentIdentity
+	internal static class DocumentTagReader
 	{
 		internal static object Invoke(BaseDocument argDocument) => argDocument.Tag;
 	}
 
-	internal static class DocumentPropertiesReader
-	{
-		internal static bool Invoke(BaseDocument argDocument) => argDocument.IsVisible;
-	}
-
-	internal static class DefaultPalette
+	internal static class FloatFormReader
 	{
 		internal static Form Invoke(BaseDocument argDocument) => argDocument.FloatForm;
 	}
@@ -95,12 +90,12 @@ namespace App.Docking
 		internal static IContentContainer Invoke(IEnumerator<IContentContainer> argEnumerator) => argEnumerator.Current;
 	}
 
-	internal static class CheckDefaults
+	internal static class DocumentEnumeratorProvider
 	{
 		internal static IEnumerator<BaseDocument> Invoke(IEnumerable<BaseDocument> argDocuments) => argDocuments.GetEnumerator();
 	}
 
-	internal static class InstanceHolder0303
+	internal static class ItemIndexFinder
 	{
 		internal static int Invoke(IList argItems, object argItem) => argItems.IndexOf(argItem);
 	}
@@ -109,7 +104,7 @@ namespace App.Docking
 
 	#region Ribbon, forms and layout
 
-	internal static class ChildPanelReader
+	internal static class RibbonStatusBarReader
 	{
 		internal static RibbonStatusBar Apply(RibbonControl argRibbon) => argRibbon.StatusBar;
 		internal static RibbonStatusBar Invoke(RibbonControl argRibbon) => argRibbon.StatusBar;
@@ -120,12 +115,7 @@ namespace App.Docking
 		internal static Control.ControlCollection Invoke(Control argControl) => argControl.Controls;
 	}
 
-	internal static class DualHolder03
-	{
-		internal static FormWindowState Invoke(Form argForm) => argForm.WindowState;
-	}
-
-	internal static class InstanceHolder0142
+	internal static class ItemCaptionAppearanceReader
 	{
 		internal static AppearanceObject Invoke(BaseLayoutItem argItem) => argItem.AppearanceItemCaption;
 	}
@@ -134,12 +124,12 @@ namespace App.Docking
 
 	#region Editors
 
-	internal static class BeltDefaults
+	internal static class TimeSpanPropertiesGetter
 	{
 		internal static RepositoryItemTimeSpanEdit Invoke(TimeSpanEdit argEditor) => argEditor.Properties;
 	}
 
-	internal static class InstanceHolder0022
+	internal static class EditFormatReader
 	{
 		internal static FormatInfo Invoke(RepositoryItem argProperties) => argProperties.EditFormat;
 	}
@@ -149,7 +139,7 @@ namespace App.Docking
 		internal static RepositoryItemColorPickEdit Invoke(ColorPickEdit argEditor) => argEditor.Properties;
 	}
 
-	internal static class AppearanceGetter
+	internal static class DropDownAppearanceGetter
 	{
 		internal static AppearanceObject Invoke(RepositoryItemColorPickEdit argProperties) => argProperties.AppearanceDropDown;
 	}
@@ -158,7 +148,7 @@ namespace App.Docking
 
 	#region Settings, resources and notifications
 
-	internal static class CultureFormatter
+	internal static class ResourceStringReader
 	{
 		internal static string Apply(ResourceManager argResources, string argKey) => argResources.GetString(argKey);
 		internal static string Execute(ResourceManager argResources, string argKey) => argResources.GetString(argKey);
@@ -175,22 +165,17 @@ namespace App.Docking
 		internal static CultureInfo Invoke(ApplicationSettings argSettings) => argSettings.UICulture;
 	}
 
-	internal static class InstanceHolder0102
-	{
-		internal static CultureInfo Invoke(ApplicationSettings argSettings) => argSettings.UICulture;
-	}
-
-	internal static class InstanceHolder05
+	internal static class TilesBackColorReader
 	{
 		internal static Color Invoke(FileManagementSettings argSettings) => argSettings.TilesBackColor;
 	}
 
-	internal static class InstanceHolder0173
+	internal static class AlertInfoReader
 	{
 		internal static AlertInfo Invoke(AlertClickEventArgs argArgs) => argArgs.Info;
 	}
 
-	internal static class GutterHolder
+	internal static class CurrentItemReader
 	{
 		internal static object Invoke(IEnumerator argEnumerator) => argEnumerator.Current;
 	}
@@ -200,17 +185,17 @@ namespace App.Docking
 		internal static IEnumerator Invoke(IEnumerable argItems) => argItems.GetEnumerator();
 	}
 
-	internal static class InstanceHolder0393
+	internal static class FirstChildReader
 	{
 		internal static System.Xml.XmlNode Invoke(System.Xml.XmlNode argNode) => argNode.FirstChild;
 	}
 
-	internal static class InstanceHolder06
+	internal static class OsVersionReader
 	{
 		internal static Version Invoke(OperatingSystem argSystem) => argSystem.Version;
 	}
 
-	internal static class InstanceHolder0242
+	internal static class ProductNameReader
 	{
 		internal static string Invoke() => Application.ProductName;
 	}

@@ -11,27 +11,23 @@ namespace App.Docking
 		internal static RibbonForm As(Form argForm) => argForm as RibbonForm;
 	}
 
-	internal static class KestrelHolder
+	internal static class FormRibbonReader
 	{
 		internal static RibbonControl Invoke(RibbonForm argForm) => argForm.Ribbon;
 
 		internal static RibbonControl Apply(RibbonForm argForm) => argForm.Ribbon;
 	}
 
-	internal static class InstanceHolder16
+	internal static class BaseHideApplicationButtonContentInvoker
 	{
 		static Action<RibbonControl> hide;
 
 		internal static void Invoke(RibbonControl argRibbon) => (hide ?? (hide = BaseCall.Create<Action<RibbonControl>>(typeof(RibbonControl), "HideApplicationButtonContentControl")))(argRibbon);
 	}
 
-	internal static class RibbonStateReader
+	internal static class ApplicationButtonDropDownControlReader
 	{
 		internal static object Invoke(RibbonControl argRibbon) => argRibbon.ApplicationButtonDropDownControl;
-	}
-
-	internal static class RibbonContentReader
-	{
 		internal static object Apply(RibbonControl argRibbon) => argRibbon.ApplicationButtonDropDownControl;
 	}
 
@@ -47,39 +43,39 @@ namespace App.Docking
 		internal static void Invoke(RibbonControl argRibbon, bool argValue) => argRibbon.Visible = argValue;
 	}
 
-	internal static class RibbonEnabledSetter
+	internal static class RibbonToolbarCustomizeItemSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowToolbarCustomizeItem = argValue;
 
 		internal static void Invoke(RibbonControl argRibbon, bool argValue) => argRibbon.ShowToolbarCustomizeItem = argValue;
 	}
 
-	internal static class RibbonFlagSetter
+	internal static class RibbonAllowMinimizeSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AllowMinimizeRibbon = argValue;
 	}
 
-	internal static class NoticeHolder
+	internal static class RibbonCategoryInCaptionSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowCategoryInCaption = argValue;
 	}
 
-	internal static class InstanceHolder0603
+	internal static class RibbonAllowTrimPageTextSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AllowTrimPageText = argValue;
 	}
 
-	internal static class InstanceHolder1403
+	internal static class RibbonDisplayOptionsButtonSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, DefaultBoolean argValue) => argRibbon.ShowDisplayOptionsMenuButton = argValue;
 	}
 
-	internal static class RibbonSubOptionsReader
+	internal static class RibbonFormOptionsReader
 	{
 		internal static RibbonFormOptions Apply(RibbonControl argRibbon) => argRibbon.FormOptions;
 	}
 
-	internal static class RibbonSubIconSetter
+	internal static class FormOptionsIconSetter
 	{
 		internal static void Apply(RibbonFormOptions argOptions, Icon argIcon) => argOptions.Icon = argIcon;
 	}
@@ -99,22 +95,22 @@ namespace App.Docking
 		internal static void Apply(RibbonControl argRibbon, RibbonMergeEventHandler argHandler) => argRibbon.UnMerge += argHandler;
 	}
 
-	internal static class InstanceHolder1173
+	internal static class RibbonMinimizedChangedSubscriber
 	{
 		internal static void Apply(RibbonControl argRibbon, EventHandler argHandler) => argRibbon.MinimizedChanged += argHandler;
 	}
 
-	internal static class PanelStateHolder
+	internal static class RibbonStyleSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, RibbonControlStyle argValue) => argRibbon.RibbonStyle = argValue;
 	}
 
-	internal static class InstanceHolder382
+	internal static class SkinStyleSetter
 	{
 		internal static void Invoke(string argSkinName) => DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(argSkinName);
 	}
 
-	internal static class SavedLocationReader
+	internal static class SavedLeftReader
 	{
 		internal static int Apply(SimpleFramework.Classes.Settings.ApplicationFormSettings argSettings) => argSettings.Left;
 	}
@@ -124,12 +120,12 @@ namespace App.Docking
 		internal static int Apply(SimpleFramework.Classes.Settings.ApplicationFormSettings argSettings) => argSettings.Width;
 	}
 
-	internal static class InstanceHolder98
+	internal static class SavedHeightReader
 	{
 		internal static int Apply(SimpleFramework.Classes.Settings.ApplicationFormSettings argSettings) => argSettings.Height;
 	}
 
-	internal static class SavedPlacementWriter
+	internal static class SavedTopSetter
 	{
 		internal static void Apply(SimpleFramework.Classes.Settings.ApplicationFormSettings argSettings, int argValue) => argSettings.Top = argValue;
 	}

@@ -37,7 +37,7 @@ namespace App.Docking
 		internal static void Invoke(DelegateAction argAction, ActionType argType) => argAction.Type = argType;
 	}
 
-	internal static class BasaltHolder
+	internal static class ActionCaptionSetter
 	{
 		internal static void Invoke(DelegateAction argAction, string argCaption) => argAction.Caption = argCaption;
 	}
@@ -47,32 +47,32 @@ namespace App.Docking
 		internal static void Invoke(BaseContentContainer argContainer, string argCaption) => argContainer.Caption = argCaption;
 	}
 
-	internal static class HazelHolder
+	internal static class ArgsDocumentGroupSetter
 	{
 		internal static void Invoke(DocumentContainersEventArgs argArgs, DocumentGroup argGroup) => argArgs.DocumentGroup = argGroup;
 	}
 
-	internal static class ContainerActionsApplier
+	internal static class ContentContainerCaptionSetter
 	{
 		internal static void Invoke(IContentContainer argContainer, string argCaption) => argContainer.Caption = argCaption;
 	}
 
-	internal static class AmberHolder
+	internal static class AllowCaptionDragMoveSetter
 	{
 		internal static void Invoke(WindowsUIView argView, DefaultBoolean argValue) => argView.AllowCaptionDragMove = argValue;
 	}
 
-	internal static class GlyphCatalog
+	internal static class RibbonAndBarsMergeStyleSetter
 	{
 		internal static void Call(DocumentManager argManager, RibbonAndBarsMergeStyle argStyle) => argManager.RibbonAndBarsMergeStyle = argStyle;
 	}
 
-	internal static class InstanceHolder037
+	internal static class ManagerViewSetter
 	{
 		internal static void Call(DocumentManager argManager, BaseView argView) => argManager.View = argView;
 	}
 
-	internal static class InstanceHolder0372
+	internal static class AllowResetLayoutSetter
 	{
 		internal static void Invoke(TabbedView argView, DefaultBoolean argValue) => argView.AllowResetLayout = argValue;
 	}
@@ -81,37 +81,37 @@ namespace App.Docking
 
 	#region Property bags of the views
 
-	internal static class AxisDefaults
+	internal static class ShowGroupTextSetter
 	{
 		internal static void Invoke(TileContainerProperties argProperties, bool argValue) => argProperties.ShowGroupText = argValue;
 	}
 
-	internal static class CalendarDefaults
+	internal static class VerticalContentAlignmentSetter
 	{
 		internal static void Invoke(TileContainerProperties argProperties, VertAlignment argAlignment) => argProperties.VerticalContentAlignment = argAlignment;
 	}
 
-	internal static class InstanceHolder0282
+	internal static class LoadingShowDescriptionSetter
 	{
 		internal static void Invoke(LoadingIndicatorProperties argProperties, bool argValue) => argProperties.ShowDescription = argValue;
 	}
 
-	internal static class BadgeDefaults
+	internal static class HeaderAutoFillSetter
 	{
 		internal static void Invoke(DocumentGroupProperties argProperties, bool argValue) => argProperties.HeaderAutoFill = argValue;
 	}
 
-	internal static class InstanceHolder0172
+	internal static class TabButtonShowModeSetter
 	{
 		internal static void Invoke(DocumentGroupProperties argProperties, TabButtonShowMode argMode) => argProperties.TabButtonShowMode = argMode;
 	}
 
-	internal static class IconHolder
+	internal static class AllowTabReorderingSetter
 	{
 		internal static void Invoke(DevExpress.XtraBars.Docking2010.Views.DocumentProperties argProperties, bool argValue) => argProperties.AllowTabReordering = argValue;
 	}
 
-	internal static class BannerDefaults
+	internal static class TileAllowSelectAnimationSetter
 	{
 		internal static void Invoke(TileItemProperties argProperties, DefaultBoolean argValue) => argProperties.AllowSelectAnimation = argValue;
 	}
@@ -130,12 +130,12 @@ namespace App.Docking
 		internal static void Invoke(AppearanceObject argAppearance, Color argColor) => argAppearance.ForeColor = argColor;
 	}
 
-	internal static class InstanceHolder038
+	internal static class TileGroupSetter
 	{
 		internal static void Invoke(BaseTile argTile, string argGroup) => argTile.Group = argGroup;
 	}
 
-	internal static class InstanceHolder0583
+	internal static class TileNameSetter
 	{
 		internal static void Invoke(BaseTile argTile, string argName) => argTile.Name = argName;
 	}
@@ -144,37 +144,37 @@ namespace App.Docking
 
 	#region Ribbon, backstage and forms
 
-	internal static class InstanceHolder0363
+	internal static class RibbonAutoSizeItemsSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.AutoSizeItems = argValue;
 	}
 
-	internal static class InstanceHolder035
+	internal static class RibbonShowSearchItemSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, bool argValue) => argRibbon.ShowSearchItem = argValue;
 	}
 
-	internal static class AnchorDefaults
+	internal static class RibbonPageHeadersModeSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, ShowPageHeadersMode argMode) => argRibbon.ShowPageHeadersMode = argMode;
 	}
 
-	internal static class EbonyHolder
+	internal static class RibbonToolbarLocationSetter
 	{
 		internal static void Apply(RibbonControl argRibbon, RibbonQuickAccessToolbarLocation argLocation) => argRibbon.ToolbarLocation = argLocation;
 	}
 
-	internal static class InstanceHolder052
+	internal static class BackstageButtonEnabledSetter
 	{
 		internal static void Invoke(BackstageViewButtonItem argItem, bool argValue) => argItem.Enabled = argValue;
 	}
 
-	internal static class InstanceHolder010
+	internal static class BarItemCaptionSetter
 	{
 		internal static void Invoke(BarItem argItem, string argCaption) => argItem.Caption = argCaption;
 	}
 
-	internal static class DualHolder01
+	internal static class FormWindowStateSetter
 	{
 		internal static void Invoke(Form argForm, FormWindowState argState) => argForm.WindowState = argState;
 	}
@@ -189,27 +189,27 @@ namespace App.Docking
 		internal static void Invoke(Form argForm, Icon argIcon) => argForm.Icon = argIcon;
 	}
 
-	internal static class FormLocationSetter
+	internal static class ControlLeftSetter
 	{
 		internal static void Invoke(Control argControl, int argLeft) => argControl.Left = argLeft;
 	}
 
-	internal static class FormPlacementSetter
+	internal static class ControlTopSetter
 	{
 		internal static void Invoke(Control argControl, int argTop) => argControl.Top = argTop;
 	}
 
-	internal static class FormTextSetter
+	internal static class ControlNameSetter
 	{
 		internal static void Invoke(Control argControl, string argName) => argControl.Name = argName;
 	}
 
-	internal static class ChartDefaults
+	internal static class SavedWindowStateSetter
 	{
 		internal static void Apply(ApplicationFormSettings argSettings, FormWindowState argState) => argSettings.WindowState = argState;
 	}
 
-	internal static class InstanceHolder0133
+	internal static class CheckFileExistsSetter
 	{
 		internal static void Invoke(FileDialog argDialog, bool argValue) => argDialog.CheckFileExists = argValue;
 	}
@@ -218,7 +218,7 @@ namespace App.Docking
 
 	#region Layout items and editors
 
-	internal static class CedarHolder
+	internal static class GroupBordersVisibleSetter
 	{
 		internal static void Invoke(LayoutControlGroup argGroup, bool argValue) => argGroup.GroupBordersVisible = argValue;
 	}
@@ -233,12 +233,12 @@ namespace App.Docking
 		internal static void Invoke(AppearanceObject argAppearance, Font argFont) => argAppearance.Font = argFont;
 	}
 
-	internal static class InsetDefaults
+	internal static class TextLocationSetter
 	{
 		internal static void Invoke(BaseLayoutItem argItem, Locations argLocation) => argItem.TextLocation = argLocation;
 	}
 
-	internal static class InstanceHolder0252
+	internal static class TextVisibleSetter
 	{
 		internal static void Invoke(BaseLayoutItem argItem, bool argVisible) => argItem.TextVisible = argVisible;
 	}
@@ -253,68 +253,68 @@ namespace App.Docking
 		internal static void Invoke(CustomDisplayTextEventArgs argArgs, string argText) => argArgs.DisplayText = argText;
 	}
 
-	internal static class DockHolder
+	internal static class TextEditStyleSetter
 	{
 		internal static void Invoke(RepositoryItemButtonEdit argProperties, TextEditStyles argStyle) => argProperties.TextEditStyle = argStyle;
 		internal static void Invoke(RepositoryItemTimeSpanEdit argProperties, TextEditStyles argStyle) => argProperties.TextEditStyle = argStyle;
 	}
 
-	internal static class InstanceHolder0423
+	internal static class AllowEditDaysSetter
 	{
 		internal static void Invoke(RepositoryItemTimeSpanEdit argProperties, bool argValue) => argProperties.AllowEditDays = argValue;
 	}
 
-	internal static class FontRegistry
+	internal static class AllowEditSecondsSetter
 	{
 		internal static void Invoke(RepositoryItemTimeSpanEdit argProperties, bool argValue) => argProperties.AllowEditSeconds = argValue;
 	}
 
-	internal static class ColorOptionSetterA
+	internal static class ShowMoreColorsButtonSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, DefaultBoolean argValue) => argProperties.ShowMoreColorsButton = argValue;
 	}
 
-	internal static class ColorOptionSetterB
+	internal static class ShowSystemColorsSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, bool argValue) => argProperties.ShowSystemColors = argValue;
 	}
 
-	internal static class CanvasHolder
+	internal static class ShowColorDialogSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, DefaultBoolean argValue) => argProperties.ShowColorDialog = argValue;
 	}
 
-	internal static class InstanceHolder0323
+	internal static class AllowMouseWheelSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, DefaultBoolean argValue) => argProperties.AllowMouseWheel = argValue;
 	}
 
-	internal static class InstanceHolder036
+	internal static class ColorPickHAlignmentSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, HorzAlignment argAlignment) => argProperties.Appearance.TextOptions.HAlignment = argAlignment;
 	}
 
-	internal static class InstanceHolder0123
+	internal static class ColorTextSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, ColorText argColorText) => argProperties.ColorText = argColorText;
 	}
 
-	internal static class BannerHolder
+	internal static class ShowColorTooltipSetter
 	{
 		internal static void Invoke(RepositoryItemColorPickEdit argProperties, bool argValue) => argProperties.ShowColorTooltip = argValue;
 	}
 
-	internal static class ColorDialogSetterA
+	internal static class ColorDialogAllowTransparencySetter
 	{
 		internal static void Invoke(ColorDialogOptions argOptions, bool argValue) => argOptions.AllowTransparency = argValue;
 	}
 
-	internal static class ColorDialogSetterB
+	internal static class ColorDialogCustomColorsSetter
 	{
 		internal static void Invoke(ColorDialogOptions argOptions, Color[] argColors) => argOptions.CustomColors = argColors;
 	}
 
-	internal static class ColorDialogSetterC
+	internal static class ColorDialogShowPreviewSetter
 	{
 		internal static void Invoke(ColorDialogOptions argOptions, bool argValue) => argOptions.ShowPreview = argValue;
 	}
@@ -323,17 +323,17 @@ namespace App.Docking
 
 	#region Rich text, spelling and alerts
 
-	internal static class BehaviorCapabilitySetter
+	internal static class RichEditPrintingSetter
 	{
 		internal static void Invoke(RichEditBehaviorOptions argOptions, DocumentCapability argCapability) => argOptions.Printing = argCapability;
 	}
 
-	internal static class IlexHolder
+	internal static class RichEditDragSetter
 	{
 		internal static void Invoke(RichEditBehaviorOptions argOptions, DocumentCapability argCapability) => argOptions.Drag = argCapability;
 	}
 
-	internal static class ImageRegistry
+	internal static class SpellCheckModeSetter
 	{
 		internal static void Invoke(SpellChecker argChecker, SpellCheckMode argMode) => argChecker.SpellCheckMode = argMode;
 	}
@@ -348,12 +348,12 @@ namespace App.Docking
 		internal static void Invoke(AlertControl argControl, AlertFormShowingEffect argEffect) => argControl.FormShowingEffect = argEffect;
 	}
 
-	internal static class AlertOptionSetter
+	internal static class AlertShowPinButtonSetter
 	{
 		internal static void Invoke(AlertControl argControl, bool argValue) => argControl.ShowPinButton = argValue;
 	}
 
-	internal static class DeodarHolder
+	internal static class AlertAutoFormDelaySetter
 	{
 		internal static void Invoke(AlertControl argControl, int argDelay) => argControl.AutoFormDelay = argDelay;
 	}

@@ -8,7 +8,7 @@ using DevExpress.XtraRichEdit;
 
 namespace App.Docking
 {
-	internal static class BarHolder
+	internal static class DocumentClosingSubscriber
 	{
 		internal static void Invoke(BaseView argView, DocumentCancelEventHandler argHandler) => argView.DocumentClosing += argHandler;
 	}
@@ -18,7 +18,7 @@ namespace App.Docking
 		internal static void Invoke(WindowsUIView argView, ContentContainerEventHandler argHandler) => argView.ContentContainerActivated += argHandler;
 	}
 
-	internal static class EasingDefaults
+	internal static class AlertClickSubscriber
 	{
 		internal static void Invoke(AlertControl argControl, AlertClickEventHandler argHandler) => argControl.AlertClick += argHandler;
 	}
@@ -28,32 +28,32 @@ namespace App.Docking
 		internal static void Invoke(BaseEdit argEditor, EventHandler argHandler) => argEditor.EditValueChanged += argHandler;
 	}
 
-	internal static class EventRegistry
+	internal static class QueryControlSubscriber
 	{
 		internal static void Invoke(BaseView argView, QueryControlEventHandler argHandler) => argView.QueryControl += argHandler;
 	}
 
-	internal static class FigHolder
+	internal static class FloatingSubscriber
 	{
 		internal static void Invoke(BaseView argView, DocumentEventHandler argHandler) => argView.Floating += argHandler;
 	}
 
-	internal static class FormDefaults
+	internal static class CustomDrawActiveViewSubscriber
 	{
 		internal static void Invoke(RichEditControl argControl, RichEditViewCustomDrawEventHandler argHandler) => argControl.CustomDrawActiveView += argHandler;
 	}
 
-	internal static class HeaderHolder
+	internal static class DocumentRemovedSubscriber
 	{
 		internal static void Invoke(BaseView argView, DocumentEventHandler argHandler) => argView.DocumentRemoved += argHandler;
 	}
 
-	internal static class InstanceHolder0262
+	internal static class InputLanguageChangedSubscriber
 	{
 		internal static void Invoke(Form argForm, InputLanguageChangedEventHandler argHandler) => argForm.InputLanguageChanged += argHandler;
 	}
 
-	internal static class InstanceHolder0512
+	internal static class DocumentClosedSubscriber
 	{
 		internal static void Invoke(BaseView argView, DocumentEventHandler argHandler) => argView.DocumentClosed += argHandler;
 	}

@@ -16,7 +16,7 @@ namespace App.Docking
 		internal static void Invoke(TileItemProperties argProperties, TileItemSize? argSize) => argProperties.ItemSize = (TileItemSize)argSize;
 	}
 
-	internal static class ValueSlot37
+	internal static class TileAllowAnimationSetter
 	{
 		internal static void Invoke(TileItemProperties argProperties, DefaultBoolean argValue) => argProperties.AllowAnimation = argValue;
 	}
@@ -26,12 +26,12 @@ namespace App.Docking
 		internal static TileItemAppearances Invoke(ITileItem argTile) => argTile.Appearances;
 	}
 
-	internal static class TileFlagSetter
+	internal static class TileVisibilitySetter
 	{
 		internal static void Invoke(ITileItem argTile, bool argValue) => argTile.Visible = argValue;
 	}
 
-	internal static class SharedHolder46
+	internal static class TileElementsReader
 	{
 		internal static TileItemElementCollection Invoke(ITileItem argTile) => argTile.Elements;
 	}
@@ -41,12 +41,12 @@ namespace App.Docking
 		internal static TileItemElement InvokeStatic() => new TileItemElement();
 	}
 
-	internal static class StaticHolder041
+	internal static class ElementImageAlignmentSetter
 	{
 		internal static void Invoke(TileItemElement argElement, TileItemContentAlignment argAlignment) => argElement.ImageAlignment = argAlignment;
 	}
 
-	internal static class SharedHolder37
+	internal static class ElementImageLocationSetter
 	{
 		internal static void Invoke(TileItemElement argElement, Point argLocation) => argElement.ImageLocation = argLocation;
 	}

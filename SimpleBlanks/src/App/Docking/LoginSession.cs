@@ -45,7 +45,7 @@ namespace App.Docking
 
         public string Text { get; set; }
 
-        public StateKind SplashType { get; set; }
+        public SplashKind SplashType { get; set; }
 
         public SelectionStage SplashBackgroundColor { get; set; }
 
@@ -134,7 +134,7 @@ namespace App.Docking
                 }
             }
 
-            if (!splashShown && SplashType != StateKind.None)
+            if (!splashShown && SplashType != SplashKind.None)
             {
                 string description = string.Join(Environment.NewLine, new[] { splashVersionNumber, splashCopyright });
                 SplashScreenManager.ShowDefaultWaitForm(Text, description.Trim());

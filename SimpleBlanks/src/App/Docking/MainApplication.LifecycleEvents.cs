@@ -24,7 +24,7 @@ namespace App.Docking {
             current = this.Started;
             do {
                 original = current;
-                updated = EventHandlerConverter.Cast(KestrelKey.Invoke(original, handler));
+                updated = EventHandlerConverter.Cast(DelegateCombiner.Invoke(original, handler));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Started, updated, original);
             }
             while ((object)current != (object)original);
@@ -48,7 +48,7 @@ namespace App.Docking {
             current = this.Exiting;
             do {
                 original = current;
-                updated = EventHandlerConverter.Cast(KestrelKey.Invoke(original, handler));
+                updated = EventHandlerConverter.Cast(DelegateCombiner.Invoke(original, handler));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Exiting, updated, original);
             }
             while ((object)current != (object)original);
@@ -72,7 +72,7 @@ namespace App.Docking {
             current = this.Exited;
             do {
                 original = current;
-                updated = EventHandlerConverter.Cast(KestrelKey.Invoke(original, handler));
+                updated = EventHandlerConverter.Cast(DelegateCombiner.Invoke(original, handler));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Exited, updated, original);
             }
             while ((object)current != (object)original);
@@ -96,7 +96,7 @@ namespace App.Docking {
             current = this.Shown;
             do {
                 original = current;
-                updated = EventHandlerConverter.Cast(KestrelKey.Invoke(original, handler));
+                updated = EventHandlerConverter.Cast(DelegateCombiner.Invoke(original, handler));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Shown, updated, original);
             }
             while ((object)current != (object)original);
@@ -120,7 +120,7 @@ namespace App.Docking {
             current = this.Closed;
             do {
                 original = current;
-                updated = EventHandlerConverter.Cast(KestrelKey.Invoke(original, handler));
+                updated = EventHandlerConverter.Cast(DelegateCombiner.Invoke(original, handler));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Closed, updated, original);
             }
             while ((object)current != (object)original);
@@ -140,31 +140,31 @@ namespace App.Docking {
 
         public string ApplicationKey {
             get {
-                return InstanceHolder1472.Invoke(ResourceKeys.GetString(27689), NectarKey.Invoke(), ResourceKeys.GetString(27708), InstanceHolder0242.Invoke());
+                return FourPartConcatenator.Invoke(ResourceKeys.GetString(27689), CompanyNameReader.Invoke(), ResourceKeys.GetString(27708), ProductNameReader.Invoke());
             }
         }
 
         public string DataFolder {
             get {
-                return ValueSlot81.Invoke(SingletonHolder119.Invoke(((System.Environment.SpecialFolder)(NumericConstants.GetInt(8608)))), InstanceHolder0242.Invoke());
+                return PathCombiner.Invoke(FolderPathResolver.Invoke(((System.Environment.SpecialFolder)(NumericConstants.GetInt(8608)))), ProductNameReader.Invoke());
             }
         }
 
         public string DataFilePath {
             get {
-                return ValueSlot81.Invoke(this.DataFolder, EmberHolder.Invoke(InstanceHolder622.Invoke(InstanceHolder094.Invoke()), ResourceKeys.GetString(27711)));
+                return PathCombiner.Invoke(this.DataFolder, StringConcatenator.Invoke(FileNameWithoutExtensionGetter.Invoke(ExecutablePathReader.Invoke()), ResourceKeys.GetString(27711)));
             }
         }
 
         public string SubKeyPath {
             get {
-                return EmberHolder.Invoke(this.ApplicationKey, ResourceKeys.GetString(27730));
+                return StringConcatenator.Invoke(this.ApplicationKey, ResourceKeys.GetString(27730));
             }
         }
 
         public System.Windows.Forms.Form ShellForm {
             get {
-                return ValueSlot61.Invoke(this);
+                return MainFormReader.Invoke(this);
             }
         }
 
@@ -182,7 +182,7 @@ namespace App.Docking {
                 this.state = value;
                 System.EventHandler handler = this.shutdownHandler;
                 if ((handler != null)) {
-                    PointerDefaults.Raise(handler, this, System.EventArgs.Empty);
+                    EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }
@@ -196,7 +196,7 @@ namespace App.Docking {
         public SimpleFramework.Classes.Settings.ApplicationSettings Settings {
             get {
                 if ((this.settings == null)) {
-                    this.settings = InstanceHolder142.Invoke();
+                    this.settings = ApplicationSettingsFactory.Invoke();
                 }
                 return this.settings;
             }
@@ -216,7 +216,7 @@ namespace App.Docking {
                     image = ImageHolder.Picture;
                 }
                 else {
-                    image = InstanceHolder0743.Invoke(SingletonHolder0652.Invoke(this.appIcon, NumericConstants.GetInt(8612), NumericConstants.GetInt(8616)));
+                    image = IconBitmapConverter.Invoke(IconFactory.Invoke(this.appIcon, NumericConstants.GetInt(8612), NumericConstants.GetInt(8616)));
                 }
                 this.logoImage = image;
             }
@@ -302,7 +302,7 @@ namespace App.Docking {
                 this.version = value;
                 System.EventHandler handler = this.exitHandler;
                 if ((handler != null)) {
-                    PointerDefaults.Raise(handler, this, System.EventArgs.Empty);
+                    EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }
@@ -315,7 +315,7 @@ namespace App.Docking {
                 this.author = value;
                 System.EventHandler handler = this.exitHandler;
                 if ((handler != null)) {
-                    PointerDefaults.Raise(handler, this, System.EventArgs.Empty);
+                    EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace App.Docking {
                 this.culture = value;
                 System.EventHandler handler = this.exitHandler;
                 if ((handler != null)) {
-                    PointerDefaults.Raise(handler, this, System.EventArgs.Empty);
+                    EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }
@@ -341,7 +341,7 @@ namespace App.Docking {
                 this.environment = value;
                 System.EventHandler handler = this.exitHandler;
                 if ((handler != null)) {
-                    PointerDefaults.Raise(handler, this, System.EventArgs.Empty);
+                    EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }

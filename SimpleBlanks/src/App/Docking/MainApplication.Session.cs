@@ -40,25 +40,25 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                 this.context.StateChanged += this.RaiseStateChanged;           
                 
                 //configura el splash screen
-                if (!ValueSlot38.Invoke(titulo))
+                if (!StringUtility.Invoke(titulo))
                 {
                     this.context.Text = titulo;
                 }
 
-                this.context.SplashType = (StateKind)NumericConstants.GetInt(7916);
+                this.context.SplashType = (SplashKind)NumericConstants.GetInt(7916);
                 this.context.SplashBackgroundColor = tipoSplash;
                 tp = this.context.SplashBackgroundColor;
 
                 if ((int)tp == NumericConstants.GetInt(7920))
                 {
-                    this.context.BackColorSplash = ValueSlot81.Invoke(this.ApplicationDirectory, EmberHolder.Invoke(InstanceHolder622.Invoke(InstanceHolder094.Invoke()), ResourceKeys.GetString(27221)));
+                    this.context.BackColorSplash = PathCombiner.Invoke(this.ApplicationDirectory, StringConcatenator.Invoke(FileNameWithoutExtensionGetter.Invoke(ExecutablePathReader.Invoke()), ResourceKeys.GetString(27221)));
                 }
                 else if ((int)tp == NumericConstants.GetInt(7924))
                 {
-                    this.context.BackImageSplash = SeriesCatalog.Invoke(ResourceKeys.GetString(27238), this.ApplicationDirectory, ResourceKeys.GetString(27249));
+                    this.context.BackImageSplash = TwoArgStringFormatter.Invoke(ResourceKeys.GetString(27238), this.ApplicationDirectory, ResourceKeys.GetString(27249));
                 }
 
-                if (!ValueSlot38.Invoke(versionNumber))
+                if (!StringUtility.Invoke(versionNumber))
                 {
                     this.context.splashVersionNumber = versionNumber;
                     this.context.splashCopyright = copyright;
@@ -78,7 +78,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                 this.LayoutRequested += new EventHandler<LayoutEventArgs>(this.ApplyLayoutGroup);
                 this.ContextReady -= this.HandleContextReady;
                 this.ContextReady += new EventHandler(this.HandleContextReady);
-                bool feh = SingletonHolder0662.Invoke(new WaitCallback(this.HandleIdle));
+                bool feh = WorkItemQueuer.Invoke(new WaitCallback(this.HandleIdle));
             }
             catch (Exception ex)
             {
@@ -103,9 +103,9 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                     return;
                 }
 
-                if (WindowsUIViewCaster.TryCast(DualHolder04.Execute(this.DocumentManager)) != null)
+                if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Execute(this.DocumentManager)) != null)
                 {
-                    object result = MemberValueWriter.Execute(MemberLookup.Invoke(SpacingCatalog.Invoke(WindowsUIViewTypeHandleProvider.GetTypeHandle()), ResourceKeys.GetString(27266), (BindingFlags)NumericConstants.GetInt(7928)), DualHolder04.Execute(this.DocumentManager), FlyoutDefaults.Default);
+                    object result = MethodInfoInvoker.Execute(MemberLookup.Invoke(TypeFromHandleResolver.Invoke(WindowsUIViewTypeHandleProvider.GetTypeHandle()), ResourceKeys.GetString(27266), (BindingFlags)NumericConstants.GetInt(7928)), ManagerViewReader.Execute(this.DocumentManager), FlyoutDefaults.Default);
                 }
 
                 reader = new MessageQueueReader(this.Context);
@@ -116,14 +116,14 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                     while (!done)
                     {
-                        if ((int)FlyoutDialogs.ShowFlyoutConfirm(ValueSlot61.Invoke(this), reader, CultureFormatter.Execute(this.ApplicationTitle, ResourceKeys.GetString(27309)), string.Empty) == NumericConstants.GetInt(7936))
+                        if ((int)FlyoutDialogs.ShowFlyoutConfirm(MainFormReader.Invoke(this), reader, ResourceStringReader.Execute(this.ApplicationTitle, ResourceKeys.GetString(27309)), string.Empty) == NumericConstants.GetInt(7936))
                         {
                             message = MessageDefaults.Default;
                             done = reader.TryRead(out message);
 
                             if (message != null)
                             {
-                                DialogResult answer = FlyoutDialogs.ShowFlyout(ValueSlot61.Invoke(this), TrayHolder.Execute(message), MessageTextReader.Execute(message), FlyoutCommandRegistry.FlyoutCommands);
+                                DialogResult answer = FlyoutDialogs.ShowFlyout(MainFormReader.Invoke(this), MessageTitleReader.Execute(message), MessageTextReader.Execute(message), FlyoutCommandRegistry.FlyoutCommands);
                             }
                         }
                         else
@@ -166,7 +166,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                         if (handler != null)
                         {
-                            PointerDefaults.Execute(handler, this, EventArgs.Empty);
+                            EventHandlerRaiser.Execute(handler, this, EventArgs.Empty);
                         }
                     }
 
@@ -230,9 +230,9 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
         {
             try
             {
-                if (EnumValueCheck.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), field))
+                if (EnumValueCheck.Invoke(TypeFromHandleResolver.Invoke(ReportKindTypeHandleProvider.GetTypeHandle()), field))
                 {
-                    return this.Context.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), field)), NumericConstants.GetInt(7964) != 0);
+                    return this.Context.HasField(ReportKindCaster.Unbox(EnumParser.Invoke(TypeFromHandleResolver.Invoke(ReportKindTypeHandleProvider.GetTypeHandle()), field)), NumericConstants.GetInt(7964) != 0);
                 }
 
                 return NumericConstants.GetInt(7968) != 0;
@@ -297,7 +297,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                 if (field > NumericConstants.GetInt(7992))
                 {
-                    text = EmberHolder.Invoke(ResourceKeys.GetString(27374), ShadowCatalog.Invoke(ref field));
+                    text = StringConcatenator.Invoke(ResourceKeys.GetString(27374), IntToStringConverter.Invoke(ref field));
                 }
                 else
                 {
@@ -306,9 +306,9 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                 name = text;
 
-                if (EnumValueCheck.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), name))
+                if (EnumValueCheck.Invoke(TypeFromHandleResolver.Invoke(ReportKindTypeHandleProvider.GetTypeHandle()), name))
                 {
-                    return this.Context.HasField(ReportKindCaster.Unbox(SingletonHolder056.Invoke(SpacingCatalog.Invoke(ViewStateTypeHandleProvider.GetTypeHandle()), name)), NumericConstants.GetInt(7996) != 0);
+                    return this.Context.HasField(ReportKindCaster.Unbox(EnumParser.Invoke(TypeFromHandleResolver.Invoke(ReportKindTypeHandleProvider.GetTypeHandle()), name)), NumericConstants.GetInt(7996) != 0);
                 }
 
                 return NumericConstants.GetInt(8000) != 0;

@@ -39,55 +39,55 @@ namespace App.Docking
             {
                 target = new ToastTargetState();
                 target.Owner = this;
-                if (!StaticHolder079.Invoke(Settings) || StringUtility.IsNullOrEmpty(UpdateUrl))
+                if (!CheckForUpdatesReader.Invoke(Settings) || StringUtility.IsNullOrEmpty(UpdateUrl))
                 {
                     return;
                 }
 
-                SingletonHolder0412.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(Settings));
-                UiCultureSetter.Invoke(InstanceHolder1042.Call(), InstanceHolder0102.Invoke(Settings));
+                CurrentCultureSetter.Invoke(CurrentThreadReader.Call(), CultureResolver.Invoke(Settings));
+                UiCultureSetter.Invoke(CurrentThreadReader.Call(), CultureResolver.Invoke(Settings));
                 target.TargetPath = string.Empty;
                 latestVersion = VersionDefaults.Value;
                 cultureText = string.Empty;
                 otherText = string.Empty;
                 try
                 {
-                    InstanceHolder1210.Call(SparkCatalog.Call());
+                    SecurityProtocolSetter.Call(SecurityProtocolReader.Call());
                     reader = XmlReaderFactory.Call(UpdateUrl);
                     try
                     {
                         XmlDocument document = XmlDocumentFactory.Call();
                         XmlDocumentLoader.Invoke(document, reader);
-                        root = SingletonHolder043.Invoke(document);
+                        root = XmlRootElementReader.Invoke(document);
                         if (root == null)
                         {
                             return;
                         }
 
-                        if (!SingletonHolder096.Invoke(root, ResourceKeys.GetString(27968)) || !InstanceHolder1010.Call(RibbonHolder2.Invoke(root, ResourceKeys.GetString(27968)), ref latestVersion))
+                        if (!XmlAttributeChecker.Invoke(root, ResourceKeys.GetString(27968)) || !VersionTryParser.Call(XmlAttributeReader.Invoke(root, ResourceKeys.GetString(27968)), ref latestVersion))
                         {
                             return;
                         }
 
-                        if (SingletonHolder096.Invoke(root, ResourceKeys.GetString(27983)))
+                        if (XmlAttributeChecker.Invoke(root, ResourceKeys.GetString(27983)))
                         {
-                            target.TargetPath = RibbonHolder2.Invoke(root, ResourceKeys.GetString(27983));
+                            target.TargetPath = XmlAttributeReader.Invoke(root, ResourceKeys.GetString(27983));
                         }
 
-                        nodes = EnumeratorProvider.Invoke(SingletonHolder092.Invoke(root));
+                        nodes = EnumeratorProvider.Invoke(XmlChildNodesReader.Invoke(root));
                         try
                         {
-                            while (InstanceHolder0643.Invoke(nodes))
+                            while (MoveNextInvoker.Invoke(nodes))
                             {
-                                node = XmlNodeCaster.Cast(GutterHolder.Invoke(nodes));
-                                if (InstanceHolder123.IsNullOrEmpty(SingletonHolder1272.Invoke(node), SingletonHolder1142.GetCultureName(CultureResolver.Invoke(Settings))))
+                                node = XmlNodeCaster.Cast(CurrentItemReader.Invoke(nodes));
+                                if (IgnoreCaseEqualityChecker.Invoke(XmlNodeNameReader.Invoke(node), CultureNameReader.GetCultureName(CultureResolver.Invoke(Settings))))
                                 {
-                                    cultureText = InstanceHolder1354.Invoke(InstanceHolder0393.Invoke(node));
+                                    cultureText = InnerTextReader.Invoke(FirstChildReader.Invoke(node));
                                 }
 
-                                if (InstanceHolder123.IsNullOrEmpty(SingletonHolder1272.Invoke(node), SingletonHolder1142.GetCultureName(ZoneCatalog.Call())))
+                                if (IgnoreCaseEqualityChecker.Invoke(XmlNodeNameReader.Invoke(node), CultureNameReader.GetCultureName(CurrentUiCultureReader.Call())))
                                 {
-                                    otherText = ListDefaults.Invoke(node);
+                                    otherText = InnerTextReader.Invoke(node);
                                 }
                             }
                         }
@@ -114,51 +114,51 @@ namespace App.Docking
                         return;
                     }
 
-                    title = InstanceHolder024.Call(ResourceKeys.GetString(27990), CultureFormatter.Invoke(ProductTitle, ResourceKeys.GetString(28009)), latestVersion);
+                    title = TwoArgStringFormatter.Call(ResourceKeys.GetString(27990), ResourceStringReader.Invoke(ProductTitle, ResourceKeys.GetString(28009)), latestVersion);
                     installedVersion = VersionDefaults.Value;
-                    if (!InstanceHolder1010.Call(Version, ref installedVersion))
+                    if (!VersionTryParser.Call(Version, ref installedVersion))
                     {
                         return;
                     }
 
-                    if (ToolbarCatalog.Call(installedVersion, latestVersion))
+                    if (VersionAtLeastChecker.Call(installedVersion, latestVersion))
                     {
                         return;
                     }
 
-                    image = AppIcon != null ? InstanceHolder0743.Call(SingletonHolder0652.Call(AppIcon, NumericConstants.GetInt(8688), NumericConstants.GetInt(8692))) : ImageHolder.Picture;
+                    image = AppIcon != null ? IconBitmapConverter.Call(IconFactory.Call(AppIcon, NumericConstants.GetInt(8688), NumericConstants.GetInt(8692))) : ImageHolder.Picture;
                     minimumOsVersion = VersionFactory.Call(NumericConstants.GetInt(8696), NumericConstants.GetInt(8700), NumericConstants.GetInt(8704), NumericConstants.GetInt(8708));
-                    if ((int)InstanceHolder1304.Invoke(FjordKey.Call()) == NumericConstants.GetInt(8712))
+                    if ((int)PlatformReader.Invoke(OSVersionReader.Call()) == NumericConstants.GetInt(8712))
                     {
-                        if (QuartzTag.Call(InstanceHolder06.Invoke(FjordKey.Call()), minimumOsVersion))
+                        if (VersionAtLeastChecker.Call(OsVersionReader.Invoke(OSVersionReader.Call()), minimumOsVersion))
                         {
                             toast = new ToastContext();
                             toast.ToastTarget = target;
                             toast.ToastManager = ToastManagerFactory.Call();
-                            EmberToken.Invoke(toast.ToastManager, ToastApplicationId);
-                            shortcutPath = ValueSlot81.Call(InstanceHolder0033.Call(), ShortcutName);
-                            if (FileStateCheck.Call(shortcutPath))
+                            ToastApplicationIdSetter.Invoke(toast.ToastManager, ToastApplicationId);
+                            shortcutPath = PathCombiner.Call(ProgramsFolderReader.Call(), ShortcutName);
+                            if (FileExistsChecker.Call(shortcutPath))
                             {
                                 ToastShortcutSetter.Invoke(toast.ToastManager, shortcutPath);
                             }
 
                             ToastCreateShortcutSetter.Invoke(toast.ToastManager, (DefaultBoolean)NumericConstants.GetInt(8716));
                             notification = ToastNotificationFactory.Call();
-                            StaticHolder104.Invoke(notification, GuidFactory.Call());
-                            toast.ToastItem = BeaconSlot.Invoke(notification);
-                            SingletonHolder0512.Invoke(notification, image);
-                            SharedHolder07.Invoke(notification, title);
-                            StaticHolder081.Invoke(notification, message);
+                            ToastIdSetter.Invoke(notification, GuidFactory.Call());
+                            toast.ToastItem = ToastIdReader.Invoke(notification);
+                            ToastImageSetter.Invoke(notification, image);
+                            ToastHeaderSetter.Invoke(notification, title);
+                            ToastBodySetter.Invoke(notification, message);
                             ToastSoundSetter.Invoke(notification, (ToastNotificationSound)NumericConstants.GetInt(8720));
-                            SingletonHolder0352.Invoke(notification, SharedHolder43.Invoke(notification) != null ? (ToastNotificationTemplate)NumericConstants.GetInt(8728) : (ToastNotificationTemplate)NumericConstants.GetInt(8724));
+                            ToastTemplateSetter.Invoke(notification, ToastImageReader.Invoke(notification) != null ? (ToastNotificationTemplate)NumericConstants.GetInt(8728) : (ToastNotificationTemplate)NumericConstants.GetInt(8724));
                             ToastDurationSetter.Invoke(notification, (ToastNotificationDuration)NumericConstants.GetInt(8732));
-                            OutsetDefaults.Invoke(MarrowHolder.Invoke(toast.ToastManager), notification);
+                            ToastNotificationAdder.Invoke(ToastNotificationsReader.Invoke(toast.ToastManager), notification);
                             if (!StringUtility.IsNullOrEmpty(toast.ToastTarget.TargetPath))
                             {
                                 ToastActivatedSubscriber.Invoke(toast.ToastManager, new EventHandler<ToastNotificationEventArgs>(toast.OnToastActivated));
                             }
 
-                            BeginInvoker.Invoke(ValueSlot61.Call(this), new MethodInvoker(toast.RemoveToast));
+                            BeginInvoker.Invoke(MainFormReader.Call(this), new MethodInvoker(toast.ShowToast));
                             return;
                         }
                     }
@@ -166,20 +166,20 @@ namespace App.Docking
                     alert = new AlertClickHandler();
                     alert.TargetState = target;
                     alert.AlertControl = AlertControlFactory.Call();
-                    DeodarHolder.Invoke(alert.AlertControl, NumericConstants.GetInt(8736));
-                    UmberToken.Invoke(alert.AlertControl, NumericConstants.GetInt(8740) != 0);
+                    AlertAutoFormDelaySetter.Invoke(alert.AlertControl, NumericConstants.GetInt(8736));
+                    AlertAutoHeightSetter.Invoke(alert.AlertControl, NumericConstants.GetInt(8740) != 0);
                     AlertSpeedSetter.Invoke(alert.AlertControl, (AlertFormDisplaySpeed)NumericConstants.GetInt(8744));
-                    LineDefaults.Invoke(alert.AlertControl, (AlertFormLocation)NumericConstants.GetInt(8748));
+                    AlertFormLocationSetter.Invoke(alert.AlertControl, (AlertFormLocation)NumericConstants.GetInt(8748));
                     AlertEffectSetter.Invoke(alert.AlertControl, (AlertFormShowingEffect)NumericConstants.GetInt(8752));
-                    AlertOptionSetter.Invoke(alert.AlertControl, NumericConstants.GetInt(8756) != 0);
-                    ViewHolder.Invoke(alert.AlertControl, NumericConstants.GetInt(8760) != 0);
-                    alert.AlertInfo = InstanceHolder1294.Call(title, message, image);
+                    AlertShowPinButtonSetter.Invoke(alert.AlertControl, NumericConstants.GetInt(8756) != 0);
+                    AlertShowToolTipsSetter.Invoke(alert.AlertControl, NumericConstants.GetInt(8760) != 0);
+                    alert.AlertInfo = AlertInfoFactory.Call(title, message, image);
                     if (!StringUtility.IsNullOrEmpty(alert.TargetState.TargetPath))
                     {
-                        EasingDefaults.Invoke(alert.AlertControl, new AlertClickEventHandler(alert.OnAlertClick));
+                        AlertClickSubscriber.Invoke(alert.AlertControl, new AlertClickEventHandler(alert.OnAlertClick));
                     }
 
-                    BeginInvoker.Invoke(ValueSlot61.Call(this), new MethodInvoker(alert.ShowAlert));
+                    BeginInvoker.Invoke(MainFormReader.Call(this), new MethodInvoker(alert.ShowAlert));
                 }
                 catch
                 {
@@ -228,19 +228,19 @@ namespace App.Docking
                 shownHandler = Shown;
                 if (shownHandler != null)
                 {
-                    PointerDefaults.Invoke(shownHandler, this, EventArgs.Empty);
+                    EventHandlerRaiser.Invoke(shownHandler, this, EventArgs.Empty);
                 }
 
                 try
                 {
-                    serializer = ThumbnailCatalog.Call(SpacingCatalog.Call(ApplicationSettingsTypeHandleProvider.GetTypeHandle()));
+                    serializer = XmlSerializerCreator.Call(TypeFromHandleResolver.Call(ApplicationSettingsTypeHandleProvider.GetTypeHandle()));
                     storage = Navigator;
                     if ((int)storage == 0)
                     {
-                        stream = InstanceHolder112.Call(DataFilePath, (FileMode)NumericConstants.GetInt(8852));
+                        stream = FileOpener.Call(DataFilePath, (FileMode)NumericConstants.GetInt(8852));
                         try
                         {
-                            Settings = ApplicationSettingsTryCaster.TryCast(InstanceHolder0582.Invoke(serializer, stream));
+                            Settings = ApplicationSettingsTryCaster.TryCast(XmlStreamDeserializer.Invoke(serializer, stream));
                         }
                         finally
                         {
@@ -252,18 +252,18 @@ namespace App.Docking
                     }
                     else if ((int)storage == NumericConstants.GetInt(8848))
                     {
-                        key = SingletonHolder0172.Invoke(Registry.CurrentUser, SubKeyPath);
-                        xml = key != null ? StringTryCaster.TryCast(ValueSlot76.Invoke(key, string.Empty, StartPageKeys.DefaultValue)) : StaticHolder103.ConfigValue;
+                        key = RegistrySubKeyOpener.Invoke(Registry.CurrentUser, SubKeyPath);
+                        xml = key != null ? StringTryCaster.TryCast(RegistryValueReader.Invoke(key, string.Empty, StartPageKeys.DefaultValue)) : ConfigValueHolder.ConfigValue;
                         if (key != null)
                         {
                             ComponentDisposer.Dispose(key);
                         }
                         if (xml != null)
                         {
-                            reader = SingletonHolder140.Call(xml);
+                            reader = StringReaderFactory.Call(xml);
                             try
                             {
-                                Settings = ApplicationSettingsTryCaster.TryCast(SharedHolder69.Invoke(serializer, reader));
+                                Settings = ApplicationSettingsTryCaster.TryCast(XmlTextDeserializer.Invoke(serializer, reader));
                             }
                             finally
                             {
@@ -282,7 +282,7 @@ namespace App.Docking
                 closedHandler = Closed;
                 if (closedHandler != null)
                 {
-                    PointerDefaults.Invoke(closedHandler, this, EventArgs.Empty);
+                    EventHandlerRaiser.Invoke(closedHandler, this, EventArgs.Empty);
                 }
             }
             catch (Exception ex)

@@ -68,7 +68,7 @@ namespace App.Docking
 			{
 				try
 				{
-					return BoolConverter.Invoke(DocumentPropertiesReader.Invoke(document));
+					return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
 				}
 				catch (Exception exception)
 				{
@@ -93,10 +93,10 @@ namespace App.Docking
 				{
 					if (TimeSpanEditor != null)
 					{
-						OnyxSlot.Invoke(TimeSpanEditor, SingletonHolder1092.Invoke(EnableSwitch));
+						ControlEnabledSetter.Invoke(TimeSpanEditor, SwitchIsOnReader.Invoke(EnableSwitch));
 					}
 
-					StaticHolder135.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SingletonHolder1092.Invoke(EnableSwitch));
+					UseAutosaveSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), SwitchIsOnReader.Invoke(EnableSwitch));
 				}
 				catch (Exception exception)
 				{
@@ -109,7 +109,7 @@ namespace App.Docking
 			{
 				try
 				{
-					TabCatalog.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), TimeSpanReader.Invoke(TimeSpanEditor));
+					AutosaveIntervalSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), TimeSpanReader.Invoke(TimeSpanEditor));
 				}
 				catch (Exception exception)
 				{
@@ -122,7 +122,7 @@ namespace App.Docking
 			{
 				try
 				{
-					PointRegistry.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SharedHolder38.Invoke(PrimaryColorPicker));
+					TilesForeColorSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), PickerColorReader.Invoke(PrimaryColorPicker));
 				}
 				catch (Exception exception)
 				{
@@ -135,7 +135,7 @@ namespace App.Docking
 			{
 				try
 				{
-					MarbleSlot.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings), SharedHolder38.Invoke(SecondaryColorPicker));
+					TilesBackColorSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), PickerColorReader.Invoke(SecondaryColorPicker));
 				}
 				catch (Exception exception)
 				{
@@ -150,22 +150,22 @@ namespace App.Docking
 				{
 					if (EnableSwitch != null)
 					{
-						SharedHolder13.Invoke(EnableSwitch, InstanceHolder1093.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+						SwitchIsOnSetter.Invoke(EnableSwitch, UseAutosaveReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
 					}
 
 					if (TimeSpanEditor != null)
 					{
-						TimeSpanInitializer.Invoke(TimeSpanEditor, SingletonHolder041.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+						TimeSpanInitializer.Invoke(TimeSpanEditor, AutosaveIntervalReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
 					}
 
 					if (PrimaryColorPicker != null)
 					{
-						ThemeDefaults.Invoke(PrimaryColorPicker, SetRegistry.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+						PickerColorSetter.Invoke(PrimaryColorPicker, TilesForeColorReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
 					}
 
 					if (SecondaryColorPicker != null)
 					{
-						ThemeDefaults.Invoke(SecondaryColorPicker, InstanceHolder05.Invoke(InstanceHolder24.Invoke(SettingsSource.Settings)));
+						PickerColorSetter.Invoke(SecondaryColorPicker, TilesBackColorReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
 					}
 				}
 				catch (Exception exception)
@@ -185,13 +185,13 @@ namespace App.Docking
 				try
 				{
 					string text;
-					if (ValueSlot38.Call(FormatString))
+					if (StringUtility.Call(FormatString))
 					{
 						text = string.Empty;
 					}
 					else
 					{
-						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
 					}
 
 					DisplayTextSetter.Invoke(e, text);
@@ -213,13 +213,13 @@ namespace App.Docking
 				try
 				{
 					string text;
-					if (ValueSlot38.Call(FormatString))
+					if (StringUtility.Call(FormatString))
 					{
 						text = string.Empty;
 					}
 					else
 					{
-						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
 					}
 
 					DisplayTextSetter.Invoke(e, text);
@@ -241,13 +241,13 @@ namespace App.Docking
 				try
 				{
 					string text;
-					if (ValueSlot38.Call(FormatString))
+					if (StringUtility.Call(FormatString))
 					{
 						text = string.Empty;
 					}
 					else
 					{
-						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
 					}
 
 					DisplayTextSetter.Invoke(e, text);
@@ -269,13 +269,13 @@ namespace App.Docking
 				try
 				{
 					string text;
-					if (ValueSlot38.Call(FormatString))
+					if (StringUtility.Call(FormatString))
 					{
 						text = string.Empty;
 					}
 					else
 					{
-						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
 					}
 
 					DisplayTextSetter.Invoke(e, text);
@@ -297,13 +297,13 @@ namespace App.Docking
 				try
 				{
 					string text;
-					if (ValueSlot38.Call(FormatString))
+					if (StringUtility.Call(FormatString))
 					{
 						text = string.Empty;
 					}
 					else
 					{
-						text = StringFormatter.Call(ResourceKeys.GetString(27822), CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, CultureFormatter.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
+						text = StringFormatter.Call(ResourceKeys.GetString(27822), ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31885)), FormatString, ResourceStringReader.Invoke(MainApplication.ResourceCulture, ResourceKeys.GetString(31936)));
 					}
 
 					DisplayTextSetter.Invoke(e, text);
@@ -326,11 +326,11 @@ namespace App.Docking
 			{
 				try
 				{
-					if (ToastSourceReader.Invoke(e) == ToastItem)
+					if (ActivatedToastIdReader.Invoke(e) == ToastItem)
 					{
 						if (!StringUtility.Call(ToastTarget.TargetPath))
 						{
-							InstanceHolder0312.Call(ToastTarget.TargetPath);
+							ProcessStarter.Call(ToastTarget.TargetPath);
 						}
 					}
 				}
@@ -341,11 +341,11 @@ namespace App.Docking
 				}
 			}
 
-			internal void RemoveToast()
+			internal void ShowToast()
 			{
 				try
 				{
-					ToastRemover.Invoke(ToastManager, ToastItem);
+					ToastShower.Invoke(ToastManager, ToastItem);
 				}
 				catch (Exception exception)
 				{
@@ -371,11 +371,11 @@ namespace App.Docking
 			{
 				try
 				{
-					if ((object)InstanceHolder0173.Invoke(e) == (object)AlertInfo)
+					if ((object)AlertInfoReader.Invoke(e) == (object)AlertInfo)
 					{
 						if (!StringUtility.Call(TargetState.TargetPath))
 						{
-							InstanceHolder0312.Call(TargetState.TargetPath);
+							ProcessStarter.Call(TargetState.TargetPath);
 						}
 					}
 				}
@@ -390,7 +390,7 @@ namespace App.Docking
 			{
 				try
 				{
-					InstanceHolder076.Invoke(AlertControl, ValueSlot61.Call(TargetState.Owner), AlertInfo);
+					AlertShowInvoker.Invoke(AlertControl, MainFormReader.Call(TargetState.Owner), AlertInfo);
 				}
 				catch (Exception exception)
 				{

@@ -18,12 +18,12 @@ namespace App.Docking
 
         private void OnStartup(object sender, EventArgs e)
         {
-            HandleStartupArguments(StaticHolder116.GetCommandLineArgs(this));
+            HandleStartupArguments(CommandLineArgsReader.GetCommandLineArgs(this));
         }
 
         private void OnStartupNextInstance(object sender, StartupNextInstanceEventArgs e)
         {
-            HandleStartupArguments(SingletonHolder1352.GetCommandLine(e));
+            HandleStartupArguments(NextInstanceCommandLineReader.GetCommandLine(e));
         }
     }
 }

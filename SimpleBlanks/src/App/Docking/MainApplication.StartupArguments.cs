@@ -31,7 +31,7 @@ namespace App.Docking {
             if (arguments != null && arguments.Any()) {
                 if (arguments.Count == NumericConstants.GetInt(7804) &&
                     arguments[NumericConstants.GetInt(7808)] != null &&
-                    InstanceHolder123.IsNullOrEmpty(InstanceHolder004.Invoke(SingletonHolder1392.Invoke(arguments[NumericConstants.GetInt(7812)])), ResourceKeys.GetString(27083))) {
+                    IgnoreCaseEqualityChecker.Invoke(LowerInvariantConverter.Invoke(StringTrimmer.Invoke(arguments[NumericConstants.GetInt(7812)])), ResourceKeys.GetString(27083))) {
                     OpenStartPage();
                     return;
                 }
@@ -43,13 +43,13 @@ namespace App.Docking {
             try {
                 if (uris == null) {
                     dialog = new OpenFileDialog();
-                    ValueSlot66.Invoke(dialog, NumericConstants.GetInt(7816) != 0);
-                    StaticHolder083.Invoke(dialog, NumericConstants.GetInt(7820) != 0);
+                    MultiselectSetter.Invoke(dialog, NumericConstants.GetInt(7816) != 0);
+                    CheckFileExistsSetter.Invoke(dialog, NumericConstants.GetInt(7820) != 0);
                     dialog.ValidateNames = NumericConstants.GetInt(7824) != 0;
-                    InstanceHolder62.Invoke(dialog, string.IsNullOrEmpty(DocumentFilter) ? ResourceKeys.GetString(27090) : DocumentFilter);
+                    FileDialogFilterSetter.Invoke(dialog, string.IsNullOrEmpty(DocumentFilter) ? ResourceKeys.GetString(27090) : DocumentFilter);
                     dialog.FilterIndex = NumericConstants.GetInt(7828);
                     dialog.RestoreDirectory = NumericConstants.GetInt(7832) != 0;
-                    InstanceHolder0133.Invoke(dialog, NumericConstants.GetInt(7836) != 0);
+                    CheckFileExistsSetter.Invoke(dialog, NumericConstants.GetInt(7836) != 0);
                     dialog.AddExtension = NumericConstants.GetInt(7840) != 0;
                     if (dialog.ShowDialog() != DialogResult.OK) return;
                     uris = dialog.FileNames;
@@ -85,26 +85,26 @@ namespace App.Docking {
                 }
             }
             BackstageViewButtonItem button = new BackstageViewButtonItem();
-            ItemDefaultBoolSetter.Invoke(button, (DefaultBoolean)NumericConstants.GetInt(7868));
-            StaticHolder091.Invoke(button, NumericConstants.GetInt(7872) != 0);
-            InstanceHolder052.Invoke(button, NumericConstants.GetInt(7876) != 0);
-            SingletonHolder0842.Invoke(button, ResourceManager.GetString(ResourceKeys.GetString(27129)));
-            DeltaToken.Invoke(button, (ItemHorizontalAlignment)NumericConstants.GetInt(7880));
+            ItemGlyphSkinningSetter.Invoke(button, (DefaultBoolean)NumericConstants.GetInt(7868));
+            BackstageItemVisibleSetter.Invoke(button, NumericConstants.GetInt(7872) != 0);
+            BackstageButtonEnabledSetter.Invoke(button, NumericConstants.GetInt(7876) != 0);
+            BackstageItemCaptionSetter.Invoke(button, ResourceManager.GetString(ResourceKeys.GetString(27129)));
+            BackstageItemAlignmentSetter.Invoke(button, (ItemHorizontalAlignment)NumericConstants.GetInt(7880));
             button.Glyph = (Image)CommandResourceManager.GetObject(ResourceKeys.GetString(27174));
-            InstanceHolder1204.Invoke(button, (ItemLocation)NumericConstants.GetInt(7884));
+            ItemLocationSetter.Invoke(button, (ItemLocation)NumericConstants.GetInt(7884));
             ItemTextAlignmentSetter.Invoke(button, (ItemHorizontalAlignment)NumericConstants.GetInt(7888));
-            InstanceHolder1192.Invoke(button, new BackstageViewItemEventHandler(OnCommandItemClick));
+            BackstageItemClickSubscriber.Invoke(button, new BackstageViewItemEventHandler(OnCommandItemClick));
             e.BackstageView.Items.Insert(index, button);
         }
         void ConfigureWindowsUiAction(object sender, DocumentContainersEventArgs e) {
             if (e == null || e.Container == null) return;
             DelegateAction action = new DelegateAction(new Func<bool>(DelegateCache.Instance.IsFeatureFourEnabled), new Action(ExecuteCommandAction));
-            BasaltHolder.Invoke(action, ResourceManager.GetString(ResourceKeys.GetString(27129)));
+            ActionCaptionSetter.Invoke(action, ResourceManager.GetString(ResourceKeys.GetString(27129)));
             action.Type = (ActionType)NumericConstants.GetInt(7892);
             action.Edge = (ActionEdge)NumericConstants.GetInt(7896);
             action.Image = (Image)CommandResourceManager.GetObject(ResourceKeys.GetString(27174));
             action.Behavior = (ActionBehavior)NumericConstants.GetInt(7900);
-            InstanceHolder088.Invoke(EdgeHolder.Invoke(e.Container), NumericConstants.GetInt(7904), action);
+            ContainerActionInserter.Invoke(ContainerActionsReader.Invoke(e.Container), NumericConstants.GetInt(7904), action);
         }
         void ApplyLayoutGroup(object sender, LayoutEventArgs e) {
             LayoutControlGroup group = CreateLayoutGroup(Context);

@@ -282,7 +282,7 @@ namespace App.Docking
 			get
 			{
 				RibbonForm loForm = RibbonFormConverter.As(MainForm);
-				return loForm == null ? (ribbon ?? (ribbon = new RibbonControl())) : KestrelHolder.Invoke(loForm);
+				return loForm == null ? (ribbon ?? (ribbon = new RibbonControl())) : FormRibbonReader.Invoke(loForm);
 			}
 		}
 
@@ -322,8 +322,8 @@ namespace App.Docking
 		{
 			get
 			{
-				itemAppearance.Normal.BackColor = InstanceHolder05.Invoke(InstanceHolder24.Invoke(Settings));
-				itemAppearance.Normal.ForeColor = SetRegistry.Invoke(InstanceHolder24.Invoke(Settings));
+				itemAppearance.Normal.BackColor = TilesBackColorReader.Invoke(FileManagementReader.Invoke(Settings));
+				itemAppearance.Normal.ForeColor = TilesForeColorReader.Invoke(FileManagementReader.Invoke(Settings));
 				return itemAppearance;
 			}
 		}
@@ -423,7 +423,7 @@ namespace App.Docking
 			{
 				return;
 			}
-			ObservableValue loValue = DocumentIdentity.Invoke(e.Document) as ObservableValue;
+			ObservableValue loValue = DocumentTagReader.Invoke(e.Document) as ObservableValue;
 			if (loValue != null && !loValue.IsSaved)
 			{
 				e.Control = new MailMergeDocumentView(this, e.Document);
@@ -514,8 +514,8 @@ namespace App.Docking
 
 		private void ApplyAutoSaveSettings()
 		{
-			autoSaveTimer.Interval = SingletonHolder041.Invoke(InstanceHolder24.Invoke(Settings)).TotalMilliseconds;
-			autoSaveTimer.Enabled = InstanceHolder1093.Invoke(InstanceHolder24.Invoke(Settings));
+			autoSaveTimer.Interval = AutosaveIntervalReader.Invoke(FileManagementReader.Invoke(Settings)).TotalMilliseconds;
+			autoSaveTimer.Enabled = UseAutosaveReader.Invoke(FileManagementReader.Invoke(Settings));
 		}
 
 		private void SaveSettings()

@@ -10,51 +10,51 @@ namespace App.Docking
 			presenter = e;
 			if (e.StartupSetting != null)
 			{
-				InstanceHolder382.Invoke(e.StartupSetting);
+				SkinStyleSetter.Invoke(e.StartupSetting);
 			}
-			FormTextSetter.Invoke(this, ResourceKeys.GetString(28808));
-			TimberHolder.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9044));
-			FormLocationSetter.Invoke(this, SavedLocationReader.Apply(SharedHolder41.Apply(e.Settings)));
-			FormPlacementSetter.Invoke(this, JasperHandle.Apply(SharedHolder41.Apply(e.Settings)));
-			JournalHolder.Invoke(this, new System.Drawing.Size(SavedWidthReader.Apply(SharedHolder41.Apply(e.Settings)), InstanceHolder98.Apply(SharedHolder41.Apply(e.Settings))));
-			DualHolder01.Invoke(this, StaticHolder055.Apply(SharedHolder41.Apply(e.Settings)));
+			ControlNameSetter.Invoke(this, ResourceKeys.GetString(28808));
+			FormStartPositionSetter.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9044));
+			ControlLeftSetter.Invoke(this, SavedLeftReader.Apply(FormSettingsReader.Apply(e.Settings)));
+			ControlTopSetter.Invoke(this, SavedTopReader.Apply(FormSettingsReader.Apply(e.Settings)));
+			ControlSizeSetter.Invoke(this, new System.Drawing.Size(SavedWidthReader.Apply(FormSettingsReader.Apply(e.Settings)), SavedHeightReader.Apply(FormSettingsReader.Apply(e.Settings))));
+			FormWindowStateSetter.Invoke(this, SavedWindowStateReader.Apply(FormSettingsReader.Apply(e.Settings)));
 			FormBorderStyleSetter.Invoke(this, (System.Windows.Forms.FormBorderStyle)NumericConstants.GetInt(9048));
 			FormIconSetter.Invoke(this, e.AppIcon);
-			TimberHolder.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9052));
-			StaticHolder031.Apply(this, new PresenterRibbonControl(e));
-			RibbonVisibilitySetter.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9056) != 0);
-			SingletonHolder146.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9060) != 0);
-			RibbonFlagSetter.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9064) != 0);
-			StaticHolder132.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9068) != 0);
-			NoticeHolder.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9072) != 0);
-			InstanceHolder0603.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9076) != 0);
-			InstanceHolder0363.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9080) != 0);
-			JasperTag.Apply(KestrelHolder.Apply(this), e.LogoImage);
-			ZelkovaHolder.Apply(KestrelHolder.Apply(this), string.Empty);
-			LumenTag.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9084) != 0);
-			SingletonHolder1332.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9088) != 0);
-			StaticHolder004.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9092) != 0);
-			YarrowSlot.Apply(KestrelHolder.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9096));
-			InstanceHolder1403.Apply(KestrelHolder.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9100));
-			SingletonHolder0872.Apply(KestrelHolder.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9104));
-			AnchorDefaults.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.ShowPageHeadersMode)NumericConstants.GetInt(9108));
-			InstanceHolder035.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9112) != 0);
-			IvoryMarker.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9116) != 0);
-			SplitterDefaults.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9120) != 0);
-			RibbonEnabledSetter.Apply(KestrelHolder.Apply(this), NumericConstants.GetInt(9124) != 0);
-			EbonyHolder.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation)NumericConstants.GetInt(9128));
-			SharedHolder15.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), NumericConstants.GetInt(9132) != 0);
-			SharedHolder53.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), NumericConstants.GetInt(9136) != 0);
-			RibbonSubIconSetter.Apply(RibbonSubOptionsReader.Apply(KestrelHolder.Apply(this)), e.AppIcon);
-			RibbonCaptionSetter.Apply(KestrelHolder.Apply(this), CultureFormatter.Apply(MainApplication.ProductTitle, ResourceKeys.GetString(28825)));
-			RibbonMergeStyleSetter.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle)NumericConstants.GetInt(9140));
-			SingletonHolder051.Apply(KestrelHolder.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonMerge));
-			RibbonUnMergeSubscriber.Apply(KestrelHolder.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonUnMerge));
-			InstanceHolder1173.Apply(KestrelHolder.Apply(this), new System.EventHandler(OnRibbonPrimaryEvent));
-			HarborMarker.Apply(KestrelHolder.Apply(this), new System.EventHandler(OnRibbonSecondaryEvent));
-			PanelStateHolder.Apply(KestrelHolder.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonControlStyle)(SableToken.Apply(e.Settings) ? NumericConstants.GetInt(9148) : NumericConstants.GetInt(9144)));
-			ControlAdder.Apply(FormControlsReader.Invoke(this), KestrelHolder.Apply(this));
-			StatusBarSetter.Apply(this, new DevExpress.XtraBars.Ribbon.RibbonStatusBar(KestrelHolder.Apply(this)));
+			FormStartPositionSetter.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9052));
+			FormRibbonSetter.Apply(this, new PresenterRibbonControl(e));
+			RibbonVisibilitySetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9056) != 0);
+			AllowKeyTipsSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9060) != 0);
+			RibbonAllowMinimizeSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9064) != 0);
+			RibbonToolbarCustomizeItemSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9068) != 0);
+			RibbonCategoryInCaptionSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9072) != 0);
+			RibbonAllowTrimPageTextSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9076) != 0);
+			RibbonAutoSizeItemsSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9080) != 0);
+			RibbonApplicationIconSetter.Apply(FormRibbonReader.Apply(this), e.LogoImage);
+			ApplicationButtonTextSetter.Apply(FormRibbonReader.Apply(this), string.Empty);
+			RibbonMoreCommandsButtonSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9084) != 0);
+			ShowQatLocationSelectorSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9088) != 0);
+			ShowItemCaptionsInQatSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9092) != 0);
+			RibbonApplicationButtonSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9096));
+			RibbonDisplayOptionsButtonSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9100));
+			ShowExpandCollapseButtonSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9104));
+			RibbonPageHeadersModeSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.ShowPageHeadersMode)NumericConstants.GetInt(9108));
+			RibbonShowSearchItemSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9112) != 0);
+			RibbonAllowCustomizationSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9116) != 0);
+			DrawGroupsBorderSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9120) != 0);
+			RibbonToolbarCustomizeItemSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9124) != 0);
+			RibbonToolbarLocationSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation)NumericConstants.GetInt(9128));
+			FormOptionsShowIconSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), NumericConstants.GetInt(9132) != 0);
+			FormOptionsShowCaptionSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), NumericConstants.GetInt(9136) != 0);
+			FormOptionsIconSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), e.AppIcon);
+			RibbonCaptionSetter.Apply(FormRibbonReader.Apply(this), ResourceStringReader.Apply(MainApplication.ProductTitle, ResourceKeys.GetString(28825)));
+			RibbonMergeStyleSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle)NumericConstants.GetInt(9140));
+			RibbonMergeSubscriber.Apply(FormRibbonReader.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonMerge));
+			RibbonUnMergeSubscriber.Apply(FormRibbonReader.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonUnMerge));
+			RibbonMinimizedChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonPrimaryEvent));
+			RibbonPageChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonSecondaryEvent));
+			RibbonStyleSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonControlStyle)(ModernUIReader.Apply(e.Settings) ? NumericConstants.GetInt(9148) : NumericConstants.GetInt(9144)));
+			ControlAdder.Apply(FormControlsReader.Invoke(this), FormRibbonReader.Apply(this));
+			StatusBarSetter.Apply(this, new DevExpress.XtraBars.Ribbon.RibbonStatusBar(FormRibbonReader.Apply(this)));
 			StatusBarOptionSetter.Apply(StatusBarReader.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9152));
 			ControlAdder.Apply(FormControlsReader.Invoke(this), StatusBarReader.Apply(this));
 		}
@@ -81,9 +81,9 @@ namespace App.Docking
 			{
 				if (StatusBarReader.Apply(this) != null)
 				{
-					if (ChildPanelReader.Apply(SingletonHolder094.Apply(j)) != null)
+					if (RibbonStatusBarReader.Apply(MergedChildReader.Apply(j)) != null)
 					{
-						SingletonHolder1032.Apply(StatusBarReader.Apply(this), ChildPanelReader.Apply(SingletonHolder094.Apply(j)));
+						StatusBarMerger.Apply(StatusBarReader.Apply(this), RibbonStatusBarReader.Apply(MergedChildReader.Apply(j)));
 					}
 				}
 			}
@@ -100,7 +100,7 @@ namespace App.Docking
 			{
 				if (StatusBarReader.Apply(this) != null)
 				{
-					SingletonHolder1292.Apply(StatusBarReader.Apply(this));
+					StatusBarUnmerger.Apply(StatusBarReader.Apply(this));
 				}
 			}
 			catch (System.Exception m)
@@ -143,8 +143,8 @@ namespace App.Docking
 			{
 				j = new BackstageEventArgs();
 				Presenter.PrepareBackstage(j);
-				SingletonHolder1422.Apply(KestrelHolder.Apply(this), SingletonHolder1202.Apply(j));
-				InstanceHolder0533.Invoke(this, e);
+				ApplicationButtonDropDownControlSetter.Apply(FormRibbonReader.Apply(this), BackstageViewReader.Apply(j));
+				BaseLoadInvoker.Invoke(this, e);
 			}
 			catch (System.Exception n)
 			{
@@ -157,18 +157,18 @@ namespace App.Docking
 		{
 			try
 			{
-				StartupFlagSetter.Invoke(NumericConstants.GetInt(9000) != 0);
-				if (KestrelHolder.Apply(this) != null)
+				SplashScreenCloser.Invoke(NumericConstants.GetInt(9000) != 0);
+				if (FormRibbonReader.Apply(this) != null)
 				{
-					if (RibbonContentReader.Apply(KestrelHolder.Apply(this)) != null)
+					if (ApplicationButtonDropDownControlReader.Apply(FormRibbonReader.Apply(this)) != null)
 					{
 						if (Presenter.DocumentManager != null)
 						{
-							if (!System.Linq.Enumerable.Any(InstanceHolder1182.Apply(DualHolder04.Apply(Presenter.DocumentManager))))
+							if (!System.Linq.Enumerable.Any(ViewDocumentsReader.Apply(ManagerViewReader.Apply(Presenter.DocumentManager))))
 							{
-								if (!System.Linq.Enumerable.Any(AnchorKey.Apply(DualHolder04.Apply(Presenter.DocumentManager))))
+								if (!System.Linq.Enumerable.Any(FloatDocumentsReader.Apply(ManagerViewReader.Apply(Presenter.DocumentManager))))
 								{
-									SingletonHolder133.Apply(KestrelHolder.Apply(this));
+									ShowApplicationButtonContentInvoker.Apply(FormRibbonReader.Apply(this));
 								}
 							}
 						}
@@ -188,19 +188,19 @@ namespace App.Docking
 			System.Drawing.Size j = default;
 			try
 			{
-				if (KestrelMarker.Invoke(this) == System.Windows.Forms.FormWindowState.Normal)
+				if (FormWindowStateReader.Invoke(this) == System.Windows.Forms.FormWindowState.Normal)
 				{
-					SingletonHolder095.Apply(SharedHolder41.Apply(Presenter.Settings), SingletonHolder0212.Invoke(this));
-					SavedPlacementWriter.Apply(SharedHolder41.Apply(Presenter.Settings), SingletonHolder059.Invoke(this));
-					SimpleFramework.Classes.Settings.ApplicationFormSettings v = SharedHolder41.Apply(Presenter.Settings);
-					j = InstanceHolder102.Invoke(this);
-					SingletonHolder130.Apply(v, SingletonHolder087.Invoke(ref j));
-					SimpleFramework.Classes.Settings.ApplicationFormSettings aa = SharedHolder41.Apply(Presenter.Settings);
-					j = InstanceHolder102.Invoke(this);
-					SharedHolder45.Apply(aa, InstanceHolder070.Invoke(ref j));
+					SavedLeftSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), ControlLeftReader.Invoke(this));
+					SavedTopSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), ControlTopReader.Invoke(this));
+					SimpleFramework.Classes.Settings.ApplicationFormSettings v = FormSettingsReader.Apply(Presenter.Settings);
+					j = ControlSizeReader.Invoke(this);
+					SavedWidthSetter.Apply(v, SizeWidthReader.Invoke(ref j));
+					SimpleFramework.Classes.Settings.ApplicationFormSettings aa = FormSettingsReader.Apply(Presenter.Settings);
+					j = ControlSizeReader.Invoke(this);
+					SavedHeightSetter.Apply(aa, SizeHeightReader.Invoke(ref j));
 				}
-				ChartDefaults.Apply(SharedHolder41.Apply(Presenter.Settings), (System.Windows.Forms.FormWindowState)((int)KestrelMarker.Invoke(this) != NumericConstants.GetInt(9004) ? (int)KestrelMarker.Invoke(this) : NumericConstants.GetInt(9008)));
-				StaticHolder113.Invoke(this, e);
+				SavedWindowStateSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), (System.Windows.Forms.FormWindowState)((int)FormWindowStateReader.Invoke(this) != NumericConstants.GetInt(9004) ? (int)FormWindowStateReader.Invoke(this) : NumericConstants.GetInt(9008)));
+				BaseClosedInvoker.Invoke(this, e);
 			}
 			catch (System.Exception ai)
 			{
@@ -219,10 +219,10 @@ namespace App.Docking
 			{
 				e = (char)NumericConstants.GetInt(9012);
 				j = NumericConstants.GetInt(9016) != 0;
-				if (SingletonHolder1252.Invoke(ref m) == e)
+				if (MessageIdReader.Invoke(ref m) == e)
 				{
-					k = SingletonHolder109.Invoke(ref m);
-					l = ValueSlot09.Invoke(ref k);
+					k = MessageWParamReader.Invoke(ref m);
+					l = IntPtrToInt32Converter.Invoke(ref k);
 					if (l == NumericConstants.GetInt(9020))
 					{
 						j = Presenter.TryHandleFirstCommand();
@@ -244,11 +244,11 @@ namespace App.Docking
 				}
 				if (false == j)
 				{
-					InstanceHolder006.Invoke(this, ref m);
-					if (SingletonHolder1252.Invoke(ref m) == e)
+					BaseWndProcInvoker.Invoke(this, ref m);
+					if (MessageIdReader.Invoke(ref m) == e)
 					{
-						k = SingletonHolder109.Invoke(ref m);
-						l = ValueSlot09.Invoke(ref k);
+						k = MessageWParamReader.Invoke(ref m);
+						l = IntPtrToInt32Converter.Invoke(ref k);
 						if (l == NumericConstants.GetInt(9032))
 						{
 							Presenter.AfterFirstCommand();
@@ -306,10 +306,10 @@ namespace App.Docking
 				{
 					if (Presenter == null
 						|| Presenter.DocumentManager == null
-						|| System.Linq.Enumerable.Any(InstanceHolder1182.Apply(DualHolder04.Apply(Presenter.DocumentManager)))
-						|| System.Linq.Enumerable.Any(AnchorKey.Apply(DualHolder04.Apply(Presenter.DocumentManager))))
+						|| System.Linq.Enumerable.Any(ViewDocumentsReader.Apply(ManagerViewReader.Apply(Presenter.DocumentManager)))
+						|| System.Linq.Enumerable.Any(FloatDocumentsReader.Apply(ManagerViewReader.Apply(Presenter.DocumentManager))))
 					{
-						InstanceHolder16.Invoke(this);
+						BaseHideApplicationButtonContentInvoker.Invoke(this);
 					}
 				}
 				catch (System.Exception r)
@@ -347,7 +347,7 @@ namespace App.Docking
 					{
 						if (NativeMdiDocumentTryCaster.TryCast(e) != null)
 						{
-							return StaticHolder108.Apply(e);
+							return DocumentIsVisibleReader.Apply(e);
 						}
 						return NumericConstants.GetInt(15088) != 0;
 					}

@@ -288,7 +288,7 @@ namespace App.Docking
 			{ 7904, 0 },
 			{ 7908, 0 },	// ViewMode 0: the start page may open
 			{ 7912, 1 },	// ViewMode 1
-			{ 7916, 1 },	// StateKind.Low
+			{ 7916, 1 },	// SplashKind.Low
 			{ 7920, 1 },	// SelectionStage 1: colour splash
 			{ 7924, 2 },	// SelectionStage 2: image splash
 			{ 7928, 36 },	// BindingFlags.Instance | NonPublic

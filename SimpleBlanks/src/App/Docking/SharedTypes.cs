@@ -1,5 +1,5 @@
 namespace App.Docking {
-    internal sealed class ViewInfoHolder01 {
+    internal sealed class TileItemViewInfoHolder {
         internal static DevExpress.XtraEditors.TileItemViewInfo TileItemView;
     }
     public enum LoadState : int {
@@ -12,7 +12,7 @@ namespace App.Docking {
     internal sealed class ViewInfoHolder02 {
         internal static LicenseProvider SharedItem;
     }
-    internal sealed class ChartHolder01 {
+    internal sealed class ChartContainerHolder {
         internal static DevExpress.XtraCharts.Native.IChartContainer ChartContainer;
     }
 }

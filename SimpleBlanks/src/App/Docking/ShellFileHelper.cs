@@ -53,7 +53,7 @@ namespace App.Docking {
                     e = ResourceKeys.GetString(31650);
                 }
                 k = IntPtr.Zero;
-                l = IconHolder069.AppIcon;
+                l = AppIconHolder.AppIcon;
                 try {
                     m = new ShellFileHelper.ShellFileInfo(NumericConstants.GetInt(13976) != 0);
                     n = NumericConstants.GetInt(13980) | j | NumericConstants.GetInt(13984);

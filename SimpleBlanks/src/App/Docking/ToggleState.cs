@@ -1,7 +1,7 @@
 namespace App.Docking {
 using System.Windows.Forms;
 
-public enum ToggleState2 {
+public enum ToggleState {
 	Off,
 	On
 }

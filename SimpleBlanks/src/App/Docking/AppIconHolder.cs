@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace App.Docking
 {
-    internal sealed class IconHolder069
+    internal sealed class AppIconHolder
     {
         internal static Icon AppIcon;
     }

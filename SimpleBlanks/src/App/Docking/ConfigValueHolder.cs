@@ -1,6 +1,6 @@
 namespace App.Docking
 {
-    internal sealed class StaticHolder103
+    internal sealed class ConfigValueHolder
     {
         internal static string ConfigValue;
     }

@@ -2,7 +2,7 @@ using System.CodeDom.Compiler;
 
 namespace App.Docking
 {
-    internal sealed class OptionsHolder084
+    internal sealed class CodeGeneratorOptionsHolder
     {
         internal static CodeGeneratorOptions Options;
     }

@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 
 namespace App.Docking
 {
-    internal sealed class ColorPickerHolder010
+    internal sealed class ColorPickerHolder
     {
         internal static ColorPickEdit ColorPicker;
     }

@@ -2,7 +2,7 @@ using DevExpress.XtraBars.Docking2010.Views;
 
 namespace App.Docking
 {
-    internal sealed class InstanceHolder064
+    internal sealed class BaseViewHolder
     {
         internal static BaseView View;
     }

@@ -1,7 +1,0 @@
-namespace App.Docking
-{
-    internal sealed class FrameHolder
-    {
-        internal static CustomTileContainer FrameBuffer;
-    }
-}

@@ -1,0 +1,7 @@
+namespace App.Docking
+{
+    internal sealed class TileContainerHolder
+    {
+        internal static CustomTileContainer Container;
+    }
+}
