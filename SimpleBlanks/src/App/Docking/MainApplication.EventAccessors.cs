@@ -4,7 +4,7 @@ namespace App.Docking
     {
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void add_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -12,14 +12,14 @@ namespace App.Docking
             current = this.Starting;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Starting, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void remove_Starting(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -27,14 +27,14 @@ namespace App.Docking
             current = this.Starting;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Starting, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Opened(System.EventHandler e)
+        public void add_Opened(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -42,14 +42,14 @@ namespace App.Docking
             current = this.Opened;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Opened, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Opened(System.EventHandler e)
+        public void remove_Opened(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -57,14 +57,14 @@ namespace App.Docking
             current = this.Opened;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Opened, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Exiting2(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void add_Exiting2(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -72,14 +72,14 @@ namespace App.Docking
             current = this.Exiting2;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Exiting2, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Exiting2(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void remove_Exiting2(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -87,14 +87,14 @@ namespace App.Docking
             current = this.Exiting2;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Exiting2, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Loaded(System.EventHandler e)
+        public void add_Loaded(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -102,14 +102,14 @@ namespace App.Docking
             current = this.Loaded;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Loaded, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Loaded(System.EventHandler e)
+        public void remove_Loaded(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -117,14 +117,14 @@ namespace App.Docking
             current = this.Loaded;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Loaded, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Initializing(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void add_Initializing(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -132,14 +132,14 @@ namespace App.Docking
             current = this.Initializing;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Initializing, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Initializing(System.EventHandler<System.ComponentModel.CancelEventArgs> e)
+        public void remove_Initializing(System.EventHandler<System.ComponentModel.CancelEventArgs> handler)
         {
             System.EventHandler<System.ComponentModel.CancelEventArgs> current = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
             System.EventHandler<System.ComponentModel.CancelEventArgs> expected = default(System.EventHandler<System.ComponentModel.CancelEventArgs>);
@@ -147,14 +147,14 @@ namespace App.Docking
             current = this.Initializing;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.ComponentModel.CancelEventArgs>)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.CancelEventArgs>>(ref this.Initializing, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Started2(System.EventHandler e)
+        public void add_Started2(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -162,14 +162,14 @@ namespace App.Docking
             current = this.Started2;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Started2, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Started2(System.EventHandler e)
+        public void remove_Started2(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -177,14 +177,14 @@ namespace App.Docking
             current = this.Started2;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Started2, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_MainFormClosing(System.EventHandler<System.Windows.Forms.FormClosingEventArgs> e)
+        public void add_MainFormClosing(System.EventHandler<System.Windows.Forms.FormClosingEventArgs> handler)
         {
             System.EventHandler<System.Windows.Forms.FormClosingEventArgs> current = default(System.EventHandler<System.Windows.Forms.FormClosingEventArgs>);
             System.EventHandler<System.Windows.Forms.FormClosingEventArgs> expected = default(System.EventHandler<System.Windows.Forms.FormClosingEventArgs>);
@@ -192,14 +192,14 @@ namespace App.Docking
             current = this.MainFormClosing;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.Windows.Forms.FormClosingEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.Windows.Forms.FormClosingEventArgs>)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.Windows.Forms.FormClosingEventArgs>>(ref this.MainFormClosing, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_MainFormClosing(System.EventHandler<System.Windows.Forms.FormClosingEventArgs> e)
+        public void remove_MainFormClosing(System.EventHandler<System.Windows.Forms.FormClosingEventArgs> handler)
         {
             System.EventHandler<System.Windows.Forms.FormClosingEventArgs> current = default(System.EventHandler<System.Windows.Forms.FormClosingEventArgs>);
             System.EventHandler<System.Windows.Forms.FormClosingEventArgs> expected = default(System.EventHandler<System.Windows.Forms.FormClosingEventArgs>);
@@ -207,14 +207,14 @@ namespace App.Docking
             current = this.MainFormClosing;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.Windows.Forms.FormClosingEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.Windows.Forms.FormClosingEventArgs>)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.Windows.Forms.FormClosingEventArgs>>(ref this.MainFormClosing, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_MainFormClosed(System.EventHandler<System.Windows.Forms.FormClosedEventArgs> e)
+        public void add_MainFormClosed(System.EventHandler<System.Windows.Forms.FormClosedEventArgs> handler)
         {
             System.EventHandler<System.Windows.Forms.FormClosedEventArgs> current = default(System.EventHandler<System.Windows.Forms.FormClosedEventArgs>);
             System.EventHandler<System.Windows.Forms.FormClosedEventArgs> expected = default(System.EventHandler<System.Windows.Forms.FormClosedEventArgs>);
@@ -222,14 +222,14 @@ namespace App.Docking
             current = this.MainFormClosed;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.Windows.Forms.FormClosedEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.Windows.Forms.FormClosedEventArgs>)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.Windows.Forms.FormClosedEventArgs>>(ref this.MainFormClosed, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_MainFormClosed(System.EventHandler<System.Windows.Forms.FormClosedEventArgs> e)
+        public void remove_MainFormClosed(System.EventHandler<System.Windows.Forms.FormClosedEventArgs> handler)
         {
             System.EventHandler<System.Windows.Forms.FormClosedEventArgs> current = default(System.EventHandler<System.Windows.Forms.FormClosedEventArgs>);
             System.EventHandler<System.Windows.Forms.FormClosedEventArgs> expected = default(System.EventHandler<System.Windows.Forms.FormClosedEventArgs>);
@@ -237,14 +237,14 @@ namespace App.Docking
             current = this.MainFormClosed;
             do {
                 expected = current;
-                updated = ((System.EventHandler<System.Windows.Forms.FormClosedEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler<System.Windows.Forms.FormClosedEventArgs>)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.Windows.Forms.FormClosedEventArgs>>(ref this.MainFormClosed, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_ContentContainerChanged(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> e)
+        public void add_ContentContainerChanged(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> handler)
         {
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> current = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>);
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> expected = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>);
@@ -253,14 +253,14 @@ namespace App.Docking
                 do 
                 {
                     expected = current;
-                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>)(System.Delegate.Combine(expected, handler)));
                     current = System.Threading.Interlocked.CompareExchange<System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>>(ref this.ContentContainerChanged, updated, expected);
                 }
                 while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_ContentContainerChanged(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> e)
+        public void remove_ContentContainerChanged(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> handler)
         {
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> current = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>);
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs> expected = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>);
@@ -269,14 +269,14 @@ namespace App.Docking
                 do 
                 {
                     expected = current;
-                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>)(System.Delegate.Remove(expected, handler)));
                     current = System.Threading.Interlocked.CompareExchange<System.EventHandler<DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs>>(ref this.ContentContainerChanged, updated, expected);
                 }
                 while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_QueryControlRequested(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> e)
+        public void add_QueryControlRequested(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> handler)
         {
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> current = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>);
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> expected = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>);
@@ -285,14 +285,14 @@ namespace App.Docking
                 do 
                 {
                     expected = current;
-                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>)(System.Delegate.Combine(expected, handler)));
                     current = System.Threading.Interlocked.CompareExchange<System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>>(ref this.QueryControlRequested, updated, expected);
                 }
                 while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_QueryControlRequested(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> e)
+        public void remove_QueryControlRequested(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> handler)
         {
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> current = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>);
                 System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs> expected = default(System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>);
@@ -301,14 +301,14 @@ namespace App.Docking
                 do 
                 {
                     expected = current;
-                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                    updated = ((System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>)(System.Delegate.Remove(expected, handler)));
                     current = System.Threading.Interlocked.CompareExchange<System.EventHandler<DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs>>(ref this.QueryControlRequested, updated, expected);
                 }
                 while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Stopped(System.EventHandler e)
+        public void add_Stopped(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -316,14 +316,14 @@ namespace App.Docking
             current = this.Stopped;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Stopped, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Stopped(System.EventHandler e)
+        public void remove_Stopped(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -331,14 +331,14 @@ namespace App.Docking
             current = this.Stopped;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Stopped, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Refreshed(System.EventHandler e)
+        public void add_Refreshed(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -346,14 +346,14 @@ namespace App.Docking
             current = this.Refreshed;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Refreshed, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Refreshed(System.EventHandler e)
+        public void remove_Refreshed(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -361,14 +361,14 @@ namespace App.Docking
             current = this.Refreshed;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Refreshed, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Reset(System.EventHandler e)
+        public void add_Reset(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -376,14 +376,14 @@ namespace App.Docking
             current = this.Reset;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Reset, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Reset(System.EventHandler e)
+        public void remove_Reset(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -391,14 +391,14 @@ namespace App.Docking
             current = this.Reset;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Reset, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Updated(System.EventHandler e)
+        public void add_Updated(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -406,14 +406,14 @@ namespace App.Docking
             current = this.Updated;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Updated, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void remove_Updated(System.EventHandler e)
+        public void remove_Updated(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -421,14 +421,14 @@ namespace App.Docking
             current = this.Updated;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Remove(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Updated, updated, expected);
             }
             while ((object)(current) != (object)(expected));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        public void add_Idle(System.EventHandler e)
+        public void add_Idle(System.EventHandler handler)
         {
             System.EventHandler current = default(System.EventHandler);
             System.EventHandler expected = default(System.EventHandler);
@@ -436,7 +436,7 @@ namespace App.Docking
             current = this.Idle;
             do {
                 expected = current;
-                updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)(expected)), ((System.Delegate)(e)))));
+                updated = ((System.EventHandler)(System.Delegate.Combine(expected, handler)));
                 current = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Idle, updated, expected);
             }
             while ((object)(current) != (object)(expected));

@@ -20,7 +20,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
             string splashFileName = "#", 
             string userImage = "UserName")
         {            
-            SelectionStage tp = default(SelectionStage);
+            SelectionStage splashBackground = default(SelectionStage);
 
             try
             {                
@@ -47,13 +47,13 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
 
                 this.context.SplashType = (SplashKind)NumericConstants.GetInt(7916);
                 this.context.SplashBackgroundColor = tipoSplash;
-                tp = this.context.SplashBackgroundColor;
+                splashBackground = this.context.SplashBackgroundColor;
 
-                if ((int)tp == NumericConstants.GetInt(7920))
+                if ((int)splashBackground == NumericConstants.GetInt(7920))
                 {
                     this.context.BackColorSplash = PathCombiner.Invoke(this.ApplicationDirectory, StringConcatenator.Invoke(FileNameWithoutExtensionGetter.Invoke(ExecutablePathReader.Invoke()), ResourceKeys.GetString(27221)));
                 }
-                else if ((int)tp == NumericConstants.GetInt(7924))
+                else if ((int)splashBackground == NumericConstants.GetInt(7924))
                 {
                     this.context.BackImageSplash = TwoArgStringFormatter.Invoke(ResourceKeys.GetString(27238), this.ApplicationDirectory, ResourceKeys.GetString(27249));
                 }
@@ -67,7 +67,7 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                 if (!this.context.IsSplashShown())
                 {
                     this.context.ProductDirectory = productDirectory;
-                    bool objplasch = this.context.initSplash();
+                    bool loaded = this.context.initSplash();
                 }
 
                 this.DocumentContainersRequested -= this.ConfigureWindowsUiAction;
@@ -78,11 +78,11 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                 this.LayoutRequested += new EventHandler<LayoutEventArgs>(this.ApplyLayoutGroup);
                 this.ContextReady -= this.HandleContextReady;
                 this.ContextReady += new EventHandler(this.HandleContextReady);
-                bool feh = WorkItemQueuer.Invoke(new WaitCallback(this.HandleIdle));
+                bool queued = WorkItemQueuer.Invoke(new WaitCallback(this.HandleIdle));
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithArguments(ex, this, titulo, productDirectory, tipoSplash, versionNumber, copyright, splashFileName, userImage, tp);
+                ExceptionLogger.LogErrorWithArguments(ex, this, titulo, productDirectory, tipoSplash, versionNumber, copyright, splashFileName, userImage, splashBackground);
                 throw;
             }
         }

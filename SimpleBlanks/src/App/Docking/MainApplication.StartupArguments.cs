@@ -61,7 +61,7 @@ namespace App.Docking {
             }
         }
         public void OpenStartPage() {
-            if (ViewState != 0) return;
+            if (ViewState != ViewMode.Default) return;
             DocumentManager.ShowDocument(StartPageKeys.StartPage);
         }
         void RaiseStateChanged(object sender, EventArgs e) {
