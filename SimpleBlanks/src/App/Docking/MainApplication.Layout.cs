@@ -27,13 +27,13 @@ namespace App.Docking
         private void BuildLayout(object sender, LayoutEventArgs args)
         {
             SettingsHandlers handlers = default(SettingsHandlers);
-            DevExpress.XtraLayout.LayoutControlGroup scheduleGroup = default(DevExpress.XtraLayout.LayoutControlGroup);
+            DevExpress.XtraLayout.LayoutControlGroup autosaveGroup = default(DevExpress.XtraLayout.LayoutControlGroup);
             DevExpress.XtraLayout.LayoutControlItem switchItem = default(DevExpress.XtraLayout.LayoutControlItem);
-            string firstText = default(string), secondText = default(string);
-            System.IO.StringWriter firstWriter = default(StringWriter);
-            System.CodeDom.Compiler.CodeDomProvider firstProvider = default(CodeDomProvider);
-            System.IO.StringWriter secondWriter = default(StringWriter);
-            System.CodeDom.Compiler.CodeDomProvider secondProvider = default(CodeDomProvider);
+            string hoursText = default(string), minutesText = default(string);
+            System.IO.StringWriter hoursWriter = default(StringWriter);
+            System.CodeDom.Compiler.CodeDomProvider hoursProvider = default(CodeDomProvider);
+            System.IO.StringWriter minutesWriter = default(StringWriter);
+            System.CodeDom.Compiler.CodeDomProvider minutesProvider = default(CodeDomProvider);
             try
             {
                 handlers = new SettingsHandlers();
@@ -44,30 +44,30 @@ namespace App.Docking
                     handlers.SettingsSource.Settings != null)
                 
                 {
-                    handlers.EnableSwitch = ToggleSwitchHolder.Toggle;
+                    handlers.AutosaveSwitch = ToggleSwitchHolder.Toggle;
                     handlers.TimeSpanEditor = TimeEditHolder.TimeEdit;
                     handlers.PrimaryColorPicker = ColorPickerHolder.ColorPicker;
                     handlers.SecondaryColorPicker = ColorPickerHolder.ColorPicker;
                     if (handlers.Owner.ShowSwitch)
                     {
-                        scheduleGroup = GroupFactory.Invoke(args.Layout);
-                        GroupBordersVisibleSetter.Invoke(scheduleGroup, NumericConstants.GetInt(7216) != 0);
-                        EnableIndentsWithoutBordersSetter.Invoke(scheduleGroup, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(7220));
-                        LayoutGroupPaddingSetter.Invoke(scheduleGroup, new DevExpress.XtraLayout.Utils.Padding(NumericConstants.GetInt(7224)));
-                        LayoutItemSpacingSetter.Invoke(scheduleGroup, new DevExpress.XtraLayout.Utils.Padding(NumericConstants.GetInt(7228), NumericConstants.GetInt(7232), NumericConstants.GetInt(7236), NumericConstants.GetInt(7240)));
-                        TextAlignModeSetter.Invoke(OptionsItemTextReader.Invoke(scheduleGroup), (DevExpress.XtraLayout.TextAlignModeGroup)NumericConstants.GetInt(7244));
-                        handlers.EnableSwitch = ToggleSwitchFactory.Create();
-                        AutoHeightSetter.Invoke(SwitchPropertiesGetter.Invoke(handlers.EnableSwitch), NumericConstants.GetInt(7248) != 0);
-                        SwitchShowTextSetter.Invoke(SwitchPropertiesGetter.Invoke(handlers.EnableSwitch), NumericConstants.GetInt(7252) != 0);
-                        SwitchValueSetter.Invoke(handlers.EnableSwitch, EditValueReader.Invoke(handlers.EnableSwitch));
-                        ToggledSubscriber.Invoke(handlers.EnableSwitch, new EventHandler(handlers.OnEnableSwitchChanged));
-                        switchItem = LayoutItemAdder.Invoke(scheduleGroup);
+                        autosaveGroup = GroupFactory.Invoke(args.Layout);
+                        GroupBordersVisibleSetter.Invoke(autosaveGroup, NumericConstants.GetInt(7216) != 0);
+                        EnableIndentsWithoutBordersSetter.Invoke(autosaveGroup, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(7220));
+                        LayoutGroupPaddingSetter.Invoke(autosaveGroup, new DevExpress.XtraLayout.Utils.Padding(NumericConstants.GetInt(7224)));
+                        LayoutItemSpacingSetter.Invoke(autosaveGroup, new DevExpress.XtraLayout.Utils.Padding(NumericConstants.GetInt(7228), NumericConstants.GetInt(7232), NumericConstants.GetInt(7236), NumericConstants.GetInt(7240)));
+                        TextAlignModeSetter.Invoke(OptionsItemTextReader.Invoke(autosaveGroup), (DevExpress.XtraLayout.TextAlignModeGroup)NumericConstants.GetInt(7244));
+                        handlers.AutosaveSwitch = ToggleSwitchFactory.Create();
+                        AutoHeightSetter.Invoke(SwitchPropertiesGetter.Invoke(handlers.AutosaveSwitch), NumericConstants.GetInt(7248) != 0);
+                        SwitchShowTextSetter.Invoke(SwitchPropertiesGetter.Invoke(handlers.AutosaveSwitch), NumericConstants.GetInt(7252) != 0);
+                        SwitchValueSetter.Invoke(handlers.AutosaveSwitch, EditValueReader.Invoke(handlers.AutosaveSwitch));
+                        ToggledSubscriber.Invoke(handlers.AutosaveSwitch, new EventHandler(handlers.OnAutosaveSwitchToggled));
+                        switchItem = LayoutItemAdder.Invoke(autosaveGroup);
                         FontSetter.Invoke(ItemCaptionAppearanceReader.Invoke(switchItem), FontFactory.Create(ResourceKeys.GetString(1716), NumericConstants.GetSingle(7256), (System.Drawing.FontStyle)NumericConstants.GetInt(7260), (System.Drawing.GraphicsUnit)NumericConstants.GetInt(7264), (byte)NumericConstants.GetInt(7268)));
                         LayoutItemTextSetter.Invoke(switchItem, ResourceStringReader.Invoke(Localization, ResourceKeys.GetString(26775)));
                         TextLocationSetter.Invoke(switchItem, (DevExpress.Utils.Locations)NumericConstants.GetInt(7272));
                         ControlAlignmentSetter.Invoke(switchItem, (System.Drawing.ContentAlignment)NumericConstants.GetInt(7276));
                         TextVisibleSetter.Invoke(switchItem, NumericConstants.GetInt(7280) != 0);
-                        ControlSetter.Invoke(switchItem, handlers.EnableSwitch);
+                        ControlSetter.Invoke(switchItem, handlers.AutosaveSwitch);
                         handlers.TimeSpanEditor = TimeSpanEditFactory.Create();
                         AllowEditDaysSetter.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor), NumericConstants.GetInt(7284) != 0);
                         AllowEditHoursSetter.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor), NumericConstants.GetInt(7288) != 0);
@@ -79,64 +79,64 @@ namespace App.Docking
                         MaxHoursSetter.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor), NumericConstants.GetInt(7312));
                         MaxMinutesSetter.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor), NumericConstants.GetInt(7316));
                         MaxSecondsSetter.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor), NumericConstants.GetInt(7320));
-                        firstText = LocalizedStringProvider.Invoke(LocalizerFactory.Create(), (DevExpress.XtraEditors.Controls.StringId)NumericConstants.GetInt(7324));
-                        secondText = LocalizedStringProvider.Invoke(LocalizerFactory.Create(), (DevExpress.XtraEditors.Controls.StringId)NumericConstants.GetInt(7328));
+                        hoursText = LocalizedStringProvider.Invoke(LocalizerFactory.Create(), (DevExpress.XtraEditors.Controls.StringId)NumericConstants.GetInt(7324));
+                        minutesText = LocalizedStringProvider.Invoke(LocalizerFactory.Create(), (DevExpress.XtraEditors.Controls.StringId)NumericConstants.GetInt(7328));
                         FormatTypeSetter.Invoke(DisplayFormatReader.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor)), (DevExpress.Utils.FormatType)NumericConstants.GetInt(7332));
-                        FormatStringSetter.Invoke(DisplayFormatReader.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor)), FourPartConcatenator.Create(ResourceKeys.GetString(26828), firstText, ResourceKeys.GetString(26841), secondText));
-                        firstWriter = StringWriterFactory.Create();
+                        FormatStringSetter.Invoke(DisplayFormatReader.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor)), FourPartConcatenator.Create(ResourceKeys.GetString(26828), hoursText, ResourceKeys.GetString(26841), minutesText));
+                        hoursWriter = StringWriterFactory.Create();
                         try
                         {
-                            firstProvider = CodeProviderFactory.Create(ResourceKeys.GetString(26858));
+                            hoursProvider = CodeProviderFactory.Create(ResourceKeys.GetString(26858));
                             try
                             {
-                                ExpressionCodeGenerator.Invoke(firstProvider, PrimitiveExpressionFactory.Create(firstText), firstWriter, CodeGeneratorOptionsHolder.Options);
-                                firstText = WriterTextReader.Invoke(firstWriter);
+                                ExpressionCodeGenerator.Invoke(hoursProvider, PrimitiveExpressionFactory.Create(hoursText), hoursWriter, CodeGeneratorOptionsHolder.Options);
+                                hoursText = WriterTextReader.Invoke(hoursWriter);
                             }
                             finally
                             {
-                                if (firstProvider != null)
+                                if (hoursProvider != null)
                                 {
-                                    ComponentDisposer.Invoke(firstProvider);
+                                    ComponentDisposer.Invoke(hoursProvider);
                                 }
                             }
                         }
                         finally
                         {
-                            if (firstWriter != null)
+                            if (hoursWriter != null)
                             {
-                                ComponentDisposer.Invoke(firstWriter);
+                                ComponentDisposer.Invoke(hoursWriter);
                             }
                         }
-                        secondWriter = StringWriterFactory.Create();
+                        minutesWriter = StringWriterFactory.Create();
                         try
                         {
-                            secondProvider = CodeProviderFactory.Create(ResourceKeys.GetString(26858));
+                            minutesProvider = CodeProviderFactory.Create(ResourceKeys.GetString(26858));
                             try
                             {
-                                ExpressionCodeGenerator.Invoke(secondProvider, PrimitiveExpressionFactory.Create(secondText), secondWriter, CodeGeneratorOptionsHolder.Options);
-                                secondText = WriterTextReader.Invoke(secondWriter);
+                                ExpressionCodeGenerator.Invoke(minutesProvider, PrimitiveExpressionFactory.Create(minutesText), minutesWriter, CodeGeneratorOptionsHolder.Options);
+                                minutesText = WriterTextReader.Invoke(minutesWriter);
                             }
                             finally
                             {
-                                if (secondProvider != null)
+                                if (minutesProvider != null)
                                 {
-                                    ComponentDisposer.Invoke(secondProvider);
+                                    ComponentDisposer.Invoke(minutesProvider);
                                 }
                             }
                         }
                         finally
                         {
-                            if (secondWriter != null)
+                            if (minutesWriter != null)
                             {
-                                ComponentDisposer.Invoke(secondWriter);
+                                ComponentDisposer.Invoke(minutesWriter);
                             }
                         }
-                        FormatStringSetter.Invoke(EditFormatReader.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor)), FourPartConcatenator.Create(ResourceKeys.GetString(26871), firstText, ResourceKeys.GetString(26876), secondText));
+                        FormatStringSetter.Invoke(EditFormatReader.Invoke(TimeSpanPropertiesGetter.Invoke(handlers.TimeSpanEditor)), FourPartConcatenator.Create(ResourceKeys.GetString(26871), hoursText, ResourceKeys.GetString(26876), minutesText));
                         ControlFontSetter.Invoke(handlers.TimeSpanEditor, FontFactory.Create(ResourceKeys.GetString(26885), NumericConstants.GetSingle(7336), (System.Drawing.FontStyle)NumericConstants.GetInt(7340), (System.Drawing.GraphicsUnit)NumericConstants.GetInt(7344), (byte)NumericConstants.GetInt(7348)));
                         TimeSpanEditValueSetter.Invoke(handlers.TimeSpanEditor, EditValueReader.Invoke(handlers.TimeSpanEditor));
-                        ControlEnabledSetter.Invoke(handlers.TimeSpanEditor, SwitchIsOnReader.Invoke(handlers.EnableSwitch));
+                        ControlEnabledSetter.Invoke(handlers.TimeSpanEditor, SwitchIsOnReader.Invoke(handlers.AutosaveSwitch));
                         EditValueChangedSubscriber.Invoke(handlers.TimeSpanEditor, new EventHandler(handlers.OnTimeSpanChanged));
-                        DevExpress.XtraLayout.LayoutControlItem timeSpanItem = ItemInserter.Invoke(scheduleGroup, switchItem,
+                        DevExpress.XtraLayout.LayoutControlItem timeSpanItem = ItemInserter.Invoke(autosaveGroup, switchItem,
                                                                                                    (DevExpress.XtraLayout.Utils.InsertType)NumericConstants.GetInt(7352));
                         FontSetter.Invoke(ItemCaptionAppearanceReader.Invoke(timeSpanItem), FontFactory.Create(ResourceKeys.GetString(1716), NumericConstants.GetSingle(7356), (System.Drawing.FontStyle)NumericConstants.GetInt(7360), (System.Drawing.GraphicsUnit)NumericConstants.GetInt(7364), (byte)NumericConstants.GetInt(7368)));
                         LayoutItemTextSetter.Invoke(timeSpanItem, ResourceStringReader.Invoke(Localization, ResourceKeys.GetString(26902)));
@@ -224,7 +224,7 @@ namespace App.Docking
                     TextLocationSetter.Invoke(secondaryColorItem, (DevExpress.Utils.Locations)NumericConstants.GetInt(7696));
                     ControlSetter.Invoke(secondaryColorItem, handlers.SecondaryColorPicker);
                     handlers.SettingsSource.RestartRequested += new EventHandler<RestartEventArgs>(handlers.OnRestartRequested);
-                    handlers.SettingsSource.SettingsReloaded += new EventHandler(handlers.OnSettingsSaving);
+                    handlers.SettingsSource.SettingsReloaded += new EventHandler(handlers.OnSettingsReloaded);
                 }
             }
             catch (Exception ex)
@@ -234,14 +234,14 @@ namespace App.Docking
                 state[NumericConstants.GetInt(7708)] = sender;
                 state[NumericConstants.GetInt(7712)] = args;
                 state[NumericConstants.GetInt(7716)] = handlers;
-                state[NumericConstants.GetInt(7720)] = scheduleGroup;
+                state[NumericConstants.GetInt(7720)] = autosaveGroup;
                 state[NumericConstants.GetInt(7724)] = switchItem;
-                state[NumericConstants.GetInt(7728)] = firstText;
-                state[NumericConstants.GetInt(7732)] = secondText;
-                state[NumericConstants.GetInt(7736)] = firstWriter;
-                state[NumericConstants.GetInt(7740)] = firstProvider;
-                state[NumericConstants.GetInt(7744)] = secondWriter;
-                state[NumericConstants.GetInt(7748)] = secondProvider;
+                state[NumericConstants.GetInt(7728)] = hoursText;
+                state[NumericConstants.GetInt(7732)] = minutesText;
+                state[NumericConstants.GetInt(7736)] = hoursWriter;
+                state[NumericConstants.GetInt(7740)] = hoursProvider;
+                state[NumericConstants.GetInt(7744)] = minutesWriter;
+                state[NumericConstants.GetInt(7748)] = minutesProvider;
                 ExceptionLogger.Log(ex, state);
                 throw;
             }

@@ -15,12 +15,12 @@ namespace App.Docking
 {
     public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisposable
     {
-        private void CheckForUpdates(object e)
+        private void CheckForUpdates(object stateInfo)
         {
             ToastTargetState target = null;
             Version latestVersion = null;
-            string cultureText = null;
-            string otherText = null;
+            string settingsCultureText = null;
+            string uiCultureText = null;
             string message = null;
             string title = null;
             Version installedVersion = null;
@@ -48,8 +48,8 @@ namespace App.Docking
                 UiCultureSetter.Invoke(CurrentThreadReader.Call(), CultureResolver.Invoke(Settings));
                 target.TargetPath = string.Empty;
                 latestVersion = VersionDefaults.Value;
-                cultureText = string.Empty;
-                otherText = string.Empty;
+                settingsCultureText = string.Empty;
+                uiCultureText = string.Empty;
                 try
                 {
                     SecurityProtocolSetter.Call(SecurityProtocolReader.Call());
@@ -82,12 +82,12 @@ namespace App.Docking
                                 node = XmlNodeCaster.Cast(CurrentItemReader.Invoke(nodes));
                                 if (IgnoreCaseEqualityChecker.Invoke(XmlNodeNameReader.Invoke(node), CultureNameReader.GetCultureName(CultureResolver.Invoke(Settings))))
                                 {
-                                    cultureText = InnerTextReader.Invoke(FirstChildReader.Invoke(node));
+                                    settingsCultureText = InnerTextReader.Invoke(FirstChildReader.Invoke(node));
                                 }
 
                                 if (IgnoreCaseEqualityChecker.Invoke(XmlNodeNameReader.Invoke(node), CultureNameReader.GetCultureName(CurrentUiCultureReader.Call())))
                                 {
-                                    otherText = InnerTextReader.Invoke(node);
+                                    uiCultureText = InnerTextReader.Invoke(node);
                                 }
                             }
                         }
@@ -108,7 +108,7 @@ namespace App.Docking
                         }
                     }
 
-                    message = StringUtility.IsNullOrEmpty(otherText) ? cultureText : otherText;
+                    message = StringUtility.IsNullOrEmpty(uiCultureText) ? settingsCultureText : uiCultureText;
                     if (StringUtility.IsNullOrEmpty(message))
                     {
                         return;
@@ -145,7 +145,7 @@ namespace App.Docking
                             ToastCreateShortcutSetter.Invoke(toast.ToastManager, (DefaultBoolean)NumericConstants.GetInt(8716));
                             notification = ToastNotificationFactory.Call();
                             ToastIdSetter.Invoke(notification, GuidFactory.Call());
-                            toast.ToastItem = ToastIdReader.Invoke(notification);
+                            toast.ToastId = ToastIdReader.Invoke(notification);
                             ToastImageSetter.Invoke(notification, image);
                             ToastHeaderSetter.Invoke(notification, title);
                             ToastBodySetter.Invoke(notification, message);
@@ -189,11 +189,11 @@ namespace App.Docking
             {
                 object[] state = ObjectArrayFactory.CreateArray(NumericConstants.GetInt(8764));
                 state[NumericConstants.GetInt(8768)] = this;
-                state[NumericConstants.GetInt(8772)] = e;
+                state[NumericConstants.GetInt(8772)] = stateInfo;
                 state[NumericConstants.GetInt(8776)] = target;
                 state[NumericConstants.GetInt(8780)] = latestVersion;
-                state[NumericConstants.GetInt(8784)] = cultureText;
-                state[NumericConstants.GetInt(8788)] = otherText;
+                state[NumericConstants.GetInt(8784)] = settingsCultureText;
+                state[NumericConstants.GetInt(8788)] = uiCultureText;
                 state[NumericConstants.GetInt(8792)] = message;
                 state[NumericConstants.GetInt(8796)] = title;
                 state[NumericConstants.GetInt(8800)] = installedVersion;
@@ -235,7 +235,7 @@ namespace App.Docking
                 {
                     serializer = XmlSerializerCreator.Call(TypeFromHandleResolver.Call(ApplicationSettingsTypeHandleProvider.GetTypeHandle()));
                     storage = Navigator;
-                    if ((int)storage == 0)
+                    if (storage == StartupAction.File)
                     {
                         stream = FileOpener.Call(DataFilePath, (FileMode)NumericConstants.GetInt(8852));
                         try

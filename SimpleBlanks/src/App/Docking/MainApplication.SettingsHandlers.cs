@@ -12,7 +12,7 @@ namespace App.Docking
 	{
 		internal sealed partial class DelegateCache
 		{
-			internal bool IsFeatureOneEnabled()
+			internal bool CanShowTileGroups()
 			{
 				try
 				{
@@ -25,7 +25,7 @@ namespace App.Docking
 				}
 			}
 
-			internal bool IsFeatureTwoEnabled()
+			internal bool CanShowSettings()
 			{
 				try
 				{
@@ -38,7 +38,7 @@ namespace App.Docking
 				}
 			}
 
-			internal bool IsFeatureThreeEnabled()
+			internal bool CanCreateDocument()
 			{
 				try
 				{
@@ -64,7 +64,7 @@ namespace App.Docking
 				}
 			}
 
-			internal bool IsDocumentActive(BaseDocument document)
+			internal bool IsDocumentVisible(BaseDocument document)
 			{
 				try
 				{
@@ -81,22 +81,22 @@ namespace App.Docking
 		private sealed partial class SettingsHandlers
 		{
 			public TimeSpanEdit TimeSpanEditor;
-			public ToggleSwitch EnableSwitch;
+			public ToggleSwitch AutosaveSwitch;
 			public SettingsPanel SettingsSource;
 			public ColorPickEdit PrimaryColorPicker;
 			public ColorPickEdit SecondaryColorPicker;
 			public MainApplication Owner;
 
-			internal void OnEnableSwitchChanged(object sender, EventArgs e)
+			internal void OnAutosaveSwitchToggled(object sender, EventArgs e)
 			{
 				try
 				{
 					if (TimeSpanEditor != null)
 					{
-						ControlEnabledSetter.Invoke(TimeSpanEditor, SwitchIsOnReader.Invoke(EnableSwitch));
+						ControlEnabledSetter.Invoke(TimeSpanEditor, SwitchIsOnReader.Invoke(AutosaveSwitch));
 					}
 
-					UseAutosaveSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), SwitchIsOnReader.Invoke(EnableSwitch));
+					UseAutosaveSetter.Invoke(FileManagementReader.Invoke(SettingsSource.Settings), SwitchIsOnReader.Invoke(AutosaveSwitch));
 				}
 				catch (Exception exception)
 				{
@@ -144,13 +144,13 @@ namespace App.Docking
 				}
 			}
 
-			internal void OnSettingsSaving(object sender, EventArgs e)
+			internal void OnSettingsReloaded(object sender, EventArgs e)
 			{
 				try
 				{
-					if (EnableSwitch != null)
+					if (AutosaveSwitch != null)
 					{
-						SwitchIsOnSetter.Invoke(EnableSwitch, UseAutosaveReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
+						SwitchIsOnSetter.Invoke(AutosaveSwitch, UseAutosaveReader.Invoke(FileManagementReader.Invoke(SettingsSource.Settings)));
 					}
 
 					if (TimeSpanEditor != null)
@@ -318,7 +318,7 @@ namespace App.Docking
 
 		private sealed class ToastContext
 		{
-			public object ToastItem;
+			public object ToastId;
 			public ToastNotificationsManager ToastManager;
 			public ToastTargetState ToastTarget;
 
@@ -326,7 +326,7 @@ namespace App.Docking
 			{
 				try
 				{
-					if (ActivatedToastIdReader.Invoke(e) == ToastItem)
+					if (ActivatedToastIdReader.Invoke(e) == ToastId)
 					{
 						if (!StringUtility.Call(ToastTarget.TargetPath))
 						{
@@ -345,7 +345,7 @@ namespace App.Docking
 			{
 				try
 				{
-					ToastShower.Invoke(ToastManager, ToastItem);
+					ToastShower.Invoke(ToastManager, ToastId);
 				}
 				catch (Exception exception)
 				{

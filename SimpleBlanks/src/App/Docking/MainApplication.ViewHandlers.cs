@@ -227,17 +227,17 @@ namespace App.Docking
         }
         private sealed class ContentContainerHandlers
         {
-            public DockedDocumentManager documents;
-            public CustomTileContainer contentHost;
+            public DockedDocumentManager documentManager;
+            public CustomTileContainer tileGroupsContainer;
             public MainApplication Owner;
             public ContentContainerHandlers()
             {
             }
-            internal void RefreshContent()
+            internal void ShowTileGroups()
             {
                 try
                 {
-                    bool contains = (this.documents.View as DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).Controller.Activate(this.contentHost);
+                    bool activated = (this.documentManager.View as DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView).Controller.Activate(this.tileGroupsContainer);
                 }
                 catch (System.Exception ex)
                 {
@@ -245,13 +245,13 @@ namespace App.Docking
                     throw;
                 }
             }
-            internal void OnContentContainerChanged(object sender, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs e)
+            internal void OnContentContainerActivated(object sender, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerEventArgs e)
             {
                 try
                 {
-                    if (e.ContentContainer == this.contentHost)
+                    if (e.ContentContainer == this.tileGroupsContainer)
                     {
-                        this.contentHost.RebuildGroups();
+                        this.tileGroupsContainer.RebuildGroups();
                     }
                 }
                 catch (System.Exception ex)
@@ -261,18 +261,18 @@ namespace App.Docking
                 }
             }
         }
-        private sealed class TileBinding
+        private sealed class DocumentsTileBinding
         {
-            public DevExpress.XtraBars.Docking2010.Views.WindowsUI.Tile TileItem;
+            public DevExpress.XtraBars.Docking2010.Views.WindowsUI.Tile DocumentsTile;
             public MainApplication.ContentContainerHandlers Context;
-            public TileBinding()
+            public DocumentsTileBinding()
             {
             }
             internal void UpdateTileState(object sender, System.EventArgs e)
             {
                 try
                 {
-                    this.TileItem.Checked = this.Context.Owner.NavigatedToTab ? true : this.Context.Owner.ActiveTab == 1;
+                    this.DocumentsTile.Checked = this.Context.Owner.NavigatedToTab ? true : this.Context.Owner.ActiveTab == 1;
                 }
                 catch (System.Exception ex)
                 {
@@ -295,9 +295,9 @@ namespace App.Docking
                 {
                     if (!e.Cancel)
                     {
-                        if (this.windowsView.ActiveContentContainer == this.Context.contentHost)
+                        if (this.windowsView.ActiveContentContainer == this.Context.tileGroupsContainer)
                         {
-                            if (this.Context.contentHost.HasChanges)
+                            if (this.Context.tileGroupsContainer.HasChanges)
                             {
                                 System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
                                 string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
@@ -317,7 +317,7 @@ namespace App.Docking
 
                                     case System.Windows.Forms.DialogResult.Yes:
                                         {
-                                            this.Context.contentHost.ResetTiles();
+                                            this.Context.tileGroupsContainer.ResetTiles();
                                             return;
                                         }
                                 }
@@ -336,9 +336,9 @@ namespace App.Docking
                 System.Windows.Forms.DialogResult result = default(System.Windows.Forms.DialogResult);
                 try
                 {
-                    if (this.windowsView.ActiveContentContainer == this.Context.contentHost)
+                    if (this.windowsView.ActiveContentContainer == this.Context.tileGroupsContainer)
                     {
-                        if (this.Context.contentHost.HasChanges)
+                        if (this.Context.tileGroupsContainer.HasChanges)
                         {
                             System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
                             string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
@@ -358,7 +358,7 @@ namespace App.Docking
 
                                 case System.Windows.Forms.DialogResult.Yes:
                                     {
-                                        this.Context.contentHost.ResetTiles();
+                                        this.Context.tileGroupsContainer.ResetTiles();
                                         return;
                                     }
                             }
@@ -375,9 +375,9 @@ namespace App.Docking
         [Serializable()]
         internal sealed partial class DelegateCache
         {
-            public static System.Func<bool> IsBackstageOpen;
-            public static System.Func<bool> IsTileVisible;
-            public static System.Func<bool> IsContentReady;
+            public static System.Func<bool> CanShowTileGroupsPredicate;
+            public static System.Func<bool> CanShowSettingsPredicate;
+            public static System.Func<bool> CanCreateDocumentPredicate;
             public static System.Func<bool> HasActiveContent;
             public static System.Func<DevExpress.XtraBars.Docking2010.Views.BaseDocument, bool> IsDocumentOpen;
             public static readonly MainApplication.DelegateCache Instance = new MainApplication.DelegateCache();
