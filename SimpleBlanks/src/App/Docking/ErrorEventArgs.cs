@@ -6,8 +6,8 @@ namespace App.Docking
     {
         internal Dictionary<string, string> Properties;
         internal System.Exception Error;
-        internal ErrorEventArgs(Dictionary<string, string> e, System.Exception j)
-        { Properties = e; Error = j; }
+        internal ErrorEventArgs(Dictionary<string, string> properties, System.Exception error)
+        { Properties = properties; Error = error; }
         public Dictionary<string, string> Items { get { return Properties; } }
         public System.Exception Exception { get { return Error; } }
     }

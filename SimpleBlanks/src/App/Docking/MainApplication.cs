@@ -521,7 +521,7 @@ namespace App.Docking
 		private void SaveSettings()
 		{
 			XmlSerializer loSerializer = new XmlSerializer(typeof(SimpleFramework.Classes.Settings.ApplicationSettings));
-			if ((int)Navigator == 0)
+			if (Navigator == StartupAction.File)
 			{
 				Directory.CreateDirectory(DataFolder);
 				using (FileStream loStream = new FileStream(DataFilePath, FileMode.Create))

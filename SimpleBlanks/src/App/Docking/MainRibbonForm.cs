@@ -4,24 +4,24 @@ namespace App.Docking
 	{
 		private MainApplication presenter;
 
-		public MainRibbonForm(MainApplication e)
+		public MainRibbonForm(MainApplication application)
 		{
-			ArgumentGuard.Invoke(e, ResourceKeys.GetString(26008));
-			presenter = e;
-			if (e.StartupSetting != null)
+			ArgumentGuard.Invoke(application, ResourceKeys.GetString(26008));
+			presenter = application;
+			if (application.StartupSetting != null)
 			{
-				SkinStyleSetter.Invoke(e.StartupSetting);
+				SkinStyleSetter.Invoke(application.StartupSetting);
 			}
 			ControlNameSetter.Invoke(this, ResourceKeys.GetString(28808));
 			FormStartPositionSetter.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9044));
-			ControlLeftSetter.Invoke(this, SavedLeftReader.Apply(FormSettingsReader.Apply(e.Settings)));
-			ControlTopSetter.Invoke(this, SavedTopReader.Apply(FormSettingsReader.Apply(e.Settings)));
-			ControlSizeSetter.Invoke(this, new System.Drawing.Size(SavedWidthReader.Apply(FormSettingsReader.Apply(e.Settings)), SavedHeightReader.Apply(FormSettingsReader.Apply(e.Settings))));
-			FormWindowStateSetter.Invoke(this, SavedWindowStateReader.Apply(FormSettingsReader.Apply(e.Settings)));
+			ControlLeftSetter.Invoke(this, SavedLeftReader.Apply(FormSettingsReader.Apply(application.Settings)));
+			ControlTopSetter.Invoke(this, SavedTopReader.Apply(FormSettingsReader.Apply(application.Settings)));
+			ControlSizeSetter.Invoke(this, new System.Drawing.Size(SavedWidthReader.Apply(FormSettingsReader.Apply(application.Settings)), SavedHeightReader.Apply(FormSettingsReader.Apply(application.Settings))));
+			FormWindowStateSetter.Invoke(this, SavedWindowStateReader.Apply(FormSettingsReader.Apply(application.Settings)));
 			FormBorderStyleSetter.Invoke(this, (System.Windows.Forms.FormBorderStyle)NumericConstants.GetInt(9048));
-			FormIconSetter.Invoke(this, e.AppIcon);
+			FormIconSetter.Invoke(this, application.AppIcon);
 			FormStartPositionSetter.Invoke(this, (System.Windows.Forms.FormStartPosition)NumericConstants.GetInt(9052));
-			FormRibbonSetter.Apply(this, new PresenterRibbonControl(e));
+			FormRibbonSetter.Apply(this, new PresenterRibbonControl(application));
 			RibbonVisibilitySetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9056) != 0);
 			AllowKeyTipsSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9060) != 0);
 			RibbonAllowMinimizeSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9064) != 0);
@@ -29,7 +29,7 @@ namespace App.Docking
 			RibbonCategoryInCaptionSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9072) != 0);
 			RibbonAllowTrimPageTextSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9076) != 0);
 			RibbonAutoSizeItemsSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9080) != 0);
-			RibbonApplicationIconSetter.Apply(FormRibbonReader.Apply(this), e.LogoImage);
+			RibbonApplicationIconSetter.Apply(FormRibbonReader.Apply(this), application.LogoImage);
 			ApplicationButtonTextSetter.Apply(FormRibbonReader.Apply(this), string.Empty);
 			RibbonMoreCommandsButtonSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9084) != 0);
 			ShowQatLocationSelectorSetter.Apply(FormRibbonReader.Apply(this), NumericConstants.GetInt(9088) != 0);
@@ -45,14 +45,14 @@ namespace App.Docking
 			RibbonToolbarLocationSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation)NumericConstants.GetInt(9128));
 			FormOptionsShowIconSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), NumericConstants.GetInt(9132) != 0);
 			FormOptionsShowCaptionSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), NumericConstants.GetInt(9136) != 0);
-			FormOptionsIconSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), e.AppIcon);
+			FormOptionsIconSetter.Apply(RibbonFormOptionsReader.Apply(FormRibbonReader.Apply(this)), application.AppIcon);
 			RibbonCaptionSetter.Apply(FormRibbonReader.Apply(this), ResourceStringReader.Apply(MainApplication.ProductTitle, ResourceKeys.GetString(28825)));
 			RibbonMergeStyleSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle)NumericConstants.GetInt(9140));
 			RibbonMergeSubscriber.Apply(FormRibbonReader.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonMerge));
 			RibbonUnMergeSubscriber.Apply(FormRibbonReader.Apply(this), new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(OnRibbonUnMerge));
-			RibbonMinimizedChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonPrimaryEvent));
-			RibbonPageChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonSecondaryEvent));
-			RibbonStyleSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonControlStyle)(ModernUIReader.Apply(e.Settings) ? NumericConstants.GetInt(9148) : NumericConstants.GetInt(9144)));
+			RibbonMinimizedChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonMinimizedChanged));
+			RibbonPageChangedSubscriber.Apply(FormRibbonReader.Apply(this), new System.EventHandler(OnRibbonSelectedPageChanged));
+			RibbonStyleSetter.Apply(FormRibbonReader.Apply(this), (DevExpress.XtraBars.Ribbon.RibbonControlStyle)(ModernUIReader.Apply(application.Settings) ? NumericConstants.GetInt(9148) : NumericConstants.GetInt(9144)));
 			ControlAdder.Apply(FormControlsReader.Invoke(this), FormRibbonReader.Apply(this));
 			StatusBarSetter.Apply(this, new DevExpress.XtraBars.Ribbon.RibbonStatusBar(FormRibbonReader.Apply(this)));
 			StatusBarOptionSetter.Apply(StatusBarReader.Apply(this), (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(9152));
@@ -67,34 +67,34 @@ namespace App.Docking
 				{
 					return presenter;
 				}
-				catch (System.Exception j)
+				catch (System.Exception ex)
 				{
-					ExceptionLogger.LogError(j, this);
+					ExceptionLogger.LogError(ex, this);
 					throw;
 				}
 			}
 		}
 
-		private void OnRibbonMerge(object e, DevExpress.XtraBars.Ribbon.RibbonMergeEventArgs j)
+		private void OnRibbonMerge(object sender, DevExpress.XtraBars.Ribbon.RibbonMergeEventArgs e)
 		{
 			try
 			{
 				if (StatusBarReader.Apply(this) != null)
 				{
-					if (RibbonStatusBarReader.Apply(MergedChildReader.Apply(j)) != null)
+					if (RibbonStatusBarReader.Apply(MergedChildReader.Apply(e)) != null)
 					{
-						StatusBarMerger.Apply(StatusBarReader.Apply(this), RibbonStatusBarReader.Apply(MergedChildReader.Apply(j)));
+						StatusBarMerger.Apply(StatusBarReader.Apply(this), RibbonStatusBarReader.Apply(MergedChildReader.Apply(e)));
 					}
 				}
 			}
-			catch (System.Exception q)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(q, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, sender, e);
 				throw;
 			}
 		}
 
-		private void OnRibbonUnMerge(object e, DevExpress.XtraBars.Ribbon.RibbonMergeEventArgs j)
+		private void OnRibbonUnMerge(object sender, DevExpress.XtraBars.Ribbon.RibbonMergeEventArgs e)
 		{
 			try
 			{
@@ -103,52 +103,52 @@ namespace App.Docking
 					StatusBarUnmerger.Apply(StatusBarReader.Apply(this));
 				}
 			}
-			catch (System.Exception m)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(m, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, sender, e);
 				throw;
 			}
 		}
 
-		private void OnRibbonPrimaryEvent(object e, System.EventArgs j)
+		private void OnRibbonMinimizedChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
 				Presenter.HandleRibbonPrimaryEvent();
 			}
-			catch (System.Exception l)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(l, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, sender, e);
 				throw;
 			}
 		}
 
-		private void OnRibbonSecondaryEvent(object e, System.EventArgs j)
+		private void OnRibbonSelectedPageChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
 				Presenter.HandleRibbonSecondaryEvent();
 			}
-			catch (System.Exception l)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(l, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, sender, e);
 				throw;
 			}
 		}
 
 		protected override void OnLoad(System.EventArgs e)
 		{
-			BackstageEventArgs j = default;
+			BackstageEventArgs backstageArgs = default;
 			try
 			{
-				j = new BackstageEventArgs();
-				Presenter.PrepareBackstage(j);
-				ApplicationButtonDropDownControlSetter.Apply(FormRibbonReader.Apply(this), BackstageViewReader.Apply(j));
+				backstageArgs = new BackstageEventArgs();
+				Presenter.PrepareBackstage(backstageArgs);
+				ApplicationButtonDropDownControlSetter.Apply(FormRibbonReader.Apply(this), BackstageViewReader.Apply(backstageArgs));
 				BaseLoadInvoker.Invoke(this, e);
 			}
-			catch (System.Exception n)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(n, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, e, backstageArgs);
 				throw;
 			}
 		}
@@ -176,92 +176,92 @@ namespace App.Docking
 				}
 				BaseShownInvoker.Invoke(this, e);
 			}
-			catch (System.Exception z)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithValue(z, this, e);
+				ExceptionLogger.LogErrorWithValue(ex, this, e);
 				throw;
 			}
 		}
 
 		protected override void OnClosed(System.EventArgs e)
 		{
-			System.Drawing.Size j = default;
+			System.Drawing.Size size = default;
 			try
 			{
 				if (FormWindowStateReader.Invoke(this) == System.Windows.Forms.FormWindowState.Normal)
 				{
 					SavedLeftSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), ControlLeftReader.Invoke(this));
 					SavedTopSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), ControlTopReader.Invoke(this));
-					SimpleFramework.Classes.Settings.ApplicationFormSettings v = FormSettingsReader.Apply(Presenter.Settings);
-					j = ControlSizeReader.Invoke(this);
-					SavedWidthSetter.Apply(v, SizeWidthReader.Invoke(ref j));
-					SimpleFramework.Classes.Settings.ApplicationFormSettings aa = FormSettingsReader.Apply(Presenter.Settings);
-					j = ControlSizeReader.Invoke(this);
-					SavedHeightSetter.Apply(aa, SizeHeightReader.Invoke(ref j));
+					SimpleFramework.Classes.Settings.ApplicationFormSettings widthSettings = FormSettingsReader.Apply(Presenter.Settings);
+					size = ControlSizeReader.Invoke(this);
+					SavedWidthSetter.Apply(widthSettings, SizeWidthReader.Invoke(ref size));
+					SimpleFramework.Classes.Settings.ApplicationFormSettings heightSettings = FormSettingsReader.Apply(Presenter.Settings);
+					size = ControlSizeReader.Invoke(this);
+					SavedHeightSetter.Apply(heightSettings, SizeHeightReader.Invoke(ref size));
 				}
 				SavedWindowStateSetter.Apply(FormSettingsReader.Apply(Presenter.Settings), (System.Windows.Forms.FormWindowState)((int)FormWindowStateReader.Invoke(this) != NumericConstants.GetInt(9004) ? (int)FormWindowStateReader.Invoke(this) : NumericConstants.GetInt(9008)));
 				BaseClosedInvoker.Invoke(this, e);
 			}
-			catch (System.Exception ai)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithState(ai, this, e, j);
+				ExceptionLogger.LogErrorWithState(ex, this, e, size);
 				throw;
 			}
 		}
 
 		protected override void WndProc(ref System.Windows.Forms.Message m)
 		{
-			char e = default;
-			bool j = default;
-			nint k = default;
-			int l = default;
+			char commandMessage = default;
+			bool handled = default;
+			nint wParam = default;
+			int command = default;
 			try
 			{
-				e = (char)NumericConstants.GetInt(9012);
-				j = NumericConstants.GetInt(9016) != 0;
-				if (MessageIdReader.Invoke(ref m) == e)
+				commandMessage = (char)NumericConstants.GetInt(9012);
+				handled = NumericConstants.GetInt(9016) != 0;
+				if (MessageIdReader.Invoke(ref m) == commandMessage)
 				{
-					k = MessageWParamReader.Invoke(ref m);
-					l = IntPtrToInt32Converter.Invoke(ref k);
-					if (l == NumericConstants.GetInt(9020))
+					wParam = MessageWParamReader.Invoke(ref m);
+					command = IntPtrToInt32Converter.Invoke(ref wParam);
+					if (command == NumericConstants.GetInt(9020))
 					{
-						j = Presenter.TryHandleFirstCommand();
+						handled = Presenter.TryHandleFirstCommand();
 					}
 					else
 					{
-						if (l == NumericConstants.GetInt(9024))
+						if (command == NumericConstants.GetInt(9024))
 						{
-							j = Presenter.TryHandleSecondCommand();
+							handled = Presenter.TryHandleSecondCommand();
 						}
 						else
 						{
-							if (l == NumericConstants.GetInt(9028))
+							if (command == NumericConstants.GetInt(9028))
 							{
-								j = Presenter.TryHandleThirdCommand();
+								handled = Presenter.TryHandleThirdCommand();
 							}
 						}
 					}
 				}
-				if (false == j)
+				if (false == handled)
 				{
 					BaseWndProcInvoker.Invoke(this, ref m);
-					if (MessageIdReader.Invoke(ref m) == e)
+					if (MessageIdReader.Invoke(ref m) == commandMessage)
 					{
-						k = MessageWParamReader.Invoke(ref m);
-						l = IntPtrToInt32Converter.Invoke(ref k);
-						if (l == NumericConstants.GetInt(9032))
+						wParam = MessageWParamReader.Invoke(ref m);
+						command = IntPtrToInt32Converter.Invoke(ref wParam);
+						if (command == NumericConstants.GetInt(9032))
 						{
 							Presenter.AfterFirstCommand();
 						}
 						else
 						{
-							if (l == NumericConstants.GetInt(9036))
+							if (command == NumericConstants.GetInt(9036))
 							{
 								Presenter.AfterSecondCommand();
 							}
 							else
 							{
-								if (l == NumericConstants.GetInt(9040))
+								if (command == NumericConstants.GetInt(9040))
 								{
 									Presenter.AfterThirdCommand();
 								}
@@ -270,9 +270,9 @@ namespace App.Docking
 					}
 				}
 			}
-			catch (System.Exception ac)
+			catch (System.Exception ex)
 			{
-				ExceptionLogger.LogErrorWithLocals(ac, this, m, e, j, k, l);
+				ExceptionLogger.LogErrorWithLocals(ex, this, m, commandMessage, handled, wParam, command);
 				throw;
 			}
 		}
@@ -281,10 +281,10 @@ namespace App.Docking
 		{
 			public MainApplication Presenter;
 
-			public PresenterRibbonControl(MainApplication e)
+			public PresenterRibbonControl(MainApplication application)
 			{
-				ArgumentGuard.Invoke(e, ResourceKeys.GetString(26008));
-				Presenter = e;
+				ArgumentGuard.Invoke(application, ResourceKeys.GetString(26008));
+				Presenter = application;
 			}
 
 			protected override DevExpress.XtraBars.Ribbon.ViewInfo.RibbonViewInfo CreateViewInfo()
@@ -293,9 +293,9 @@ namespace App.Docking
 				{
 					return new CustomRibbonViewInfo(this);
 				}
-				catch (System.Exception j)
+				catch (System.Exception ex)
 				{
-					ExceptionLogger.LogError(j, this);
+					ExceptionLogger.LogError(ex, this);
 					throw;
 				}
 			}
@@ -312,9 +312,9 @@ namespace App.Docking
 						BaseHideApplicationButtonContentInvoker.Invoke(this);
 					}
 				}
-				catch (System.Exception r)
+				catch (System.Exception ex)
 				{
-					ExceptionLogger.LogError(r, this);
+					ExceptionLogger.LogError(ex, this);
 					throw;
 				}
 			}
@@ -324,8 +324,8 @@ namespace App.Docking
 		{
 			private int layoutState;
 
-			public CustomRibbonViewInfo(MainRibbonForm.PresenterRibbonControl e) : 
-				base(e)
+			public CustomRibbonViewInfo(MainRibbonForm.PresenterRibbonControl ribbonControl) : 
+				base(ribbonControl)
 			{
 			}
 
@@ -341,19 +341,19 @@ namespace App.Docking
 					Instance = DocumentFilterFactory.Invoke();
 				}
 
-				internal bool Matches(DevExpress.XtraBars.Docking2010.Views.BaseDocument e)
+				internal bool Matches(DevExpress.XtraBars.Docking2010.Views.BaseDocument document)
 				{
 					try
 					{
-						if (NativeMdiDocumentTryCaster.TryCast(e) != null)
+						if (NativeMdiDocumentTryCaster.TryCast(document) != null)
 						{
-							return DocumentIsVisibleReader.Apply(e);
+							return DocumentIsVisibleReader.Apply(document);
 						}
 						return NumericConstants.GetInt(15088) != 0;
 					}
-					catch (System.Exception m)
+					catch (System.Exception ex)
 					{
-						ExceptionLogger.LogErrorWithValue(m, this, e);
+						ExceptionLogger.LogErrorWithValue(ex, this, document);
 						throw;
 					}
 				}

@@ -13,7 +13,7 @@ namespace App.Docking {
     public static class StartupHost {
         private static readonly WorkspaceManager workspaceManager = new WorkspaceManager();
         private static readonly List<ISpellCheckerDictionary> loadedDictionaries = new List<ISpellCheckerDictionary>();
-        private static readonly OfficeViewHost mainMdiForm = new OfficeViewHost();
+        private static readonly OfficeViewHost officeHost = new OfficeViewHost();
         private static volatile bool isLoading;
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace App.Docking {
         }
 
         public static OfficeViewHost MainMDIForm {
-            get { return mainMdiForm; }
+            get { return officeHost; }
         }
 
         /// <summary>
