@@ -21,7 +21,7 @@ namespace App.Docking
 			{
 				try
 				{
-					bool result = ContainerActionRemover.Invoke(args, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerAction.Back);
+					ContainerActionRemover.Invoke(args, DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerAction.Back);
 				}
 				catch (global::System.Exception ex)
 				{
@@ -31,7 +31,7 @@ namespace App.Docking
 			}
 
 
-			internal bool CanNavigateBack()
+			internal bool CanCloseQueriedDocument()
 			{
 				try
 				{
@@ -45,7 +45,7 @@ namespace App.Docking
 			}
 
 
-			internal bool CanNavigateForward()
+			internal bool CanRestoreQueriedDocument()
 			{
 				try
 				{
@@ -100,7 +100,7 @@ namespace App.Docking
 						cached = predicate;
 					}
 
-					return global::System.Linq.Enumerable.Any<DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document>((global::System.Collections.Generic.IEnumerable<DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document>)documents, cached);
+					return global::System.Linq.Enumerable.Any<DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document>(documents, cached);
 				}
 				catch (global::System.Exception ex)
 				{
@@ -148,7 +148,7 @@ namespace App.Docking
 			}
 
 
-			internal void CloseDocument()
+			internal void RestoreQueriedDocument()
 			{
 				try
 				{
@@ -162,7 +162,7 @@ namespace App.Docking
 			}
 
 
-			internal void HandleCloseItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs args)
+			internal void HandleRestoreItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs args)
 			{
 				try
 				{
@@ -179,7 +179,7 @@ namespace App.Docking
 
 		private sealed class DeferredLoadContext
 		{
-			public IDocumentEditor Host;
+			public IDocumentEditor Editor;
 			public DevExpress.XtraBars.Docking2010.Views.DeferredControlLoadEventArgs LoadArgs;
 
 			public DeferredLoadContext()
@@ -190,7 +190,7 @@ namespace App.Docking
 			{
 				try
 				{
-					Host.LoadDocument();
+					Editor.LoadDocument();
 				}
 				catch (global::System.Exception ex)
 				{

@@ -28,13 +28,13 @@ namespace App.Docking {
                             continue;
                         if (NativeMdiDocumentTryCaster.TryCast(item) != null && !DocumentIsVisibleReader.Invoke(item))
                             continue;
-                        var itemForm = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(item));
-                        if (itemForm == null)
+                        var itemEditor = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(item));
+                        if (itemEditor == null)
                             continue;
-                        if (itemForm.Toolbar != null)
-                            ControlVisibilitySetter.Invoke(itemForm.Toolbar, NumericConstants.GetInt(11732) != 0);
-                        if (itemForm.Toolbar != null && RibbonStatusBarReader.Invoke(itemForm.Toolbar) != null)
-                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(itemForm.Toolbar), NumericConstants.GetInt(11736) != 0);
+                        if (itemEditor.Toolbar != null)
+                            ControlVisibilitySetter.Invoke(itemEditor.Toolbar, NumericConstants.GetInt(11732) != 0);
+                        if (itemEditor.Toolbar != null && RibbonStatusBarReader.Invoke(itemEditor.Toolbar) != null)
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(itemEditor.Toolbar), NumericConstants.GetInt(11736) != 0);
                     }
                 }
                 finally {
@@ -46,9 +46,9 @@ namespace App.Docking {
                     return;
                 if (NativeMdiDocumentTryCaster.TryCast(selectedDocument) != null && !DocumentIsVisibleReader.Invoke(selectedDocument))
                     return;
-                var selectedForm = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(selectedDocument));
-                if (selectedForm != null && selectedForm.Toolbar != null)
-                    RibbonMerger.Invoke(FormRibbonReader.Invoke(mainForm), selectedForm.Toolbar);
+                var selectedEditor = DocumentEditorTryCaster.As(DocumentControlReader.Invoke(selectedDocument));
+                if (selectedEditor != null && selectedEditor.Toolbar != null)
+                    RibbonMerger.Invoke(FormRibbonReader.Invoke(mainForm), selectedEditor.Toolbar);
             }
             catch (Exception updateException) {
                 ExceptionLogger.LogErrorWithValues(updateException, this, mainForm, documentEnumerator, item);
@@ -58,38 +58,38 @@ namespace App.Docking {
 
         public void SyncContainerState() {
             WindowsUIView view = null;
-            IEnumerator<IContentContainer> windowsUIDocumentEnumerator = null;
+            IEnumerator<IContentContainer> containerEnumerator = null;
             try {
                 view = WindowsUIViewTryCaster.TryCast(ManagerViewReader.Execute(this));
                 if (view == null)
                     return;
                 WindowsUIViewCaptionSetter.Invoke(view, appShell.Caption);
-                windowsUIDocumentEnumerator = ContentContainerEnumeratorProvider.Invoke(ContentContainersReader.Invoke(view));
+                containerEnumerator = ContentContainerEnumeratorProvider.Invoke(ContentContainersReader.Invoke(view));
                 try {
-                    while (MoveNextInvoker.Invoke(windowsUIDocumentEnumerator)) {
-                        ContentContainerCaptionSetter.Invoke(CurrentContainerReader.Invoke(windowsUIDocumentEnumerator), appShell.Caption);
+                    while (MoveNextInvoker.Invoke(containerEnumerator)) {
+                        ContentContainerCaptionSetter.Invoke(CurrentContainerReader.Invoke(containerEnumerator), appShell.Caption);
                     }
                 }
                 finally {
-                    if (windowsUIDocumentEnumerator != null)
-                        ComponentDisposer.Invoke(windowsUIDocumentEnumerator);
+                    if (containerEnumerator != null)
+                        ComponentDisposer.Invoke(containerEnumerator);
                 }
             }
-            catch (Exception onGetDocumentMangerException) {
-                ExceptionLogger.LogErrorWithState(onGetDocumentMangerException, this, view, windowsUIDocumentEnumerator);
+            catch (Exception syncException) {
+                ExceptionLogger.LogErrorWithState(syncException, this, view, containerEnumerator);
                 throw;
             }
         }
 
-        void ProcessFilteredDocuments() {
+        void CloseVisibleDocuments() {
             List<Document>.Enumerator documentEnumerator = default(List<Document>.Enumerator);
             Document document = null;
             try {
                 DocumentCollection items = DocumentGroupItemsReader.Invoke(DocumentContainer);
-                Func<Document, bool> filter = CachedPredicates.isActivePredicate;
+                Func<Document, bool> filter = CachedPredicates.isDocumentToClosePredicate;
                 if (filter == null) {
-                    filter = new Func<Document, bool>(CachedPredicates.Instance.IsDocumentDocked);
-                    CachedPredicates.isActivePredicate = filter;
+                    filter = new Func<Document, bool>(CachedPredicates.Instance.IsDocumentToClose);
+                    CachedPredicates.isDocumentToClosePredicate = filter;
                 }
                 documentEnumerator = DocumentListEnumeratorProvider.Invoke(items.Where(filter).ToList());
                 try {
@@ -103,8 +103,8 @@ namespace App.Docking {
                     documentEnumerator.Dispose();
                 }
             }
-            catch (Exception processException) {
-                ExceptionLogger.LogErrorWithState(processException, this, documentEnumerator, document);
+            catch (Exception closeException) {
+                ExceptionLogger.LogErrorWithState(closeException, this, documentEnumerator, document);
                 throw;
             }
         }
@@ -119,7 +119,7 @@ namespace App.Docking {
             }
         }
 
-        void OnActivated(object sender, EventArgs e) {
+        void OnEditorInitialized(object sender, EventArgs e) {
             EventHandler handler = null;
             try {
                 handler = Opened;
@@ -130,36 +130,36 @@ namespace App.Docking {
                     ContainerEndUpdateInvoker.Invoke(DocumentContainer);
                 }
             }
-            catch (Exception activateException) {
-                ExceptionLogger.LogErrorWithValues(activateException, this, sender, e, handler);
+            catch (Exception initializeException) {
+                ExceptionLogger.LogErrorWithValues(initializeException, this, sender, e, handler);
                 throw;
             }
         }
 
-        void OnDeactivated(object sender, EventArgs e) {
+        void OnDocumentTagChanged(object sender, EventArgs e) {
             EventHandler handler = null;
             try {
                 handler = Closed;
                 if (handler != null)
                     EventHandlerRaiser.Invoke(handler, sender, e);
             }
-            catch (Exception deactivateException) {
-                ExceptionLogger.LogErrorWithValues(deactivateException, this, sender, e, handler);
+            catch (Exception tagChangeException) {
+                ExceptionLogger.LogErrorWithValues(tagChangeException, this, sender, e, handler);
                 throw;
             }
         }
 
-        sealed class DocumentFilterClosure {
+        sealed class ViewContext {
             public WindowsUIView view;
             public InitContext owner;
 
-            internal void CheckViewWidth() {
+            internal void UpdateToolbarsContextMenu() {
                 try {
                     ShowToolbarsContextMenuSetter.Invoke(ViewManagerReader.Invoke(view),
                         (uint)(int)FormWindowStateReader.Invoke(owner.host.MainForm) > (uint)NumericConstants.GetInt(14992));
                 }
-                catch (Exception widthException) {
-                    ExceptionLogger.LogError(widthException, this);
+                catch (Exception menuException) {
+                    ExceptionLogger.LogError(menuException, this);
                     throw;
                 }
             }
@@ -167,7 +167,7 @@ namespace App.Docking {
             internal bool HasVisibleDocuments() {
                 try {
                     if (ActiveContainerReader.Invoke(view) == owner.manager.StartContainer
-                        && DocumentGroupItemsReader.Invoke(owner.manager.DocumentContainer).Any(CachedPredicates.isPinnedPredicate ?? (CachedPredicates.isPinnedPredicate = CachedPredicates.Instance.IsDocumentActive)))
+                        && DocumentGroupItemsReader.Invoke(owner.manager.DocumentContainer).Any(CachedPredicates.isVisibleDocumentPredicate ?? (CachedPredicates.isVisibleDocumentPredicate = CachedPredicates.Instance.IsVisibleDocument)))
                         return NumericConstants.GetInt(15004) != 0;
                     if (ActiveContainerReader.Invoke(view) == owner.manager.DocumentContainer)
                         return DocumentGroupItemsReader.Invoke(owner.manager.DocumentContainer)
@@ -220,7 +220,7 @@ namespace App.Docking {
 
         sealed partial class ButtonClickContext {
             public WindowsUIButton button;
-            public DocumentFilterClosure viewContext;
+            public ViewContext viewContext;
 
             internal void OnButtonClick(object sender, ButtonEventArgs e) {
                 try {
@@ -244,27 +244,27 @@ namespace App.Docking {
 
         [Serializable]
         internal sealed partial class CachedPredicates {
-            public static Func<bool> isReadyCheck;
-            public static Func<Document, bool> isPinnedPredicate;
+            public static Func<bool> canExecuteRibbonActionPredicate;
+            public static Func<Document, bool> isVisibleDocumentPredicate;
             public static Func<Document, bool> isVisiblePredicate;
-            public static Func<Document, bool> isActivePredicate;
+            public static Func<Document, bool> isDocumentToClosePredicate;
             public static ContentContainerActionCustomizationEventHandler actionCustomizationHandler;
             public static NavigationBarsCancelEventHandler navigationCancelHandler;
-            public static Func<bool> canRestorePredicate;
-            public static Func<bool> canMaximizePredicate;
+            public static Func<bool> canCloseQueriedDocumentPredicate;
+            public static Func<bool> canRestoreQueriedDocumentPredicate;
             public static readonly CachedPredicates Instance = new CachedPredicates();
 
-            internal bool HasRibbonFlag() {
+            internal bool CanExecuteRibbonAction() {
                 try {
                     return NumericConstants.GetInt(15028) != 0;
                 }
-                catch (Exception flagException) {
-                    ExceptionLogger.LogError(flagException, this);
+                catch (Exception checkException) {
+                    ExceptionLogger.LogError(checkException, this);
                     throw;
                 }
             }
 
-            internal bool IsDocumentActive(Document document) {
+            internal bool IsVisibleDocument(Document document) {
                 try {
                     return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
                 }
@@ -284,7 +284,7 @@ namespace App.Docking {
                 }
             }
 
-            internal bool IsDocumentDocked(Document document) {
+            internal bool IsDocumentToClose(Document document) {
                 try {
                     return BoolConverter.Invoke(DocumentIsVisibleReader.Invoke(document));
                 }

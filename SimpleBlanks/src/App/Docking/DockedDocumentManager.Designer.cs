@@ -26,114 +26,114 @@ namespace App.Docking
 
 			if (ModernUIReader.Invoke(loInit.host.Settings))
 			{
-				DockedDocumentManager.DocumentFilterClosure		loFilter = new DockedDocumentManager.DocumentFilterClosure();
-				loFilter.owner	= loInit;
-				loFilter.view	= new DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView();
-				BeginInitInvoker.Invoke(loFilter.view);
+				DockedDocumentManager.ViewContext		loViewContext = new DockedDocumentManager.ViewContext();
+				loViewContext.owner	= loInit;
+				loViewContext.view	= new DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView();
+				BeginInitInvoker.Invoke(loViewContext.view);
 
 				try
 				{
-					WindowsUIViewCaptionSetter.Invoke(loFilter.view, loFilter.owner.host.Title);
-					AllowCaptionDragMoveSetter.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11748));
-					UseSplashScreenSetter.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11752));
-					UseDocumentSelectorSetter.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11756));
-					ViewShowCaptionSetter.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)(((int)FormWindowStateReader.Invoke(loFilter.owner.host.MainForm) == 0)? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
-					UseLoadingIndicatorSetter.Invoke(loFilter.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11768));
-					SplashShowCaptionSetter.Invoke(SplashScreenPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11772) != 0);
-					SplashShowImageSetter.Invoke(SplashScreenPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11776) != 0);
-					SplashShowLoadingDescriptionSetter.Invoke(SplashScreenPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11780) != 0);
-					SplashImageSetter.Invoke(SplashScreenPropertiesReader.Invoke(loFilter.view), loFilter.owner.host.LogoImage);
-					SearchPanelEnabledSetter.Invoke(SearchPanelPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11784) != 0);
-					SearchPanelAnchorSetter.Invoke(SearchPanelPropertiesReader.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Customization.SearchPanelAnchor)NumericConstants.GetInt(11788));
-					ClearButtonModeSetter.Invoke(SearchPanelPropertiesReader.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Customization.ClearButtonShowMode)NumericConstants.GetInt(11792));
-					ShowBackButtonSetter.Invoke(SearchPanelPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11796) != 0);
-					ShowInDocumentSelectorSetter.Invoke(WindowsUIDocumentPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11800) != 0);
-					LoadingShowDescriptionSetter.Invoke(LoadingIndicatorPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11804) != 0);
-					TextTrimmingSetter.Invoke(TextOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loFilter.view))), (DevExpress.Utils.Trimming)NumericConstants.GetInt(11808));
-					TextWordWrapSetter.Invoke(TextOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loFilter.view))), (DevExpress.Utils.WordWrap)NumericConstants.GetInt(11812));
-					UseTextOptionsSetter.Invoke(AppearanceOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loFilter.view))), NumericConstants.GetInt(11816) != 0);
-					TileAllowCheckSetter.Invoke(ViewTilePropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11820) != 0);
-					TileAllowHtmlDrawSetter.Invoke(ViewTilePropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11824) != 0);
-					TileDefaultItemHoverSetter.Invoke(ViewTilePropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11828) != 0);
-					DefaultTileSizeSetter.Invoke(ViewTilePropertiesReader.Invoke(loFilter.view), (DevExpress.XtraEditors.TileItemSize)NumericConstants.GetInt(11832));
-					AllowDragBetweenGroupsSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11836) != 0);
-					AllowSelectedItemSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11840) != 0);
-					ShowGroupSeparatorSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11844) != 0);
-					AllowMultiSelectSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11848) != 0);
-					ShowGroupTextSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11852) != 0);
-					EnableItemDoubleClickSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11856) != 0);
-					ContainerAllowHtmlDrawSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11860) != 0);
-					HorizontalContentAlignmentSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), (DevExpress.Utils.HorzAlignment)NumericConstants.GetInt(11864));
-					VerticalContentAlignmentSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), (DevExpress.Utils.VertAlignment)NumericConstants.GetInt(11868));
-					AllowItemHoverSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11872) != 0);
-					TileItemPaddingSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11876)));
-					TileContainerItemSizeSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11880));
-					TileContainerMarginSetter.Invoke(TileContainerPropertiesReader.Invoke(loFilter.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11884), NumericConstants.GetInt(11888), NumericConstants.GetInt(11892), NumericConstants.GetInt(11896)));
-					ContainerShowCaptionSetter.Invoke(PagePropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11900) != 0);
-					ContainerAllowHtmlDrawSetter.Invoke(PagePropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11904) != 0);
-					ContainerAllowHtmlDrawSetter.Invoke(SlideGroupPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11908) != 0);
-					ContainerShowCaptionSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11912) != 0);
-					HeaderStyleSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.HeaderStyle)NumericConstants.GetInt(11916));
-					ContainerMarginSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11920), NumericConstants.GetInt(11924), NumericConstants.GetInt(11928), NumericConstants.GetInt(11932)));
-					HeaderContentAlignmentSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileHeaderContentAlignment)NumericConstants.GetInt(11936));
-					ButtonsContentAlignmentSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileHeaderContentAlignment)NumericConstants.GetInt(11940));
-					ContainerAllowHtmlDrawSetter.Invoke(PageGroupPropertiesReader.Invoke(loFilter.view), NumericConstants.GetInt(11944) != 0);
+					WindowsUIViewCaptionSetter.Invoke(loViewContext.view, loViewContext.owner.host.Title);
+					AllowCaptionDragMoveSetter.Invoke(loViewContext.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11748));
+					UseSplashScreenSetter.Invoke(loViewContext.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11752));
+					UseDocumentSelectorSetter.Invoke(loViewContext.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11756));
+					ViewShowCaptionSetter.Invoke(loViewContext.view, (DevExpress.Utils.DefaultBoolean)((FormWindowStateReader.Invoke(loViewContext.owner.host.MainForm) == System.Windows.Forms.FormWindowState.Normal) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
+					UseLoadingIndicatorSetter.Invoke(loViewContext.view, (DevExpress.Utils.DefaultBoolean)NumericConstants.GetInt(11768));
+					SplashShowCaptionSetter.Invoke(SplashScreenPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11772) != 0);
+					SplashShowImageSetter.Invoke(SplashScreenPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11776) != 0);
+					SplashShowLoadingDescriptionSetter.Invoke(SplashScreenPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11780) != 0);
+					SplashImageSetter.Invoke(SplashScreenPropertiesReader.Invoke(loViewContext.view), loViewContext.owner.host.LogoImage);
+					SearchPanelEnabledSetter.Invoke(SearchPanelPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11784) != 0);
+					SearchPanelAnchorSetter.Invoke(SearchPanelPropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraBars.Docking2010.Customization.SearchPanelAnchor)NumericConstants.GetInt(11788));
+					ClearButtonModeSetter.Invoke(SearchPanelPropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraBars.Docking2010.Customization.ClearButtonShowMode)NumericConstants.GetInt(11792));
+					ShowBackButtonSetter.Invoke(SearchPanelPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11796) != 0);
+					ShowInDocumentSelectorSetter.Invoke(WindowsUIDocumentPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11800) != 0);
+					LoadingShowDescriptionSetter.Invoke(LoadingIndicatorPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11804) != 0);
+					TextTrimmingSetter.Invoke(TextOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loViewContext.view))), (DevExpress.Utils.Trimming)NumericConstants.GetInt(11808));
+					TextWordWrapSetter.Invoke(TextOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loViewContext.view))), (DevExpress.Utils.WordWrap)NumericConstants.GetInt(11812));
+					UseTextOptionsSetter.Invoke(AppearanceOptionsReader.Invoke(LoadingCaptionAppearanceReader.Invoke(LoadingIndicatorPropertiesReader.Invoke(loViewContext.view))), NumericConstants.GetInt(11816) != 0);
+					TileAllowCheckSetter.Invoke(ViewTilePropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11820) != 0);
+					TileAllowHtmlDrawSetter.Invoke(ViewTilePropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11824) != 0);
+					TileDefaultItemHoverSetter.Invoke(ViewTilePropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11828) != 0);
+					DefaultTileSizeSetter.Invoke(ViewTilePropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraEditors.TileItemSize)NumericConstants.GetInt(11832));
+					AllowDragBetweenGroupsSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11836) != 0);
+					AllowSelectedItemSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11840) != 0);
+					ShowGroupSeparatorSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11844) != 0);
+					AllowMultiSelectSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11848) != 0);
+					ShowGroupTextSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11852) != 0);
+					EnableItemDoubleClickSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11856) != 0);
+					ContainerAllowHtmlDrawSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11860) != 0);
+					HorizontalContentAlignmentSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), (DevExpress.Utils.HorzAlignment)NumericConstants.GetInt(11864));
+					VerticalContentAlignmentSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), (DevExpress.Utils.VertAlignment)NumericConstants.GetInt(11868));
+					AllowItemHoverSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11872) != 0);
+					TileItemPaddingSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11876)));
+					TileContainerItemSizeSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11880));
+					TileContainerMarginSetter.Invoke(TileContainerPropertiesReader.Invoke(loViewContext.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11884), NumericConstants.GetInt(11888), NumericConstants.GetInt(11892), NumericConstants.GetInt(11896)));
+					ContainerShowCaptionSetter.Invoke(PagePropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11900) != 0);
+					ContainerAllowHtmlDrawSetter.Invoke(PagePropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11904) != 0);
+					ContainerAllowHtmlDrawSetter.Invoke(SlideGroupPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11908) != 0);
+					ContainerShowCaptionSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11912) != 0);
+					HeaderStyleSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.HeaderStyle)NumericConstants.GetInt(11916));
+					ContainerMarginSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), new System.Windows.Forms.Padding(NumericConstants.GetInt(11920), NumericConstants.GetInt(11924), NumericConstants.GetInt(11928), NumericConstants.GetInt(11932)));
+					HeaderContentAlignmentSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileHeaderContentAlignment)NumericConstants.GetInt(11936));
+					ButtonsContentAlignmentSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), (DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileHeaderContentAlignment)NumericConstants.GetInt(11940));
+					ContainerAllowHtmlDrawSetter.Invoke(PageGroupPropertiesReader.Invoke(loViewContext.view), NumericConstants.GetInt(11944) != 0);
 
-					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loRibbonAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(DockedDocumentManager.CachedPredicates.isReadyCheck ?? (DockedDocumentManager.CachedPredicates.isReadyCheck = new System.Func<bool>(DockedDocumentManager.CachedPredicates.Instance.HasRibbonFlag)), new System.Action(loFilter.CheckViewWidth));
+					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loRibbonAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(DockedDocumentManager.CachedPredicates.canExecuteRibbonActionPredicate ?? (DockedDocumentManager.CachedPredicates.canExecuteRibbonActionPredicate = new System.Func<bool>(DockedDocumentManager.CachedPredicates.Instance.CanExecuteRibbonAction)), new System.Action(loViewContext.UpdateToolbarsContextMenu));
 					ActionCaptionSetter.Invoke(loRibbonAction, ResourceStringReader.Invoke(MainApplication.StringResources, ResourceKeys.GetString(30165)));
 					ActionTypeSetter.Invoke(loRibbonAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType)NumericConstants.GetInt(11948));
 					ActionEdgeSetter.Invoke(loRibbonAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionEdge)NumericConstants.GetInt(11952));
 					ActionImageSetter.Invoke(loRibbonAction, ImageCast.CastTo(ImageResourceReader.Invoke(MainApplication.ImageResources, ResourceKeys.GetString(30224))));
 					ActionBehaviorSetter.Invoke(loRibbonAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionBehavior)NumericConstants.GetInt(11956));
-					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loFilter.view), loRibbonAction);
+					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loViewContext.view), loRibbonAction);
 
-					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loRestoreAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(new System.Func<bool>(loFilter.owner.IsHostMaximized), new System.Action(loFilter.owner.RestoreHostWindow));
+					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loRestoreAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(new System.Func<bool>(loViewContext.owner.IsHostMaximized), new System.Action(loViewContext.owner.RestoreHostWindow));
 					ActionCaptionSetter.Invoke(loRestoreAction, ResourceStringReader.Invoke(MainApplication.StringResources, ResourceKeys.GetString(30257)));
 					ActionTypeSetter.Invoke(loRestoreAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType)NumericConstants.GetInt(11960));
 					ActionEdgeSetter.Invoke(loRestoreAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionEdge)NumericConstants.GetInt(11964));
 					ActionImageSetter.Invoke(loRestoreAction, ImageCast.CastTo(ImageResourceReader.Invoke(MainApplication.ImageResources, ResourceKeys.GetString(30300))));
 					ActionBehaviorSetter.Invoke(loRestoreAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionBehavior)NumericConstants.GetInt(11968));
-					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loFilter.view), loRestoreAction);
+					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loViewContext.view), loRestoreAction);
 
-					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loDocumentsAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(new System.Func<bool>(loFilter.HasVisibleDocuments), new System.Action(ProcessFilteredDocuments));
+					DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction		loDocumentsAction = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction(new System.Func<bool>(loViewContext.HasVisibleDocuments), new System.Action(CloseVisibleDocuments));
 					ActionCaptionSetter.Invoke(loDocumentsAction, LocalizedStringReader.Call((DevExpress.XtraBars.Docking2010.DocumentManagerStringId)NumericConstants.GetInt(11972)));
 					ActionTypeSetter.Invoke(loDocumentsAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType)NumericConstants.GetInt(11976));
 					ActionEdgeSetter.Invoke(loDocumentsAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionEdge)NumericConstants.GetInt(11980));
 					ActionImageSetter.Invoke(loDocumentsAction, ImageCast.CastTo(ImageResourceReader.Invoke(MainApplication.ImageResources, ResourceKeys.GetString(29777))));
 					ActionBehaviorSetter.Invoke(loDocumentsAction, (DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionBehavior)NumericConstants.GetInt(11984));
-					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loFilter.view), loDocumentsAction);
+					ContainerActionAdder.Invoke(ContentContainerActionsReader.Invoke(loViewContext.view), loDocumentsAction);
 
-					ViewAdder.Invoke(ViewCollectionReader.Call(this), loFilter.view);
-					ManagerViewSetter.Call(this, loFilter.view);
-					CustomizeSearchItemsSubscriber.Invoke(loFilter.view, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.CustomizeSearchItemsEventHandler(loFilter.owner.OnCustomizeSearchItems));
-					ActionCustomizationSubscriber.Invoke(loFilter.view, DockedDocumentManager.CachedPredicates.actionCustomizationHandler ?? (DockedDocumentManager.CachedPredicates.actionCustomizationHandler = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerActionCustomizationEventHandler(DockedDocumentManager.CachedPredicates.Instance.HandleBackAction)));
-					NavigationBarsShowingSubscriber.Invoke(loFilter.view, DockedDocumentManager.CachedPredicates.navigationCancelHandler ?? (DockedDocumentManager.CachedPredicates.navigationCancelHandler = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.NavigationBarsCancelEventHandler(DockedDocumentManager.CachedPredicates.Instance.CancelNavigationBars)));
+					ViewAdder.Invoke(ViewCollectionReader.Call(this), loViewContext.view);
+					ManagerViewSetter.Call(this, loViewContext.view);
+					CustomizeSearchItemsSubscriber.Invoke(loViewContext.view, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.CustomizeSearchItemsEventHandler(loViewContext.owner.OnCustomizeSearchItems));
+					ActionCustomizationSubscriber.Invoke(loViewContext.view, DockedDocumentManager.CachedPredicates.actionCustomizationHandler ?? (DockedDocumentManager.CachedPredicates.actionCustomizationHandler = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.ContentContainerActionCustomizationEventHandler(DockedDocumentManager.CachedPredicates.Instance.HandleBackAction)));
+					NavigationBarsShowingSubscriber.Invoke(loViewContext.view, DockedDocumentManager.CachedPredicates.navigationCancelHandler ?? (DockedDocumentManager.CachedPredicates.navigationCancelHandler = new DevExpress.XtraBars.Docking2010.Views.WindowsUI.NavigationBarsCancelEventHandler(DockedDocumentManager.CachedPredicates.Instance.CancelNavigationBars)));
 
 					DocumentContainersEventArgs		loContainers = new DocumentContainersEventArgs();
-					loFilter.owner.host.RequestDocumentContainers(this, loContainers);
+					loViewContext.owner.host.RequestDocumentContainers(this, loContainers);
 					contentContainer = ArgsContainerReader.Invoke(loContainers);
 					if (MainContainer != null)
 					{
-						ContentContainerAdder.Invoke(ContentContainersReader.Invoke(loFilter.view), MainContainer);
+						ContentContainerAdder.Invoke(ContentContainersReader.Invoke(loViewContext.view), MainContainer);
 					}
 					documentGroup = ArgsDocumentGroupReader.Invoke(loContainers);
 					if (GroupContainer != null)
 					{
 						ContainerParentSetter.Invoke(GroupContainer, MainContainer);
-						ContentContainerAdder.Invoke(ContentContainersReader.Invoke(loFilter.view), GroupContainer);
+						ContentContainerAdder.Invoke(ContentContainersReader.Invoke(loViewContext.view), GroupContainer);
 					}
 					DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer[] loContainerLayout = EventArgsContainersReader.Invoke(loContainers);
 					if (loContainerLayout != null)
 					{
 						if (loContainerLayout.Any())
 						{
-							ContentContainerRangeAdder.Invoke(ContentContainersReader.Invoke(loFilter.view), loContainerLayout);
+							ContentContainerRangeAdder.Invoke(ContentContainersReader.Invoke(loViewContext.view), loContainerLayout);
 						}
 					}
 					if (MainContainer != null)
 					{
 						DockedDocumentManager.ButtonClickContext		loButtonContext = new DockedDocumentManager.ButtonClickContext();
-						loButtonContext.viewContext	= loFilter;
+						loButtonContext.viewContext	= loViewContext;
 						loButtonContext.button		= new DevExpress.XtraBars.Docking2010.WindowsUIButton();
 						ButtonCaptionSetter.Invoke(loButtonContext.button, ResourceStringReader.Invoke(MainApplication.StringResources, ResourceKeys.GetString(30317)));
 						UIButtonImageSetter.Invoke(loButtonContext.button, ImageCast.CastTo(ImageResourceReader.Invoke(MainApplication.ImageResources, ResourceKeys.GetString(26501))));
@@ -146,9 +146,9 @@ namespace App.Docking
 				}
 				finally
 				{
-					ViewEndInitInvoker.Invoke(loFilter.view);
+					ViewEndInitInvoker.Invoke(loViewContext.view);
 				}
-				ContainerActivator.Invoke(loFilter.view, MainContainer);
+				ContainerActivator.Invoke(loViewContext.view, MainContainer);
 			}
 			else
 			{
@@ -195,11 +195,11 @@ namespace App.Docking
 			FloatingSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(ApplyDocumentLayout));
 			DocumentAddedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentAdded));
 			DocumentRemovedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentRemoved));
-			BeginFloatingSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentCancelEventHandler(OnDocumentChanging));
+			BeginFloatingSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentCancelEventHandler(OnBeginFloating));
 			DocumentActivatedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentActivated));
 			DocumentClosingSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentCancelEventHandler(OnDocumentClosing));
 			DocumentClosedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentClosed));
-			DocumentDeactivatedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentDestroyed));
+			DocumentDeactivatedSubscriber.Invoke(ManagerViewReader.Call(this), new DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler(OnDocumentDeactivated));
 		}
 		#endregion Constructors and Destructor
 

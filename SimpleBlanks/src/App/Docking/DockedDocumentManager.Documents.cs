@@ -66,7 +66,7 @@ namespace App.Docking
 				loView = WindowsUIViewTryCaster.TryCast(ManagerViewReader.Call(this));
 				if (loView != null)
 				{
-					ViewShowCaptionSetter.Invoke(loView, (DevExpress.Utils.DefaultBoolean)(((int)FormWindowStateReader.Invoke(appShell.MainForm) == 0) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
+					ViewShowCaptionSetter.Invoke(loView, (DevExpress.Utils.DefaultBoolean)((FormWindowStateReader.Invoke(appShell.MainForm) == System.Windows.Forms.FormWindowState.Normal) ? NumericConstants.GetInt(11764) : NumericConstants.GetInt(11760)));
 				}
 			}
 			catch (Exception loException)

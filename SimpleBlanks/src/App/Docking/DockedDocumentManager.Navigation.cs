@@ -25,23 +25,23 @@ namespace App.Docking
     {
         #region  Event Handlers
 
-        private void OnDocumentRemoved(object e, DocumentEventArgs j)
+        private void OnDocumentRemoved(object sender, DocumentEventArgs e)
         {
-            EventHandler k = null;
-            RibbonForm l = null;
+            EventHandler handler = null;
+            RibbonForm ribbonForm = null;
 
             try
             {
-                if (DocumentTagReader.Invoke(EventArgsDocumentReader.Invoke(j)) == null)
+                if (DocumentTagReader.Invoke(EventArgsDocumentReader.Invoke(e)) == null)
                 {
                     return;
                 }
 
-                k = LayoutChanged;
-                if (k != null)
+                handler = LayoutChanged;
+                if (handler != null)
                 {
                     EventHandlerRaiser.Invoke(
-                        k, EventArgsDocumentReader.Invoke(j), EventArgs.Empty);
+                        handler, EventArgsDocumentReader.Invoke(e), EventArgs.Empty);
                 }
 
                 if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
@@ -68,13 +68,13 @@ namespace App.Docking
 
                 UpdateDocumentVisibility();
 
-                l = RibbonFormConverter.As(appShell.MainForm);
+                ribbonForm = RibbonFormConverter.As(appShell.MainForm);
 
-                if (l != null)
+                if (ribbonForm != null)
                 {
-                    if (FormRibbonReader.Invoke(l) != null)
+                    if (FormRibbonReader.Invoke(ribbonForm) != null)
                     {
-                        if (ApplicationButtonDropDownControlReader.Invoke(FormRibbonReader.Invoke(l)) != null)
+                        if (ApplicationButtonDropDownControlReader.Invoke(FormRibbonReader.Invoke(ribbonForm)) != null)
                         {
                             if (!
                                 Enumerable.Any(
@@ -82,195 +82,193 @@ namespace App.Docking
                                         ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)),
                                         FloatDocumentsReader.Invoke(ManagerViewReader.Get(this)))))
                             {
-                                ShowApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(l));
+                                ShowApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(ribbonForm));
                             }
                         }
                     }
                 }
             }
-            catch (Exception aq)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithDetails(aq, this, e, j, k, l);
+                ExceptionLogger.LogErrorWithDetails(ex, this, sender, e, handler, ribbonForm);
                 throw;
             }
         }
 
-        private void OnDocumentChanging(object e, DocumentCancelEventArgs j)
+        private void OnBeginFloating(object sender, DocumentCancelEventArgs e)
         {
-            IDocumentEditor k = null;
+            IDocumentEditor editor = null;
 
             try
             {
-                k =
+                editor =
                     DocumentEditorTryCaster.As(
-                        DocumentControlReader.Invoke(CancelArgsDocumentReader.Invoke(j)));
-                if (k != null)
+                        DocumentControlReader.Invoke(CancelArgsDocumentReader.Invoke(e)));
+                if (editor != null)
                 {
-                    if (k.EditorControl != null)
+                    if (editor.EditorControl != null)
                     {
-                        ControlVisibilitySetter.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(editor.EditorControl,
                                                   NumericConstants.GetInt(11688) != 0);
-                        if (RibbonStatusBarReader.Invoke(k.EditorControl) != null)
+                        if (RibbonStatusBarReader.Invoke(editor.EditorControl) != null)
                         {
-                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(k.EditorControl),
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(editor.EditorControl),
                                                       NumericConstants.GetInt(11692) != 0);
                         }
                     }
                 }
             }
-            catch (Exception u)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithValues(u, this, e, j, k);
+                ExceptionLogger.LogErrorWithValues(ex, this, sender, e, editor);
                 throw;
             }
         }
 
-        private void OnDocumentClosed(object e, DocumentEventArgs j)
+        private void OnDocumentClosed(object sender, DocumentEventArgs e)
         {
-            IDocumentEditor k = null;
+            IDocumentEditor editor = null;
 
             try
             {
-                k =
+                editor =
                     DocumentEditorTryCaster.As(
-                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(j)));
-                if (k != null)
+                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(e)));
+                if (editor != null)
                 {
-                    if (k.EditorControl != null)
+                    if (editor.EditorControl != null)
                     {
-                        ControlVisibilitySetter.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(editor.EditorControl,
                                                   NumericConstants.GetInt(11696) != 0);
-                        if (RibbonStatusBarReader.Invoke(k.EditorControl) != null)
+                        if (RibbonStatusBarReader.Invoke(editor.EditorControl) != null)
                         {
-                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(k.EditorControl),
+                            ControlVisibilitySetter.Invoke(RibbonStatusBarReader.Invoke(editor.EditorControl),
                                                       NumericConstants.GetInt(11700) != 0);
                         }
                     }
                 }
             }
-            catch (Exception u)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithValues(u, this, e, j, k);
+                ExceptionLogger.LogErrorWithValues(ex, this, sender, e, editor);
                 throw;
             }
         }
 
-        private void OnDocumentDestroyed(object e, DocumentEventArgs j)
+        private void OnDocumentDeactivated(object sender, DocumentEventArgs e)
         {
-            IDocumentEditor k = null;
+            IDocumentEditor editor = null;
 
             try
             {
-                k =
+                editor =
                     DocumentEditorTryCaster.As(
-                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(j)));
-                if (k != null)
+                        DocumentControlReader.Invoke(EventArgsDocumentReader.Invoke(e)));
+                if (editor != null)
                 {
-                    if (k.EditorControl != null)
+                    if (editor.EditorControl != null)
                     {
-                        ControlVisibilitySetter.Invoke(k.EditorControl,
+                        ControlVisibilitySetter.Invoke(editor.EditorControl,
                                                   NumericConstants.GetInt(11704) != 0);
                     }
                 }
             }
-            catch (Exception q)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithValues(q, this, e, j, k);
+                ExceptionLogger.LogErrorWithValues(ex, this, sender, e, editor);
                 throw;
             }
         }
 
         #endregion
 
-        public void ShowDocument(object e)
+        public void ShowDocument(object target)
         {
-            DocumentMatchContext j = new DocumentMatchContext();
+            DocumentMatchContext matchContext = new DocumentMatchContext();
 
-            BaseDocument k = null;
-            RibbonForm l = null;
+            BaseDocument document = null;
+            RibbonForm ribbonForm = null;
 
             try
             {
-                j.Target = e;
-                if (ObservableValueTryCaster.TryCast(j.Target) == null)
+                matchContext.Target = target;
+                if (ObservableValueTryCaster.TryCast(matchContext.Target) == null)
                 {
-                    j.Target = new ObservableValue(j.Target,
+                    matchContext.Target = new ObservableValue(matchContext.Target,
                                                    NumericConstants.GetInt(11708) != 0);
                 }
 
-                k =
+                document =
                     Enumerable.FirstOrDefault(
                         Enumerable.Union(
                             ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)),
                             FloatDocumentsReader.Invoke(ManagerViewReader.Get(this))),
-                        j.MatchesTarget);
+                        matchContext.MatchesTarget);
 
-                if (k == null)
+                if (document == null)
                 {
                     if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = WindowsUIDocumentFactory.Get();
+                        document = WindowsUIDocumentFactory.Get();
                     }
 
                     if (TabbedViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = TabbedDocumentFactory.Get();
+                        document = TabbedDocumentFactory.Get();
                     }
                     if (WidgetViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                     {
-                        k = WidgetDocumentFactory.Get();
+                        document = WidgetDocumentFactory.Get();
                     }
 
                     if (NativeMdiViewTryCaster.AsNativeMdiView(ManagerViewReader.Get(this)) != null)
                     {
-                        k = NativeMdiDocumentFactory.Get();
+                        document = NativeMdiDocumentFactory.Get();
                     }
 
                     if (NoDocumentsViewTryCaster.As(ManagerViewReader.Get(this)) != null)
                     {
-                        k = NoDocumentsDocumentFactory.Get();
+                        document = NoDocumentsDocumentFactory.Get();
                     }
 
-                    DocumentTagSetter.Invoke(k, j.Target);
-                    bool ak =
-                        DocumentAdder.Invoke(ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)), k);
+                    DocumentTagSetter.Invoke(document, matchContext.Target);
+                    DocumentAdder.Invoke(ViewDocumentsReader.Invoke(ManagerViewReader.Get(this)), document);
 
                     if (ActiveDocumentGroup != null)
                     {
-                        if (WindowsUIDocumentTryCaster.TryCast(k) != null)
+                        if (WindowsUIDocumentTryCaster.TryCast(document) != null)
                         {
-                            bool aq =
-                                DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
-                                                          WindowsUIDocumentTryCaster.TryCast(k));
+                            DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
+                                                      WindowsUIDocumentTryCaster.TryCast(document));
                         }
                     }
                 }
 
-                bool at = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
-                if (DocumentTagReader.Invoke(k) == null || DocumentEditorTryCaster.As(DocumentControlReader.Invoke(k)) != null &&
-                    !DocumentEditorTryCaster.As(DocumentControlReader.Invoke(k)).CanActivate)
+                DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), document);
+                if (DocumentTagReader.Invoke(document) == null || DocumentEditorTryCaster.As(DocumentControlReader.Invoke(document)) != null &&
+                    !DocumentEditorTryCaster.As(DocumentControlReader.Invoke(document)).CanActivate)
                 {
-                    bool bc = DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
+                    DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), document);
                     return;
                 }
 
-                l = RibbonFormConverter.As(appShell.MainForm);
-                if (l != null)
+                ribbonForm = RibbonFormConverter.As(appShell.MainForm);
+                if (ribbonForm != null)
                 {
-                    if (FormRibbonReader.Invoke(l) != null)
+                    if (FormRibbonReader.Invoke(ribbonForm) != null)
                     {
-                        BaseHideApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(l));
+                        BaseHideApplicationButtonContentInvoker.Invoke(FormRibbonReader.Invoke(ribbonForm));
                     }
                 }
 
 
                 if (ActiveDocumentGroup != null)
                 {
-                    if (!Enumerable.Contains(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), k))
+                    if (!Enumerable.Contains(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), document))
                     {
-                        if (WindowsUIDocumentTryCaster.TryCast(k) != null)
+                        if (WindowsUIDocumentTryCaster.TryCast(document) != null)
                         {
-                            bool bp = DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(k));
+                            DocumentListAdder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(document));
                         }
                     }
                 }
@@ -283,102 +281,101 @@ namespace App.Docking
                     }
                 }
 
-                bool by = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), k);
+                DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), document);
             }
-            catch (Exception bz)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithDetails(bz, this, e, j, k, l);
+                ExceptionLogger.LogErrorWithDetails(ex, this, target, matchContext, document, ribbonForm);
                 throw;
             }
         }
 
-        public void RestoreDocument(BaseDocument e)
+        public void RestoreDocument(BaseDocument document)
         {
-            ObservableValue j = null;
+            ObservableValue documentValue = null;
 
             try
             {
-                if (e == null)
+                if (document == null)
                 {
                     return;
                 }
 
-                j = ObservableValueTryCaster.TryCast(DocumentTagReader.Invoke(e));
-                if (j == null)
+                documentValue = ObservableValueTryCaster.TryCast(DocumentTagReader.Invoke(document));
+                if (documentValue == null)
                 {
                     return;
                 }
 
-                j = new ObservableValue(j.Value, NumericConstants.GetInt(11712) != 0);
+                documentValue = new ObservableValue(documentValue.Value, NumericConstants.GetInt(11712) != 0);
 
-                ShowDocument(j);
+                ShowDocument(documentValue);
             }
-            catch (Exception n)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithState(n, this, e, j);
+                ExceptionLogger.LogErrorWithState(ex, this, document, documentValue);
                 throw;
             }
         }
 
-        public void SelectAdjacentDocument(BaseDocument e)
+        public void SelectAdjacentDocument(BaseDocument document)
         {
-            BaseDocument j = e;
-            DocumentSelector k = null;
-            int l = 0;
-            int m = 0;
-            BaseDocument n = null;
+            BaseDocument closingDocument = document;
+            DocumentSelector selector = null;
+            int index = 0;
+            int adjacentIndex = 0;
+            BaseDocument adjacentDocument = null;
 
             try
             {
-                j = e;
+                closingDocument = document;
 
                 if (WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this)) != null)
                 {
-                    k = DocumentSelectorTryCaster.TryCast(
+                    selector = DocumentSelectorTryCaster.TryCast(
                         ActiveContainerReader.Invoke(WindowsUIViewTryCaster.TryCast(ManagerViewReader.Get(this))));
 
-                    if (k != null)
+                    if (selector != null)
                     {
-                        j = SelectedDocumentReader.Invoke(k);
+                        closingDocument = SelectedDocumentReader.Invoke(selector);
                     }
 
                     if (ActiveDocumentGroup != null)
                     {
                         if (ItemCounter.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup)) > NumericConstants.GetInt(11716))
                         {
-                            if (WindowsUIDocumentTryCaster.TryCast(j) != null)
+                            if (WindowsUIDocumentTryCaster.TryCast(closingDocument) != null)
                             {
-                                if (DocumentContainsInvoker.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(j)))
+                                if (DocumentContainsInvoker.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), WindowsUIDocumentTryCaster.TryCast(closingDocument)))
                                 {
-                                    l = ItemIndexFinder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
-                                                                  WindowsUIDocumentTryCaster.TryCast(j));
+                                    index = ItemIndexFinder.Invoke(DocumentGroupItemsReader.Invoke(ActiveDocumentGroup),
+                                                                  WindowsUIDocumentTryCaster.TryCast(closingDocument));
 
-                                    m = l > NumericConstants.GetInt(11720)
-                                            ? l - NumericConstants.GetInt(11728)
-                                            : l + NumericConstants.GetInt(11724);
+                                    adjacentIndex = index > NumericConstants.GetInt(11720)
+                                            ? index - NumericConstants.GetInt(11728)
+                                            : index + NumericConstants.GetInt(11724);
 
-                                    n = DocumentAtIndexReader.Invoke(
-                                        DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), m);
+                                    adjacentDocument = DocumentAtIndexReader.Invoke(
+                                        DocumentGroupItemsReader.Invoke(ActiveDocumentGroup), adjacentIndex);
 
-                                    bool ao =
-                                        DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), n);
+                                    DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), adjacentDocument);
                                 }
                             }
                         }
                     }
                 }
 
-                if (j != null)
+                if (closingDocument != null)
                 {
-                    if (!DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), j))
+                    if (!DocumentCloser.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), closingDocument))
                     {
-                        bool au = DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), j);
+                        DocumentActivator.Invoke(ViewControllerReader.Invoke(ManagerViewReader.Get(this)), closingDocument);
                     }
                 }
             }
-            catch (Exception av)
+            catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithPosition(av, this, e, j, k, l, m, n);
+                ExceptionLogger.LogErrorWithPosition(ex, this, document, closingDocument, selector, index, adjacentIndex, adjacentDocument);
                 throw;
             }
         }

@@ -10,69 +10,69 @@ namespace App.Docking {
 
     public sealed partial class DockedDocumentManager : DevExpress.XtraBars.Docking2010.DocumentManager {
         private void OnQueryControl(object sender, QueryControlEventArgs e) {
-            DocumentCloseContext locals = default(DocumentCloseContext);
-            System.EventHandler<QueryControlEventArgs> evt = default(System.EventHandler<QueryControlEventArgs>);
+            DocumentCloseContext closeContext = default(DocumentCloseContext);
+            System.EventHandler<QueryControlEventArgs> queryControlHandler = default(System.EventHandler<QueryControlEventArgs>);
             IDocumentEditor editor = default(IDocumentEditor);
             DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document doc = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document);
-            System.EventHandler evtDeact = default(System.EventHandler);
-            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction act = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
-            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction act2 = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
-            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction act3 = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
-            RibbonPageCategory cat = default(RibbonPageCategory);
+            System.EventHandler deactivatedHandler = default(System.EventHandler);
+            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction closeAction = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
+            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction closeMatchingAction = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
+            DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction restoreAction = default(DevExpress.XtraBars.Docking2010.Views.WindowsUI.DelegateAction);
+            RibbonPageCategory category = default(RibbonPageCategory);
             RibbonPage page = default(RibbonPage);
             RibbonPageGroup group = default(RibbonPageGroup);
-            BarButtonItem bbi = default(BarButtonItem);
+            BarButtonItem restoreItem = default(BarButtonItem);
             try {
-                locals = new DocumentCloseContext();
-                locals.Owner = this;
-                locals.QueryArgs = e;
-                evt = QueryControlRequested;
-                if (evt != null) {
-                    evt(sender, locals.QueryArgs);
+                closeContext = new DocumentCloseContext();
+                closeContext.Owner = this;
+                closeContext.QueryArgs = e;
+                queryControlHandler = QueryControlRequested;
+                if (queryControlHandler != null) {
+                    queryControlHandler(sender, closeContext.QueryArgs);
                 }
-                if (locals.QueryArgs.Control == null) {
+                if (closeContext.QueryArgs.Control == null) {
                     return;
                 }
-                editor = locals.QueryArgs.Control as IDocumentEditor;
+                editor = closeContext.QueryArgs.Control as IDocumentEditor;
                 if (editor != null) {
                     if (!editor.IsLoaded) {
-                        evtDeact = Deactivated;
-                        if (evtDeact != null) {
-                            evtDeact(locals.QueryArgs.Document, EventArgs.Empty);
+                        deactivatedHandler = Deactivated;
+                        if (deactivatedHandler != null) {
+                            deactivatedHandler(closeContext.QueryArgs.Document, EventArgs.Empty);
                         }
-                        if ((object)locals.QueryArgs.Document != null) {
-                            locals.QueryArgs.Document.Caption = StartPageKeys.DefaultCaption;
+                        if ((object)closeContext.QueryArgs.Document != null) {
+                            closeContext.QueryArgs.Document.Caption = StartPageKeys.DefaultCaption;
                         }
                         return;
                     }
                 }
-                doc = locals.QueryArgs.Document as DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document;
+                doc = closeContext.QueryArgs.Document as DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document;
                 if ((object)doc != null) {
-                    if (Convert.ToBoolean(locals.QueryArgs.Document.Tag)) {
-                        act = new DelegateAction(CachedPredicates.canRestorePredicate ?? (CachedPredicates.canRestorePredicate = new Func<bool>(CachedPredicates.Instance.CanNavigateBack)), new Action(locals.CloseQueriedDocument));
-                        act.Caption = DocumentManagerLocalizer.GetString((DocumentManagerStringId)NumericConstants.GetInt(11376));
-                        act.Type = (ActionType)NumericConstants.GetInt(11380);
-                        act.Edge = (ActionEdge)NumericConstants.GetInt(11384);
-                        act.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29777));
-                        act.Behavior = (ActionBehavior)NumericConstants.GetInt(11388);
-                        doc.Actions.Insert(NumericConstants.GetInt(11392), act);
+                    if (Convert.ToBoolean(closeContext.QueryArgs.Document.Tag)) {
+                        closeAction = new DelegateAction(CachedPredicates.canCloseQueriedDocumentPredicate ?? (CachedPredicates.canCloseQueriedDocumentPredicate = new Func<bool>(CachedPredicates.Instance.CanCloseQueriedDocument)), new Action(closeContext.CloseQueriedDocument));
+                        closeAction.Caption = DocumentManagerLocalizer.GetString((DocumentManagerStringId)NumericConstants.GetInt(11376));
+                        closeAction.Type = (ActionType)NumericConstants.GetInt(11380);
+                        closeAction.Edge = (ActionEdge)NumericConstants.GetInt(11384);
+                        closeAction.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29777));
+                        closeAction.Behavior = (ActionBehavior)NumericConstants.GetInt(11388);
+                        doc.Actions.Insert(NumericConstants.GetInt(11392), closeAction);
                     }
-                    act2 = new DelegateAction(new Func<bool>(locals.HasMatchingDocument), new Action(locals.CloseMatchingDocuments));
-                    act2.Caption = DocumentManagerLocalizer.GetString((DocumentManagerStringId)NumericConstants.GetInt(11396));
-                    act2.Type = (ActionType)NumericConstants.GetInt(11400);
-                    act2.Edge = (ActionEdge)NumericConstants.GetInt(11404);
-                    act2.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29777));
-                    act2.Behavior = (ActionBehavior)NumericConstants.GetInt(11408);
-                    doc.Actions.Insert(NumericConstants.GetInt(11412), act2);
+                    closeMatchingAction = new DelegateAction(new Func<bool>(closeContext.HasMatchingDocument), new Action(closeContext.CloseMatchingDocuments));
+                    closeMatchingAction.Caption = DocumentManagerLocalizer.GetString((DocumentManagerStringId)NumericConstants.GetInt(11396));
+                    closeMatchingAction.Type = (ActionType)NumericConstants.GetInt(11400);
+                    closeMatchingAction.Edge = (ActionEdge)NumericConstants.GetInt(11404);
+                    closeMatchingAction.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29777));
+                    closeMatchingAction.Behavior = (ActionBehavior)NumericConstants.GetInt(11408);
+                    doc.Actions.Insert(NumericConstants.GetInt(11412), closeMatchingAction);
                     if (editor != null) {
                         if (editor.ShowsContextTools) {
-                            act3 = new DelegateAction(CachedPredicates.canMaximizePredicate ?? (CachedPredicates.canMaximizePredicate = new Func<bool>(CachedPredicates.Instance.CanNavigateForward)), new Action(locals.CloseDocument));
-                            act3.Caption = MainApplication.StringResources.GetString(ResourceKeys.GetString(29804));
-                            act3.Type = (ActionType)NumericConstants.GetInt(11416);
-                            act3.Edge = (ActionEdge)NumericConstants.GetInt(11420);
-                            act3.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29861));
-                            act3.Behavior = (ActionBehavior)NumericConstants.GetInt(11424);
-                            doc.Actions.Insert(NumericConstants.GetInt(11428), act3);
+                            restoreAction = new DelegateAction(CachedPredicates.canRestoreQueriedDocumentPredicate ?? (CachedPredicates.canRestoreQueriedDocumentPredicate = new Func<bool>(CachedPredicates.Instance.CanRestoreQueriedDocument)), new Action(closeContext.RestoreQueriedDocument));
+                            restoreAction.Caption = MainApplication.StringResources.GetString(ResourceKeys.GetString(29804));
+                            restoreAction.Type = (ActionType)NumericConstants.GetInt(11416);
+                            restoreAction.Edge = (ActionEdge)NumericConstants.GetInt(11420);
+                            restoreAction.Image = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29861));
+                            restoreAction.Behavior = (ActionBehavior)NumericConstants.GetInt(11424);
+                            doc.Actions.Insert(NumericConstants.GetInt(11428), restoreAction);
                         }
                     }
                 }
@@ -103,12 +103,12 @@ namespace App.Docking {
                         editor.Ribbon.RibbonStyle = (RibbonControlStyle)(appShell.Ribbon.Minimized ? NumericConstants.GetInt(11512) : NumericConstants.GetInt(11508));
                         if (editor != null) {
                             if (editor.ShowsContextTools) {
-                                cat = new RibbonPageCategory();
-                                editor.Ribbon.PageCategories.Add(cat);
-                                cat.Color = appShell.CategoryColor;
+                                category = new RibbonPageCategory();
+                                editor.Ribbon.PageCategories.Add(category);
+                                category.Color = appShell.CategoryColor;
                                 page = new RibbonPage();
                                 editor.Ribbon.Pages.Add(page);
-                                cat.Pages.Add(page);
+                                category.Pages.Add(page);
                                 page.Text = MainApplication.StringResources.GetString(ResourceKeys.GetString(29892));
                                 group = new RibbonPageGroup();
                                 page.Groups.Add(group);
@@ -116,43 +116,43 @@ namespace App.Docking {
                                 group.ShowCaptionButton = NumericConstants.GetInt(11520) != 0;
                                 group.AllowMinimize = NumericConstants.GetInt(11524) != 0;
                                 group.Text = MainApplication.StringResources.GetString(ResourceKeys.GetString(29943));
-                                bbi = new BarButtonItem();
-                                bbi.AllowHtmlText = (DefaultBoolean)NumericConstants.GetInt(11528);
-                                bbi.AllowGlyphSkinning = (DefaultBoolean)NumericConstants.GetInt(11532);
-                                bbi.ButtonStyle = (BarButtonStyle)NumericConstants.GetInt(11536);
-                                bbi.ActAsDropDown = NumericConstants.GetInt(11540) != 0;
-                                bbi.CausesValidation = NumericConstants.GetInt(11544) != 0;
-                                bbi.PaintStyle = (BarItemPaintStyle)NumericConstants.GetInt(11548);
-                                bbi.RibbonStyle = (RibbonItemStyles)NumericConstants.GetInt(11552);
-                                bbi.Caption = MainApplication.StringResources.GetString(ResourceKeys.GetString(29804));
-                                bbi.Glyph = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29998));
-                                bbi.LargeGlyph = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(30051));
-                                bbi.ItemClick += new ItemClickEventHandler(locals.HandleCloseItemClick);
-                                editor.Ribbon.Items.Add(bbi);
-                                group.ItemLinks.Add(bbi);
+                                restoreItem = new BarButtonItem();
+                                restoreItem.AllowHtmlText = (DefaultBoolean)NumericConstants.GetInt(11528);
+                                restoreItem.AllowGlyphSkinning = (DefaultBoolean)NumericConstants.GetInt(11532);
+                                restoreItem.ButtonStyle = (BarButtonStyle)NumericConstants.GetInt(11536);
+                                restoreItem.ActAsDropDown = NumericConstants.GetInt(11540) != 0;
+                                restoreItem.CausesValidation = NumericConstants.GetInt(11544) != 0;
+                                restoreItem.PaintStyle = (BarItemPaintStyle)NumericConstants.GetInt(11548);
+                                restoreItem.RibbonStyle = (RibbonItemStyles)NumericConstants.GetInt(11552);
+                                restoreItem.Caption = MainApplication.StringResources.GetString(ResourceKeys.GetString(29804));
+                                restoreItem.Glyph = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(29998));
+                                restoreItem.LargeGlyph = (Image)MainApplication.ImageResources.GetObject(ResourceKeys.GetString(30051));
+                                restoreItem.ItemClick += new ItemClickEventHandler(closeContext.HandleRestoreItemClick);
+                                editor.Ribbon.Items.Add(restoreItem);
+                                group.ItemLinks.Add(restoreItem);
                             }
                         }
                         editor.Ribbon.ForceInitialize();
                     }
                 }
-            } catch (System.Exception ee) {
-                object[] a = new object[15];
-                a[0] = this;
-                a[1] = sender;
-                a[2] = e;
-                a[3] = locals;
-                a[4] = evt;
-                a[5] = editor;
-                a[6] = doc;
-                a[7] = evtDeact;
-                a[8] = act;
-                a[9] = act2;
-                a[10] = act3;
-                a[11] = cat;
-                a[12] = page;
-                a[13] = group;
-                a[14] = bbi;
-                ExceptionLogger.Report(ee, a);
+            } catch (System.Exception ex) {
+                object[] values = new object[15];
+                values[0] = this;
+                values[1] = sender;
+                values[2] = e;
+                values[3] = closeContext;
+                values[4] = queryControlHandler;
+                values[5] = editor;
+                values[6] = doc;
+                values[7] = deactivatedHandler;
+                values[8] = closeAction;
+                values[9] = closeMatchingAction;
+                values[10] = restoreAction;
+                values[11] = category;
+                values[12] = page;
+                values[13] = group;
+                values[14] = restoreItem;
+                ExceptionLogger.Report(ex, values);
                 throw;
             }
         }

@@ -19,10 +19,10 @@ namespace App.Docking
                 return;
             }
 
-            context.Host = context.LoadArgs.Control as IDocumentEditor;
-            if (context.Host != null)
+            context.Editor = context.LoadArgs.Control as IDocumentEditor;
+            if (context.Editor != null)
             {
-                if (!context.Host.IsInitialized)
+                if (!context.Editor.IsInitialized)
                 {
                     var deactivatedHandler = this.Deactivated;
                     if (deactivatedHandler != null)
@@ -35,11 +35,11 @@ namespace App.Docking
                 }
 
                 this.appShell.MainForm.BeginInvoke(new MethodInvoker(context.InvokeDeferredLoad));
-                context.Host.Initialized += this.OnActivated;
+                context.Editor.Initialized += this.OnEditorInitialized;
                 var formInfo = context.LoadArgs.Document.Form as ObservableValue;
                 if (formInfo != null)
                 {
-                    formInfo.Changed += this.OnDeactivated;
+                    formInfo.Changed += this.OnDocumentTagChanged;
                 }
             }
 
@@ -211,7 +211,7 @@ namespace App.Docking
                 {
                     if (this.View is WindowsUIView)
                     {
-                        var method = typeof(WindowsUIView).GetMethod("OnDocumentClosing", (BindingFlags)(BindingFlags.NonPublic | BindingFlags.Instance));
+                        var method = typeof(WindowsUIView).GetMethod("OnDocumentClosing", BindingFlags.NonPublic | BindingFlags.Instance);
                         method.Invoke(this.View, null);
                     }
 
