@@ -207,7 +207,7 @@ namespace App.Docking
                         if (img == null)
                         {
                             img = MainApplication.ImageResources.GetObject(
-                                region.TwoLetterISORegionName.ToString().ToUpper()) as Image;
+                                region.TwoLetterISORegionName.ToUpper()) as Image;
                         }
 
                         if (img != null)

@@ -47,7 +47,7 @@ namespace SimpleFramework.Classes.Settings {
         /// </summary>
         [XmlAttribute("AutosaveInterval")]
         public double AutosaveIntervalMinutes {
-            get { return (AutosaveInterval).TotalMinutes; }
+            get { return AutosaveInterval.TotalMinutes; }
             set { AutosaveInterval = TimeSpan.FromMinutes(value); }
         }
         
