@@ -12,9 +12,9 @@ namespace App.Docking
 	{
 		private readonly MainApplication owner;
 		private readonly TilePageSource pageSource;
-		private readonly Dictionary<string, int> TileNameToGroup = new Dictionary<string, int>();
-		private readonly Dictionary<string, Tuple<Color, Color>> RelativeValuesStyle = new Dictionary<string, Tuple<Color, Color>>();
-		private readonly Dictionary<string, string> FixedDateValues = new Dictionary<string, string>();
+		private readonly Dictionary<string, int> tileCounts = new Dictionary<string, int>();
+		private readonly Dictionary<string, Tuple<Color, Color>> groupColors = new Dictionary<string, Tuple<Color, Color>>();
+		private readonly Dictionary<string, string> tileGroups = new Dictionary<string, string>();
 
 		public CustomTileContainer(MainApplication owner, TilePageSource pageSource)
 		{
@@ -63,7 +63,7 @@ namespace App.Docking
 		{
 			get
 			{
-				if (FixedDateValues.Any(entry => entry.Key != entry.Value) || RelativeValuesStyle.Any(IsStyleChanged))
+				if (tileGroups.Any(entry => entry.Key != entry.Value) || groupColors.Any(IsStyleChanged))
 					return NumericConstants.GetInt(9416) != 0;
 				List<string> sourceGroups = pageSource.Items
 					.Where(tile => (string.IsNullOrEmpty(tile.Group) ? 1 : 0) == NumericConstants.GetInt(14956))
@@ -85,38 +85,38 @@ namespace App.Docking
 				using (TileEditor editor = new TileEditor(owner))
 				{
 					string tileName = Convert.ToString(e.Tile.Tag);
-					string groupName = FixedDateValues.ContainsKey(tileName) ? FixedDateValues[tileName] : tileName;
+					string groupName = tileGroups.ContainsKey(tileName) ? tileGroups[tileName] : tileName;
 					editor.GroupName = groupName;
-					if (!RelativeValuesStyle.ContainsKey(groupName))
-						RelativeValuesStyle.Add(groupName, Tuple.Create(Color.Empty, Color.Empty));
-					editor.TileBackColor = RelativeValuesStyle[groupName].Item1;
-					editor.TileForeColor = RelativeValuesStyle[groupName].Item2;
+					if (!groupColors.ContainsKey(groupName))
+						groupColors.Add(groupName, Tuple.Create(Color.Empty, Color.Empty));
+					editor.TileBackColor = groupColors[groupName].Item1;
+					editor.TileForeColor = groupColors[groupName].Item2;
 					if ((int)FlyoutDialogs.ShowFlyoutConfirm(owner.MainForm, editor, MainApplication.StringResources.GetString(ResourceKeys.GetString(28882)), string.Empty) != NumericConstants.GetInt(9420))
 						return;
 					if (string.IsNullOrEmpty(editor.GroupName))
 						return;
-					if (!RelativeValuesStyle.ContainsKey(editor.GroupName))
-						RelativeValuesStyle.Add(editor.GroupName, Tuple.Create(editor.TileBackColor, editor.TileForeColor));
+					if (!groupColors.ContainsKey(editor.GroupName))
+						groupColors.Add(editor.GroupName, Tuple.Create(editor.TileBackColor, editor.TileForeColor));
 					else
-						RelativeValuesStyle[editor.GroupName] = Tuple.Create(editor.TileBackColor, editor.TileForeColor);
-					if (!FixedDateValues.ContainsKey(tileName))
-						FixedDateValues.Add(tileName, editor.GroupName);
+						groupColors[editor.GroupName] = Tuple.Create(editor.TileBackColor, editor.TileForeColor);
+					if (!tileGroups.ContainsKey(tileName))
+						tileGroups.Add(tileName, editor.GroupName);
 					else
-						FixedDateValues[tileName] = editor.GroupName;
+						tileGroups[tileName] = editor.GroupName;
 					List<BaseTile> mergedTiles = Items.Where(tile =>
 					{
 						if (tile.Equals(e.Tile))
 							return NumericConstants.GetInt(14976) != 0;
 						string name = Convert.ToString(tile.Tag);
-						return string.Equals(editor.GroupName, FixedDateValues.ContainsKey(name) ? FixedDateValues[name] : name);
+						return string.Equals(editor.GroupName, tileGroups.ContainsKey(name) ? tileGroups[name] : name);
 					}).ToList();
 					foreach (BaseTile tile in mergedTiles)
 					{
 						tileName = Convert.ToString(tile.Tag);
-						if (RelativeValuesStyle.ContainsKey(tileName) && tileName != editor.GroupName)
-							RelativeValuesStyle.Remove(tileName);
-						if (FixedDateValues.ContainsKey(tileName))
-							FixedDateValues[tileName] = editor.GroupName;
+						if (groupColors.ContainsKey(tileName) && tileName != editor.GroupName)
+							groupColors.Remove(tileName);
+						if (tileGroups.ContainsKey(tileName))
+							tileGroups[tileName] = editor.GroupName;
 						Items.Remove(tile);
 					}
 				}
@@ -147,9 +147,9 @@ namespace App.Docking
 
 		public void RebuildGroups()
 		{
-			TileNameToGroup.Clear();
-			RelativeValuesStyle.Clear();
-			FixedDateValues.Clear();
+			tileCounts.Clear();
+			groupColors.Clear();
+			tileGroups.Clear();
 			bool isUpdateLocked = IsUpdateLocked;
 			if (!isUpdateLocked)
 				BeginUpdate();
@@ -164,13 +164,13 @@ namespace App.Docking
 				{
 					if (pageSource.RelativeValuesStyle.ContainsKey(groupName))
 					{
-						if (!RelativeValuesStyle.ContainsKey(groupName))
-							RelativeValuesStyle.Add(groupName, pageSource.RelativeValuesStyle[groupName]);
+						if (!groupColors.ContainsKey(groupName))
+							groupColors.Add(groupName, pageSource.RelativeValuesStyle[groupName]);
 					}
-					if (!TileNameToGroup.ContainsKey(groupName))
-						TileNameToGroup.Add(groupName, groups[groupName].Count);
-					if (!FixedDateValues.ContainsKey(groupName))
-						FixedDateValues.Add(groupName, groupName);
+					if (!tileCounts.ContainsKey(groupName))
+						tileCounts.Add(groupName, groups[groupName].Count);
+					if (!tileGroups.ContainsKey(groupName))
+						tileGroups.Add(groupName, groupName);
 					Tile tile = new Tile();
 					tile.Group = string.Empty;
 					tile.Tag = groupName;
@@ -201,16 +201,16 @@ namespace App.Docking
 				foreach (BaseTile groupTile in Items)
 				{
 					string tileName = Convert.ToString(groupTile.Tag);
-					string groupName = FixedDateValues.ContainsKey(tileName) ? FixedDateValues[tileName] : tileName;
+					string groupName = tileGroups.ContainsKey(tileName) ? tileGroups[tileName] : tileName;
 					if (!pageSource.RelativeValuesStyle.ContainsKey(groupName))
 						pageSource.RelativeValuesStyle.Add(groupName, Tuple.Create(Color.Empty, Color.Empty));
-					if (RelativeValuesStyle.ContainsKey(groupName))
-						pageSource.RelativeValuesStyle[groupName] = RelativeValuesStyle[groupName];
+					if (groupColors.ContainsKey(groupName))
+						pageSource.RelativeValuesStyle[groupName] = groupColors[groupName];
 					foreach (BaseTile tile in groupedTiles)
 					{
-						if (FixedDateValues.ContainsKey(tile.Group))
+						if (tileGroups.ContainsKey(tile.Group))
 						{
-							if (FixedDateValues[tile.Group] == groupName)
+							if (tileGroups[tile.Group] == groupName)
 							{
 								Tile newTile = new Tile();
 								newTile.Group = groupName;
@@ -244,7 +244,7 @@ namespace App.Docking
 					foreach (BaseTile tile in groups[groupKey])
 					{
 						string name = Convert.ToString(tile.Tag);
-						name = FixedDateValues.ContainsKey(name) ? FixedDateValues[name] : name;
+						name = tileGroups.ContainsKey(name) ? tileGroups[name] : name;
 						int count = GetTileCount(name);
 						TileStyler.StyleTileItemWithImage(tile, owner.LogoImage, name, count, groups[groupKey].IndexOf(tile) + NumericConstants.GetInt(9428), GetTileForeColor(name), GetTileBackColor(name));
 					}
@@ -276,15 +276,15 @@ namespace App.Docking
 				foreach (BaseTile tile in checkedTiles)
 				{
 					string tileName = Convert.ToString(tile.Tag);
-					string groupName = FixedDateValues.ContainsKey(tileName) ? FixedDateValues[tileName] : tileName;
-					if (TileNameToGroup.ContainsKey(tileName))
-						TileNameToGroup.Remove(tileName);
-					if (RelativeValuesStyle.ContainsKey(tileName))
-						RelativeValuesStyle.Remove(tileName);
-					if (FixedDateValues.ContainsKey(tileName))
-						FixedDateValues.Remove(tileName);
-					foreach (string key in FixedDateValues.Where(entry => entry.Value == groupName).Select(entry => entry.Key).ToList())
-						FixedDateValues.Remove(key);
+					string groupName = tileGroups.ContainsKey(tileName) ? tileGroups[tileName] : tileName;
+					if (tileCounts.ContainsKey(tileName))
+						tileCounts.Remove(tileName);
+					if (groupColors.ContainsKey(tileName))
+						groupColors.Remove(tileName);
+					if (tileGroups.ContainsKey(tileName))
+						tileGroups.Remove(tileName);
+					foreach (string key in tileGroups.Where(entry => entry.Value == groupName).Select(entry => entry.Key).ToList())
+						tileGroups.Remove(key);
 					Items.Remove(tile);
 				}
 			}
@@ -319,25 +319,25 @@ namespace App.Docking
 					checkedTiles.AddRange(Items.Except(checkedTiles).Where(tile =>
 					{
 						string name = Convert.ToString(tile.Tag);
-						return string.Equals(editor.GroupName, FixedDateValues.ContainsKey(name) ? FixedDateValues[name] : name);
+						return string.Equals(editor.GroupName, tileGroups.ContainsKey(name) ? tileGroups[name] : name);
 					}));
 					foreach (BaseTile tile in checkedTiles)
 					{
 						string tileName = Convert.ToString(tile.Tag);
-						if (RelativeValuesStyle.ContainsKey(tileName))
-							RelativeValuesStyle.Remove(tileName);
-						if (FixedDateValues.ContainsKey(tileName))
-							FixedDateValues[tileName] = editor.GroupName;
+						if (groupColors.ContainsKey(tileName))
+							groupColors.Remove(tileName);
+						if (tileGroups.ContainsKey(tileName))
+							tileGroups[tileName] = editor.GroupName;
 						Items.Remove(tile);
 					}
-					if (!RelativeValuesStyle.ContainsKey(editor.GroupName))
-						RelativeValuesStyle.Add(editor.GroupName, Tuple.Create(editor.TileBackColor, editor.TileForeColor));
+					if (!groupColors.ContainsKey(editor.GroupName))
+						groupColors.Add(editor.GroupName, Tuple.Create(editor.TileBackColor, editor.TileForeColor));
 					else
-						RelativeValuesStyle[editor.GroupName] = Tuple.Create(editor.TileBackColor, editor.TileForeColor);
-					if (!FixedDateValues.ContainsKey(editor.GroupName))
-						FixedDateValues.Add(editor.GroupName, editor.GroupName);
+						groupColors[editor.GroupName] = Tuple.Create(editor.TileBackColor, editor.TileForeColor);
+					if (!tileGroups.ContainsKey(editor.GroupName))
+						tileGroups.Add(editor.GroupName, editor.GroupName);
 					else
-						FixedDateValues[editor.GroupName] = editor.GroupName;
+						tileGroups[editor.GroupName] = editor.GroupName;
 					Tile groupTile = new Tile();
 					groupTile.Group = string.Empty;
 					groupTile.Tag = editor.GroupName;
@@ -354,7 +354,7 @@ namespace App.Docking
 
 		private Color GetTileBackColor(string name)
 		{
-			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item1;
+			Color color = !groupColors.ContainsKey(name) ? Color.Empty : groupColors[name].Item1;
 			if (color.ToArgb() == 0)
 				color = owner.ItemAppearance.Normal.BackColor;
 			if (color.ToArgb() == 0)
@@ -364,7 +364,7 @@ namespace App.Docking
 
 		private Color GetTileForeColor(string name)
 		{
-			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item2;
+			Color color = !groupColors.ContainsKey(name) ? Color.Empty : groupColors[name].Item2;
 			if (color.ToArgb() == 0)
 				color = owner.ItemAppearance.Normal.ForeColor;
 			if (color.ToArgb() == 0)
@@ -374,8 +374,8 @@ namespace App.Docking
 
 		private int GetTileCount(string name)
 		{
-			List<string> names = FixedDateValues.Where(entry => entry.Value == name).Select(entry => entry.Key).ToList();
-			return TileNameToGroup.Where(entry => names.Contains(entry.Key)).Sum(entry => entry.Value);
+			List<string> names = tileGroups.Where(entry => entry.Value == name).Select(entry => entry.Key).ToList();
+			return tileCounts.Where(entry => names.Contains(entry.Key)).Sum(entry => entry.Value);
 		}
 
 		private bool IsStyleChanged(KeyValuePair<string, Tuple<Color, Color>> entry)

@@ -55,7 +55,7 @@ namespace App.Docking
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithValue(ex, type, (object)nested);
+                ExceptionLogger.LogErrorWithValue(ex, type, nested);
                 throw;
             }
         }
@@ -121,7 +121,7 @@ namespace App.Docking
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogErrorWithValues(ex, method, stringBuilder, genericArguments, (object)i, parameters, (object)j, text);
+                ExceptionLogger.LogErrorWithValues(ex, method, stringBuilder, genericArguments, i, parameters, j, text);
                 throw;
             }
         }
@@ -161,7 +161,7 @@ namespace App.Docking
             length = IsFile ? fileInfo.Length : NumericConstants.GetInt(14088);
             sizeText = ShellFileHelper.FormatFileSize(Length);
             lastWriteTime = IsFile ? fileInfo.LastWriteTime : DateTime.MinValue;
-            dateText = string.Format(ResourceKeys.GetString(31828), (object)LastWriteTime);
+            dateText = string.Format(ResourceKeys.GetString(31828), LastWriteTime);
         }
 
         public string FullPath
@@ -330,13 +330,13 @@ namespace App.Docking
             {
                 try
                 {
-                    var item = new string[NumericConstants.GetInt(14064)];
-                    item[NumericConstants.GetInt(14068)] = DirectoryName;
-                    item[NumericConstants.GetInt(14072)] = FileName;
-                    item[NumericConstants.GetInt(14076)] = Detail;
-                    item[NumericConstants.GetInt(14080)] = TypeName;
-                    item[NumericConstants.GetInt(14084)] = DateText;
-                    return item;
+                    var columns = new string[NumericConstants.GetInt(14064)];
+                    columns[NumericConstants.GetInt(14068)] = DirectoryName;
+                    columns[NumericConstants.GetInt(14072)] = FileName;
+                    columns[NumericConstants.GetInt(14076)] = Detail;
+                    columns[NumericConstants.GetInt(14080)] = TypeName;
+                    columns[NumericConstants.GetInt(14084)] = DateText;
+                    return columns;
                 }
                 catch (Exception ex)
                 {

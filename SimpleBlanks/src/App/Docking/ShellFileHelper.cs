@@ -17,125 +17,127 @@ namespace App.Docking {
         private static extern int SHGetImageList(int p0, ref Guid p1, out ShellFileHelper.IImageList p2);
         [DllImport("user32", EntryPoint = "DestroyIcon")]
         private static extern int DestroyIcon(IntPtr p0);
-        public static string GetFileTypeName(string e) {
-            ShellFileHelper.ShellFileInfo j = default(ShellFileHelper.ShellFileInfo);
-            string k = default(string);
+        public static string GetFileTypeName(string fileName) {
+            ShellFileHelper.ShellFileInfo fileInfo = default(ShellFileHelper.ShellFileInfo);
+            string typeName = default(string);
             try {
-                if (string.IsNullOrEmpty(e)) {
+                if (string.IsNullOrEmpty(fileName)) {
                     return string.Empty;
                 }
                 try {
-                    j = new ShellFileHelper.ShellFileInfo(NumericConstants.GetInt(13964) != 0);
-                    if (SHGetFileInfo(e, NumericConstants.GetInt(13968), ref j, (uint)Marshal.SizeOf(j), NumericConstants.GetInt(13972)) == IntPtr.Zero) {
-                        k = Regex.Replace(Path.GetExtension(e), @"^\.", string.Empty);
+                    fileInfo = new ShellFileHelper.ShellFileInfo(NumericConstants.GetInt(13964) != 0);
+                    if (SHGetFileInfo(fileName, NumericConstants.GetInt(13968), ref fileInfo, (uint)Marshal.SizeOf(fileInfo), NumericConstants.GetInt(13972)) == IntPtr.Zero) {
+                        typeName = Regex.Replace(Path.GetExtension(fileName), @"^\.", string.Empty);
                     } else {
-                        k = j.TypeName;
+                        typeName = fileInfo.TypeName;
                     }
                 } catch {
-                    k = e;
+                    typeName = fileName;
                 }
-                return k;
-            } catch (Exception v) {
-                ExceptionLogger.LogErrorWithState(v, e, j, k);
+                return typeName;
+            } catch (Exception ex) {
+                ExceptionLogger.LogErrorWithState(ex, fileName, fileInfo, typeName);
                 throw;
             }
         }
-        public static System.Drawing.Image GetFileIcon(string e, int j) {
-            IntPtr k = IntPtr.Zero;
-            Icon l = default(System.Drawing.Icon);
-            ShellFileHelper.ShellFileInfo m = default(ShellFileHelper.ShellFileInfo);
-            int n = 0;
-            Guid o = default(Guid);
-            ShellFileHelper.IImageList p = null;
-            System.Drawing.Image q = null;
+        public static System.Drawing.Image GetFileIcon(string path, int iconSize) {
+            IntPtr iconHandle = IntPtr.Zero;
+            Icon icon = default(System.Drawing.Icon);
+            ShellFileHelper.ShellFileInfo fileInfo = default(ShellFileHelper.ShellFileInfo);
+            int flags = 0;
+            Guid imageListId = default(Guid);
+            ShellFileHelper.IImageList imageList = null;
+            System.Drawing.Image image = null;
             try {
-                if (string.IsNullOrEmpty(e)) {
-                    e = ResourceKeys.GetString(31650);
+                if (string.IsNullOrEmpty(path)) {
+                    path = ResourceKeys.GetString(31650);
                 }
-                k = IntPtr.Zero;
-                l = AppIconHolder.AppIcon;
+                iconHandle = IntPtr.Zero;
+                icon = AppIconHolder.AppIcon;
                 try {
-                    m = new ShellFileHelper.ShellFileInfo(NumericConstants.GetInt(13976) != 0);
-                    n = NumericConstants.GetInt(13980) | j | NumericConstants.GetInt(13984);
-                    if (SHGetFileInfo(e, NumericConstants.GetInt(13988), ref m, (uint)Marshal.SizeOf(m), n) == IntPtr.Zero) {
-                        q = ImageHolder.Picture;
+                    fileInfo = new ShellFileHelper.ShellFileInfo(NumericConstants.GetInt(13976) != 0);
+                    flags = NumericConstants.GetInt(13980) | iconSize | NumericConstants.GetInt(13984);
+                    if (SHGetFileInfo(path, NumericConstants.GetInt(13988), ref fileInfo, (uint)Marshal.SizeOf(fileInfo), flags) == IntPtr.Zero) {
+                        image = ImageHolder.Picture;
                     } else {
-                        o = new Guid(ResourceKeys.GetString(31667));
-                        int aa = SHGetImageList(j, ref o, out p);
-                        int ab = p.ResolveHandle(m.IconIndex, NumericConstants.GetInt(13992), ref k);
-                        l = Icon.FromHandle(k);
-                        using (Icon r = l != null ? (Icon)l.Clone() : null)
-                            q = r != null ? r.ToBitmap() : ImageHolder.Picture;
+                        imageListId = new Guid(ResourceKeys.GetString(31667));
+                        SHGetImageList(iconSize, ref imageListId, out imageList);
+                        imageList.ResolveHandle(fileInfo.IconIndex, NumericConstants.GetInt(13992), ref iconHandle);
+                        icon = Icon.FromHandle(iconHandle);
+                        using (Icon iconCopy = icon != null ? (Icon)icon.Clone() : null)
+                            image = iconCopy != null ? iconCopy.ToBitmap() : ImageHolder.Picture;
                     }
                 } catch {
-                    q = ImageHolder.Picture;
+                    image = ImageHolder.Picture;
                 } finally {
-                    if (l != null) {
-                        l.Dispose();
+                    if (icon != null) {
+                        icon.Dispose();
                     }
-                    int ah = k != IntPtr.Zero ? DestroyIcon(k) : 0;
+                    if (iconHandle != IntPtr.Zero) {
+                        DestroyIcon(iconHandle);
+                    }
                 }
-                return q;
-            } catch (Exception ai) {
-                ExceptionLogger.LogErrorWithLocals(ai, e, j, k, l, m, n, o, p, q);
+                return image;
+            } catch (Exception ex) {
+                ExceptionLogger.LogErrorWithLocals(ex, path, iconSize, iconHandle, icon, fileInfo, flags, imageListId, imageList, image);
                 throw;
             }
         }
-        public static string FormatFileSize(long e) {
-            string j = null;
-            double k = 0;
-            string l = null;
+        public static string FormatFileSize(long size) {
+            string sign = null;
+            double value = 0;
+            string unit = null;
             try {
-                j = e >= NumericConstants.GetInt(13996) ? "" : ResourceKeys.GetString(1771);
-                k = Convert.ToDouble(e);
-                if (e >= NumericConstants.GetLong(14000)) {
-                    l = ResourceKeys.GetString(31740);
-                    k = e >> NumericConstants.GetInt(14008);
-                } else if (e >= NumericConstants.GetLong(14012)) {
-                    l = ResourceKeys.GetString(31745);
-                    k = e >> NumericConstants.GetInt(14020);
-                } else if (e >= NumericConstants.GetLong(14024)) {
-                    l = ResourceKeys.GetString(31750);
-                    k = e >> NumericConstants.GetInt(14032);
-                } else if (e >= NumericConstants.GetInt(14036)) {
-                    l = ResourceKeys.GetString(31755);
-                    k = e >> NumericConstants.GetInt(14040);
-                } else if (e >= NumericConstants.GetInt(14044)) {
-                    l = ResourceKeys.GetString(31760);
-                    k = e >> NumericConstants.GetInt(14048);
-                } else if (e >= NumericConstants.GetInt(14052)) {
-                    l = ResourceKeys.GetString(31765);
-                    k = e;
+                sign = size >= NumericConstants.GetInt(13996) ? "" : ResourceKeys.GetString(1771);
+                value = Convert.ToDouble(size);
+                if (size >= NumericConstants.GetLong(14000)) {
+                    unit = ResourceKeys.GetString(31740);
+                    value = size >> NumericConstants.GetInt(14008);
+                } else if (size >= NumericConstants.GetLong(14012)) {
+                    unit = ResourceKeys.GetString(31745);
+                    value = size >> NumericConstants.GetInt(14020);
+                } else if (size >= NumericConstants.GetLong(14024)) {
+                    unit = ResourceKeys.GetString(31750);
+                    value = size >> NumericConstants.GetInt(14032);
+                } else if (size >= NumericConstants.GetInt(14036)) {
+                    unit = ResourceKeys.GetString(31755);
+                    value = size >> NumericConstants.GetInt(14040);
+                } else if (size >= NumericConstants.GetInt(14044)) {
+                    unit = ResourceKeys.GetString(31760);
+                    value = size >> NumericConstants.GetInt(14048);
+                } else if (size >= NumericConstants.GetInt(14052)) {
+                    unit = ResourceKeys.GetString(31765);
+                    value = size;
                 } else {
-                    return string.Format(ResourceKeys.GetString(31770), j, k);
+                    return string.Format(ResourceKeys.GetString(31770), sign, value);
                 }
-                k /= NumericConstants.GetDouble(14056);
-                return string.Format(ResourceKeys.GetString(31797), j, k, l);
-            } catch (Exception ah) {
-                ExceptionLogger.LogErrorWithValues(ah, e, j, k, l);
+                value /= NumericConstants.GetDouble(14056);
+                return string.Format(ResourceKeys.GetString(31797), sign, value, unit);
+            } catch (Exception ex) {
+                ExceptionLogger.LogErrorWithValues(ex, size, sign, value, unit);
                 throw;
             }
         }
         private struct NativePoint {
             public int X;
             public int Y;
-            public NativePoint(int e, int j) {
-                X = e;
-                Y = j;
+            public NativePoint(int x, int y) {
+                X = x;
+                Y = y;
             }
-            public static System.Drawing.Point ToDrawingPoint(ShellFileHelper.NativePoint e) {
+            public static System.Drawing.Point ToDrawingPoint(ShellFileHelper.NativePoint point) {
                 try {
-                    return new Point(e.X, e.Y);
-                } catch (Exception k) {
-                    ExceptionLogger.LogError(k, e);
+                    return new Point(point.X, point.Y);
+                } catch (Exception ex) {
+                    ExceptionLogger.LogError(ex, point);
                     throw;
                 }
             }
-            public static ShellFileHelper.NativePoint FromDrawingPoint(Point e) {
+            public static ShellFileHelper.NativePoint FromDrawingPoint(Point point) {
                 try {
-                    return new NativePoint(e.X, e.Y);
-                } catch (Exception m) {
-                    ExceptionLogger.LogError(m, e);
+                    return new NativePoint(point.X, point.Y);
+                } catch (Exception ex) {
+                    ExceptionLogger.LogError(ex, point);
                     throw;
                 }
             }
