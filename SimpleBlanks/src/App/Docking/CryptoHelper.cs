@@ -6,10 +6,10 @@ using System.Security.Cryptography;
 
 namespace App.Docking
 {
-	internal class FlagValue : ValueBase
+	internal class AsymmetricKey : ValueBase
 	{
 		#region Constructors: Assembly
-		internal FlagValue(bool IsPrivate)
+		internal AsymmetricKey(bool IsPrivate)
 		{
 			isPrivate = IsPrivate;
 		}
@@ -36,7 +36,7 @@ namespace App.Docking
 	internal sealed class SplitResult
 	{
 		#region Constructors: Assembly
-		internal SplitResult(FlagValue PublicPart, FlagValue PrivatePart)
+		internal SplitResult(AsymmetricKey PublicPart, AsymmetricKey PrivatePart)
 		{
 			if (PublicPart.IsPrivate) {
 				throw new ArgumentException(ResourceKeys.GetString(39340), ResourceKeys.GetString(39383));
@@ -53,13 +53,13 @@ namespace App.Docking
 		#endregion
 
 		#region Properties: Assembly
-		internal FlagValue PublicPart {
+		internal AsymmetricKey PublicPart {
 			get {
 				return publicPart;
 			}
 		}
 
-		internal FlagValue PrivatePart {
+		internal AsymmetricKey PrivatePart {
 			get {
 				return privatePart;
 			}
@@ -68,8 +68,8 @@ namespace App.Docking
 		#endregion
 
 		#region Fields: Private
-		private readonly FlagValue publicPart;
-		private readonly FlagValue privatePart;
+		private readonly AsymmetricKey publicPart;
+		private readonly AsymmetricKey privatePart;
 		#endregion
 	}
 
@@ -77,35 +77,35 @@ namespace App.Docking
 	internal sealed class KeyPairFactory
 	{
 		#region Methods: Assembly
-		internal void Initialize(RandomSource Param)
+		internal void Initialize(RandomSource Source)
 		{
-			var fLowParam = Param as SeededRandomSource;
+			var fRsaParameters = Source as RsaKeyGenerationParameters;
 
-			if (fLowParam != null) {
-				parameters = fLowParam;
+			if (fRsaParameters != null) {
+				parameters = fRsaParameters;
 			} else {
-				parameters = new SeededRandomSource(DefaultExponent, Param.Rng, Param.KeyBitLength, 32 / 8);
+				parameters = new RsaKeyGenerationParameters(DefaultExponent, Source.Rng, Source.KeyBitLength, 32 / 8);
 			}
 		}
 
 
 		internal SplitResult CreateKeyPair()
 		{
-			BigNumber fVar1, fVar2, fVar3, fVar4, fVar5, fVar6, fVar7, fVar8;
-			int fInt1, fInt2;
-			BigNumber fLowVar1, fLowVar2, fLowVar3;
+			BigNumber fP, fQ, fModulus, fQInv, fExponent, fPMinusOne, fQMinusOne, fTemp;
+			int fPBitLength, fQBitLength;
+			BigNumber fDQ, fDP, fPrivateExponent;
 
-			fInt1 = (parameters.KeyBitLength + 1) / 2;
-			fInt2 = parameters.KeyBitLength - fInt1;
+			fPBitLength = (parameters.KeyBitLength + 1) / 2;
+			fQBitLength = parameters.KeyBitLength - fPBitLength;
 
-			fVar5 = parameters.Exponent;
+			fExponent = parameters.Exponent;
 
 			while (true) {
-				fVar1 = new BigNumber(fInt1, 1, parameters.Rng);
+				fP = new BigNumber(fPBitLength, 1, parameters.Rng);
 
-				if (!(fVar1.Mod(fVar5) == BigNumber.One)) {
-					if (fVar1.IsProbablePrime(parameters.Certainty) == true) {
-						if (fVar5.Gcd(fVar1.Subtract(BigNumber.One)) == BigNumber.One) {
+				if (!(fP.Mod(fExponent) == BigNumber.One)) {
+					if (fP.IsProbablePrime(parameters.Certainty) == true) {
+						if (fExponent.Gcd(fP.Subtract(BigNumber.One)) == BigNumber.One) {
 							break;
 						}
 					}
@@ -113,45 +113,45 @@ namespace App.Docking
 			}
 
 			while (true) {
-				fVar2 = new BigNumber(fInt2, 3, parameters.Rng);
+				fQ = new BigNumber(fQBitLength, 3, parameters.Rng);
 
-				if (fVar2 != fVar1)
+				if (fQ != fP)
 
-					if (!(fVar2.Mod(fVar5) == BigNumber.One)) {
-						if (fVar2.IsProbablePrime(parameters.Certainty) == true) {
-							if (fVar5.Gcd(fVar2.Subtract(BigNumber.One)) == BigNumber.One) {
-								fVar3 = fVar1.Multiply(fVar2);
+					if (!(fQ.Mod(fExponent) == BigNumber.One)) {
+						if (fQ.IsProbablePrime(parameters.Certainty) == true) {
+							if (fExponent.Gcd(fQ.Subtract(BigNumber.One)) == BigNumber.One) {
+								fModulus = fP.Multiply(fQ);
 
-								if (fVar3.BitLength == parameters.KeyBitLength) {
+								if (fModulus.BitLength == parameters.KeyBitLength) {
 									break;
 								}
 
-								fVar1 = fVar1.Max(fVar2);
+								fP = fP.Max(fQ);
 							}
 						}
 					}
 			}
 
-			if (fVar1.CompareTo(fVar2) < 0) {
-				fVar8 = fVar1;
-				fVar1 = fVar2;
-				fVar2 = fVar8;
+			if (fP.CompareTo(fQ) < 0) {
+				fTemp = fP;
+				fP = fQ;
+				fQ = fTemp;
 			}
 
-			fVar6 = fVar1.Subtract(BigNumber.One);
-			fVar7 = fVar2.Subtract(BigNumber.One);
-			fVar8 = fVar6.Multiply(fVar7);
-			fLowVar3 = fVar5.ModInverse(fVar8);
-			fLowVar2 = fLowVar3.Remainder(fVar6);
-			fLowVar1 = fLowVar3.Remainder(fVar7);
-			fVar4 = fVar2.ModInverse(fVar1);
+			fPMinusOne = fP.Subtract(BigNumber.One);
+			fQMinusOne = fQ.Subtract(BigNumber.One);
+			fTemp = fPMinusOne.Multiply(fQMinusOne);
+			fPrivateExponent = fExponent.ModInverse(fTemp);
+			fDP = fPrivateExponent.Remainder(fPMinusOne);
+			fDQ = fPrivateExponent.Remainder(fQMinusOne);
+			fQInv = fQ.ModInverse(fP);
 
-			return new SplitResult(new KeyParameters(false, fVar3, fVar5), new KeyMaterial(fVar3, fVar5, fLowVar3, fVar1, fVar2, fLowVar2, fLowVar1, fVar4));
+			return new SplitResult(new KeyParameters(false, fModulus, fExponent), new KeyMaterial(fModulus, fExponent, fPrivateExponent, fP, fQ, fDP, fDQ, fQInv));
 		}
 		#endregion
 
 		#region Fields: Private
-		private SeededRandomSource parameters;
+		private RsaKeyGenerationParameters parameters;
 		private static readonly BigNumber DefaultExponent = BigNumber.ValueOf(NumericConstants.GetInt(27368));
 		#endregion
 	}
@@ -198,13 +198,13 @@ namespace App.Docking
 	}
 
 
-	internal sealed class SeededRandomSource : RandomSource
+	internal sealed class RsaKeyGenerationParameters : RandomSource
 	{
 		#region Constructors: Assembly
-		internal SeededRandomSource(BigNumber U, RNGCryptoServiceProvider RNG, int KeyBitLength, int Certainty) :
+		internal RsaKeyGenerationParameters(BigNumber Exponent, RNGCryptoServiceProvider RNG, int KeyBitLength, int Certainty) :
 			base(RNG, KeyBitLength)
 		{
-			exponent = U;
+			exponent = Exponent;
 			certainty = Certainty;
 		}
 
@@ -232,14 +232,14 @@ namespace App.Docking
 		#endregion
 	}
 
-	internal class KeyParameters : FlagValue
+	internal class KeyParameters : AsymmetricKey
 	{
 		#region Constructors: Assembly
-		internal KeyParameters(bool IsPrivate, BigNumber u, BigNumber mu) :
+		internal KeyParameters(bool IsPrivate, BigNumber Modulus, BigNumber Exponent) :
 			base(IsPrivate)
 		{
-			publicKey = u;
-			privateKey = mu;
+			modulus = Modulus;
+			exponent = Exponent;
 		}
 
 		#endregion
@@ -247,64 +247,64 @@ namespace App.Docking
 		#region Properties: Assembly
 		internal BigNumber PublicKey {
 			get {
-				return publicKey;
+				return modulus;
 			}
 		}
 
 
 		internal BigNumber PrivateKey {
 			get {
-				return privateKey;
+				return exponent;
 			}
 		}
 
 		#endregion
 		#region Methods: Internal
-		internal static int WriteBlock(Byte[] InB, Byte[] Bytes, int Offset)
+		internal static int WriteBlock(Byte[] Block, Byte[] Bytes, int Offset)
 		{
-			Byte[] B1;
+			Byte[] fLengthBytes;
 
-			B1 = BitConverter.GetBytes((short)InB.Length);
-			B1.CopyTo(Bytes, Offset);
+			fLengthBytes = BitConverter.GetBytes((short)Block.Length);
+			fLengthBytes.CopyTo(Bytes, Offset);
 			Offset += 4;
-			InB.CopyTo(Bytes, Offset);
-			Offset += InB.Length;
+			Block.CopyTo(Bytes, Offset);
+			Offset += Block.Length;
 			return Offset;
 		}
 
 
 		internal static Byte[] ReadBlock(Byte[] Bytes, ref int Offset)
 		{
-			int fInt;
-			Byte[] fRes;
+			int fLength;
+			Byte[] fBlock;
 
-			fInt = BitConverter.ToInt32(Bytes, Offset);
+			fLength = BitConverter.ToInt32(Bytes, Offset);
 			Offset += 4;
-			fRes = new Byte[fInt];
-			Array.Copy(Bytes, Offset, fRes, 0, fInt);
-			Offset += fInt;
+			fBlock = new Byte[fLength];
+			Array.Copy(Bytes, Offset, fBlock, 0, fLength);
+			Offset += fLength;
 
-			return fRes;
+			return fBlock;
 		}
 
 
 		internal static KeyParameters Parse(Byte[] Bytes)
 		{
-			int fInt = 0;
-			Byte[] fNBitBytes, fMuBitBytes;
+			int fOffset = 0;
+			Byte[] fModulusBytes, fExponentBytes;
 
-			fInt = 1;
-			fNBitBytes = ReadBlock(Bytes, ref fInt);
-			fMuBitBytes = ReadBlock(Bytes, ref fInt);
+			fOffset = 1;
+			fModulusBytes = ReadBlock(Bytes, ref fOffset);
+			fExponentBytes = ReadBlock(Bytes, ref fOffset);
 
-			return new KeyParameters(false, new BigNumber(1, fNBitBytes), new BigNumber(1, fMuBitBytes));
+			return new KeyParameters(false, new BigNumber(1, fModulusBytes), new BigNumber(1, fExponentBytes));
 		}
 
 		#endregion
 
 		#region Fields: Assembly
-		internal readonly BigNumber publicKey;
-		internal readonly BigNumber privateKey;
+		internal readonly BigNumber modulus;
+		internal readonly BigNumber exponent;
 		#endregion
 	}
 }

@@ -11,9 +11,9 @@ namespace App.Docking
 	internal sealed class ResourceBuffer {
 		internal MemoryStream memoryStream;
 		internal byte[] cachedBytes;
-		internal byte[] headerBytes = new byte[NumericConstants.GetInt(25412)];
-		private  static  byte[] fkeySignature = Encoding.UTF8.GetBytes("#cs_key_signature#");
-		private  static  byte[] fSignatureKey = Encoding.UTF8.GetBytes("#cs_sign_key#");
+		internal byte[] encodingBuffer = new byte[NumericConstants.GetInt(25412)];
+		private  static  byte[] fEntrySeparator = Encoding.UTF8.GetBytes("#cs_key_signature#");
+		private  static  byte[] fEmptyEntryMarker = Encoding.UTF8.GetBytes("#cs_sign_key#");
 		
 		
 		internal ResourceBuffer(){
@@ -27,13 +27,13 @@ namespace App.Docking
 		/// <param name="sValue"></param>
 		 internal    void WriteEntry(String sValue){
 			if(sValue == null){
-				this.memoryStream.Write(fkeySignature, 0, fkeySignature.Length);
+				this.memoryStream.Write(fEntrySeparator, 0, fEntrySeparator.Length);
 				return;
 			}
 			
 			if(sValue.Length == 0){
-				this.memoryStream.Write(fSignatureKey, 0, fSignatureKey.Length);
-				this.memoryStream.Write(fkeySignature, 0, fkeySignature.Length);
+				this.memoryStream.Write(fEmptyEntryMarker, 0, fEmptyEntryMarker.Length);
+				this.memoryStream.Write(fEntrySeparator, 0, fEntrySeparator.Length);
 				return;
 			}
 			
@@ -45,12 +45,12 @@ namespace App.Docking
 			
 			sValue = NameNormalizer.Normalize(sValue);
 			int iSize = Encoding.UTF8.GetByteCount(sValue);
-			if(iSize > this.headerBytes.Length){
-				this.headerBytes = new byte[Math.Max(iSize, this.headerBytes.Length * NumericConstants.GetInt(25388))];
+			if(iSize > this.encodingBuffer.Length){
+				this.encodingBuffer = new byte[Math.Max(iSize, this.encodingBuffer.Length * NumericConstants.GetInt(25388))];
 			}
-			int iBytesCount = Encoding.UTF8.GetBytes(sValue, 0, sValue.Length, this.headerBytes, 0);
-			this.memoryStream.Write(this.headerBytes, 0, iBytesCount);
-			this.memoryStream.Write(fkeySignature, 0, fkeySignature.Length);
+			int iBytesCount = Encoding.UTF8.GetBytes(sValue, 0, sValue.Length, this.encodingBuffer, 0);
+			this.memoryStream.Write(this.encodingBuffer, 0, iBytesCount);
+			this.memoryStream.Write(fEntrySeparator, 0, fEntrySeparator.Length);
 		}
 		
 		
