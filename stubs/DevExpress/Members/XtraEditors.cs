@@ -21,6 +21,7 @@ namespace DevExpress.XtraEditors
 	public partial class TileItemProperties
 	{
 		public DefaultBoolean AllowSelectAnimation { get; set; }
+		public DefaultBoolean AllowAnimation { get; set; }
 	}
 }
 
@@ -31,6 +32,12 @@ namespace DevExpress.XtraEditors.Repository
 		public TextEditStyles TextEditStyle { get; set; }
 		public bool AllowEditDays { get; set; } = true;
 		public bool AllowEditSeconds { get; set; } = true;
+		public bool AllowEditHours { get; set; } = true;
+		public bool AllowEditMinutes { get; set; } = true;
+		public int MaxDays { get; set; }
+		public int MaxHours { get; set; }
+		public int MaxMinutes { get; set; }
+		public int MaxSeconds { get; set; }
 	}
 
 	public partial class RepositoryItemColorPickEdit : RepositoryItemButtonEdit
@@ -43,6 +50,14 @@ namespace DevExpress.XtraEditors.Repository
 		public ColorText ColorText { get; set; }
 		public bool ShowColorTooltip { get; set; } = true;
 		public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+		public bool ShowCustomColors { get; set; } = true;
+		public bool ShowWebColors { get; set; } = true;
+		public ShowDropDown ShowDropDown { get; set; }
+		public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
+		public bool ShowGradientColors { get; set; } = true;
+		public bool ShowWebSafeColors { get; set; } = true;
+		public bool ShowStandardColors { get; set; } = true;
+		public bool ShowColorSlider { get; set; } = true;
 	}
 
 	public partial class ColorDialogOptions
@@ -51,81 +66,32 @@ namespace DevExpress.XtraEditors.Repository
 		public Color[] CustomColors { get; set; } = new Color[0];
 		public bool ShowPreview { get; set; } = true;
 		public ShowArrows ShowArrows { get; set; }
+		public bool ShowMakeWebSafeButton { get; set; } = true;
+		public ShowTabs ShowTabs { get; set; }
 	}
 }
 
-namespace DevExpress.XtraBars.Ribbon
+namespace DevExpress.XtraEditors.Controls
 {
-	public partial class RibbonControl
+	public partial class Localizer
 	{
-		public bool AutoSizeItems { get; set; }
-		public bool ShowMoreCommandsButton { get; set; }
-		public DefaultBoolean ShowApplicationButton { get; set; }
-		public bool ShowSearchItem { get; set; }
-		public bool AllowCustomization { get; set; } = true;
-
-		System.EventHandler selectedPageChanged;
-
-		public event System.EventHandler SelectedPageChanged
+		public virtual string GetLocalizedString(StringId id)
 		{
-			add
+			switch (id)
 			{
-				if (selectedPageChanged == null) tabs.SelectedIndexChanged += OnTabsSelectedIndexChanged;
-				selectedPageChanged += value;
+				case StringId.OK: return "OK";
+				case StringId.Cancel: return "Cancel";
+				case StringId.CaptionError: return "Error";
+				case StringId.TimeSpanEditDaysShort: return "d";
+				case StringId.TimeSpanEditHoursShort: return "h";
+				case StringId.TimeSpanEditMinutesShort: return "min";
+				case StringId.TimeSpanEditSecondsShort: return "s";
+				case StringId.TimeSpanEditDays: return "days";
+				case StringId.TimeSpanEditHours: return "hours";
+				case StringId.TimeSpanEditMinutes: return "minutes";
+				case StringId.TimeSpanEditSeconds: return "seconds";
+				default: return string.Empty;
 			}
-			remove { selectedPageChanged -= value; }
 		}
-
-		void OnTabsSelectedIndexChanged(object sender, System.EventArgs e) => selectedPageChanged?.Invoke(this, System.EventArgs.Empty);
-	}
-}
-
-namespace DevExpress.XtraBars.Docking2010.Views
-{
-	public partial class DocumentProperties
-	{
-		public bool AllowTabReordering { get; set; } = true;
-		public bool ShowPinButton { get; set; } = true;
-	}
-}
-
-namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
-{
-	public partial class TabbedView
-	{
-		public DefaultBoolean AllowResetLayout { get; set; }
-	}
-
-	public partial class DocumentGroupProperties
-	{
-		public bool HeaderAutoFill { get; set; }
-	}
-}
-
-namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
-{
-	public abstract partial class DocumentSelector : DocumentGroup { }
-
-	public partial class WindowsUIView
-	{
-		public PageProperties PageProperties { get; } = new PageProperties();
-	}
-
-	public partial class PageProperties : ContentContainerDefaultProperties { }
-
-	public partial class TileContainerProperties
-	{
-		public bool ShowGroupText { get; set; } = true;
-		public VertAlignment VerticalContentAlignment { get; set; }
-	}
-
-	public partial class SplashScreenProperties
-	{
-		public bool ShowImage { get; set; } = true;
-	}
-
-	public partial class LoadingIndicatorProperties
-	{
-		public bool ShowDescription { get; set; } = true;
 	}
 }
