@@ -429,13 +429,13 @@ namespace App.Docking {
         private DevExpress.XtraRichEdit.UI.CaptionsRibbonPageGroup captionsGroup;
         private DevExpress.Snap.Extensions.SnapBarController barController;
         private DevExpress.XtraSpellChecker.SpellChecker spellChecker;
-        private MainApplication commandHandler;
-        private DevExpress.XtraBars.Docking2010.Views.BaseDocument activeDocument;
-        private static int instanceCount;
-        private System.Nullable<int> pendingCount;
+        private MainApplication application;
+        private DevExpress.XtraBars.Docking2010.Views.BaseDocument document;
+        private static int newDocumentCount;
+        private System.Nullable<int> newDocumentNumber;
         private System.Drawing.Image flagImage;
-        private bool isInitialized;
-        private System.EventHandler documentChangedHandler;
+        private bool wasModified;
+        private System.EventHandler initializedHandler;
         private bool isReady;
     }
 }

@@ -11,12 +11,12 @@ namespace App.Docking
 
 		public MainApplication Host
 		{
-			get { return commandHandler; }
+			get { return application; }
 		}
 
 		public BaseDocument BaseDoc
 		{
-			get { return activeDocument; }
+			get { return document; }
 		}
 
 		public string FileName
@@ -27,10 +27,10 @@ namespace App.Docking
 
 		public string DefaultFileName
 		{
-			get { return FullFilename; }
+			get { return NewDocumentName; }
 		}
 
-		public ObservableValue SourceControl
+		public ObservableValue DocumentInfo
 		{
 			get { return BlankDocument; }
 		}
@@ -46,8 +46,8 @@ namespace App.Docking
 
 		event EventHandler IDocumentEditor.Initialized
 		{
-			add { documentChangedHandler += value; }
-			remove { documentChangedHandler -= value; }
+			add { initializedHandler += value; }
+			remove { initializedHandler -= value; }
 		}
 
 		bool IDocumentEditor.IsInitialized
@@ -62,7 +62,7 @@ namespace App.Docking
 
 		bool IDocumentEditor.IsModified
 		{
-			get { return IsEditable; }
+			get { return IsModified; }
 		}
 
 		bool IDocumentEditor.ShowsContextTools
@@ -102,12 +102,12 @@ namespace App.Docking
 
 		#endregion IDocumentEditor
 
-		private sealed class DocumentLoadState
+		private sealed class LoadedDictionary
 		{
 			public DocumentEditorPanel Owner;
 			public ISpellCheckerDictionary Dictionary;
 
-			internal void ApplySpellCheckerCulture()
+			internal void AddToSpellChecker()
 			{
 				if (!Owner.spellChecker.Dictionaries.Contains(Dictionary))
 					Owner.spellChecker.Dictionaries.Add(Dictionary);

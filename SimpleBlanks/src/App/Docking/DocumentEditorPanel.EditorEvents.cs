@@ -48,12 +48,12 @@ namespace App.Docking
         /// Gets the main application.
         /// </summary>
         /// <value>The main application.</value>
-        public MainApplication DocumentViewer { get { return commandHandler; } }
+        public MainApplication Application { get { return application; } }
         /// <summary>
         /// Gets the base document.
         /// </summary>
         /// <value>The base document.</value>
-        public DevExpress.XtraBars.Docking2010.Views.BaseDocument BaseDocument { get { return activeDocument; } }
+        public DevExpress.XtraBars.Docking2010.Views.BaseDocument BaseDocument { get { return document; } }
         /// <summary>
         /// Gets the blank document.
         /// </summary>
@@ -75,22 +75,22 @@ namespace App.Docking
         /// Gets the default name of a new document.
         /// </summary>
         /// <value>The default document name.</value>
-        private string FullFilename
+        private string NewDocumentName
         {
-            get { return MainApplication.Resources.GetString(ResourceKeys.GetString(25918)) + (pendingCount.HasValue ? pendingCount.ToString() : string.Empty); }
+            get { return MainApplication.Resources.GetString(ResourceKeys.GetString(25918)) + (newDocumentNumber.HasValue ? newDocumentNumber.ToString() : string.Empty); }
         }
         /// <summary>
         /// Gets the flag of the current input language.
         /// </summary>
-        /// <value>The background.</value>
-        Image Background
+        /// <value>The flag image.</value>
+        Image LanguageFlag
         {
             get
             {
                 if (flagImage == null)
                 {
                     CultureInfo culture = InputLanguage.CurrentInputLanguage.Culture;
-                    culture = culture.Name.Length == 0 ? DocumentViewer.Settings.UICulture : culture;
+                    culture = culture.Name.Length == 0 ? Application.Settings.UICulture : culture;
                     culture = culture.IsNeutralCulture ? CultureInfo.CreateSpecificCulture(culture.Name) : culture;
                     if (culture.Name.Length == 0)
                         return null;
@@ -117,11 +117,11 @@ namespace App.Docking
         /// <summary>
         /// Gets a value indicating whether the document is modified.
         /// </summary>
-        public bool IsEditable
+        public bool IsModified
         {
             get
             {
-                if (DocumentViewer.Context != null && DocumentViewer.Context.Mode == SessionMode.Default)
+                if (Application.Context != null && Application.Context.Mode == SessionMode.Default)
                     return snapControl.Modified;
                 return NumericConstants.GetInt(6100) != 0;
             }
@@ -150,7 +150,7 @@ namespace App.Docking
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        void OnRefreshRequested(object sender, EventArgs e)
+        void OnSelectionChanged(object sender, EventArgs e)
         {
 
             snapControl.Invalidate();
@@ -164,24 +164,24 @@ namespace App.Docking
         /// <param name="e">The <see cref="RichEditViewCustomDrawEventArgs"/> instance containing the event data.</param>
         void OnCustomDraw(object sender, RichEditViewCustomDrawEventArgs e)
         {
-            Rectangle bounds = new Rectangle();
+            Rectangle caretBounds = new Rectangle();
 
             Rectangle contents;
-            bool centerWatermark;
+            bool alignToCaretBottom;
 
-            if (!DocumentViewer.Settings.ShowLanguageFlag || Background == null)
+            if (!Application.Settings.ShowLanguageFlag || LanguageFlag == null)
 
                 return;
 
-            bounds = snapControl.GetBoundsFromPosition(snapControl.Document.CaretPosition);
+            caretBounds = snapControl.GetBoundsFromPosition(snapControl.Document.CaretPosition);
 
             contents = snapControl.Parent.ClientRectangle;
-            int bottom = contents.Top + Background.Height;
+            int bottom = contents.Top + LanguageFlag.Height;
             contents = snapControl.ClientRectangle;
 
-            centerWatermark = bottom > contents.Bottom;
+            alignToCaretBottom = bottom > contents.Bottom;
 
-            e.Cache.Graphics.DrawImage(Background, bounds.Left, centerWatermark ? bounds.Bottom - Background.Height : bounds.Top);
+            e.Cache.Graphics.DrawImage(LanguageFlag, caretBounds.Left, alignToCaretBottom ? caretBounds.Bottom - LanguageFlag.Height : caretBounds.Top);
         }
         /// <summary>
         /// Handles the loading of a spell checker dictionary.
@@ -189,24 +189,24 @@ namespace App.Docking
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
 
-        void OnDocumentChanged(object sender, EventArgs e)
+        void OnDictionaryLoaded(object sender, EventArgs e)
         {
-            DocumentLoadState state = new DocumentLoadState();
-            state.Owner = this;
+            LoadedDictionary loadedDictionary = new LoadedDictionary();
+            loadedDictionary.Owner = this;
 
             if (sender == null)
 
             {
-                StartupHost.LoadCompleted -= OnDocumentChanged;
+                StartupHost.LoadCompleted -= OnDictionaryLoaded;
 
                 return;
             }
 
-            state.Dictionary = sender as ISpellCheckerDictionary;
+            loadedDictionary.Dictionary = sender as ISpellCheckerDictionary;
 
-            if (state.Dictionary != null && spellChecker != null)
+            if (loadedDictionary.Dictionary != null && spellChecker != null)
             {
-                DocumentViewer.MainForm.BeginInvoke(new Action(state.ApplySpellCheckerCulture));
+                Application.MainForm.BeginInvoke(new Action(loadedDictionary.AddToSpellChecker));
             }
 
         }
@@ -215,12 +215,12 @@ namespace App.Docking
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        void OnEditabilityChanged(object sender, EventArgs e)
+        void OnModifiedChanged(object sender, EventArgs e)
         {
             SaveDocument();
-            if (isInitialized != IsEditable)
+            if (wasModified != IsModified)
             {
-                isInitialized = IsEditable;
+                wasModified = IsModified;
                 Filename = Filename;
             }
         }
@@ -239,11 +239,11 @@ namespace App.Docking
 
                     snapControl.CreateNewDocument(NumericConstants.GetInt(6072) != 0);
 
-                    instanceCount += NumericConstants.GetInt(6076);
+                    newDocumentCount += NumericConstants.GetInt(6076);
 
-                    pendingCount = instanceCount;
+                    newDocumentNumber = newDocumentCount;
 
-                    snapControl.Document.DocumentProperties.Title = FullFilename;
+                    snapControl.Document.DocumentProperties.Title = NewDocumentName;
 
                     isReady = NumericConstants.GetInt(6080) != 0;
                 }
@@ -269,7 +269,7 @@ namespace App.Docking
 
                 isReady = NumericConstants.GetInt(6088) != 0;
 
-                FlyoutDialogs.ShowFlyout(DocumentViewer.MainForm, MainApplication.Resources.GetString(ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
+                FlyoutDialogs.ShowFlyout(Application.MainForm, MainApplication.Resources.GetString(ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
 
             }
 
@@ -291,7 +291,7 @@ namespace App.Docking
 
                     StartupHost.WorkspaceManager.AllowTransitionAnimation = (DefaultBoolean)NumericConstants.GetInt(6092);
 
-                    StartupHost.WorkspaceManager.ApplyWorkspace(DocumentViewer.Settings.WorkspacesManagement.ActiveWorkspace);
+                    StartupHost.WorkspaceManager.ApplyWorkspace(Application.Settings.WorkspacesManagement.ActiveWorkspace);
 
                 }
 
@@ -307,7 +307,7 @@ namespace App.Docking
 
             }
 
-            DocumentViewer.Activated += OnActivated;
+            Application.Activated += OnActivated;
 
             if (StartupHost.LoadedDictionaries.Count > NumericConstants.GetInt(6096))
             {
@@ -315,16 +315,16 @@ namespace App.Docking
             }
             if (StartupHost.IsLoading)
             {
-                StartupHost.LoadCompleted += OnDocumentChanged;
+                StartupHost.LoadCompleted += OnDictionaryLoaded;
 
             }
             commandFactory = new CommandFactory(snapControl, snapControl.GetService<IRichEditCommandFactoryService>(), this);
 
             snapControl.ReplaceService<IRichEditCommandFactoryService>(commandFactory);
 
-            snapControl.ModifiedChanged += OnEditabilityChanged;
+            snapControl.ModifiedChanged += OnModifiedChanged;
 
-            DocumentViewer.AutoSaveTimer.Elapsed += OnAutoSaveTimer;
+            Application.AutoSaveTimer.Elapsed += OnAutoSaveTimer;
         }
         /// <summary>
         /// Finishes the shutdown.

@@ -18,7 +18,7 @@ namespace App.Docking {
                     this.snapControl.ReadOnly = (File.Exists(this.snapControl.Options.DocumentSaveOptions.CurrentFileName) ? 1 : 0) == NumericConstants.GetInt(6112);
                 }
             } catch (Exception ex) {
-                var result = FlyoutDialogs.ShowFlyout(this.Host.MainForm, string.Concat(MainApplication.ProductTitle, ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
+                FlyoutDialogs.ShowFlyout(this.Host.MainForm, string.Concat(MainApplication.ProductTitle, ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
             }
         }
 
@@ -31,23 +31,23 @@ namespace App.Docking {
             if (this.FileName != filePath)
                 this.FileName = filePath;
             var snapshot = new FileSnapshot(this.FileName);
-            DevExpress.XtraBars.Docking2010.Views.BaseDocument bd = BaseDoc;
-            var ttip = new string[NumericConstants.GetInt(6116)];
-            ttip[NumericConstants.GetInt(6120)] = (this.SourceControl != null && !this.SourceControl.IsSaved) ? ResourceKeys.GetString(26002) : string.Empty;
-            ttip[NumericConstants.GetInt(6124)] = snapshot.Location;
-            ttip[NumericConstants.GetInt(6128)] = snapshot.LastModified;
-            ttip[NumericConstants.GetInt(6132)] = IsCheckedOut ? ResourceKeys.GetString(1745) : string.Empty;
-            ttip[NumericConstants.GetInt(6136)] = (this.SourceControl != null && !this.SourceControl.IsSaved) ? ResourceKeys.GetString(26005) : string.Empty;
+            DevExpress.XtraBars.Docking2010.Views.BaseDocument baseDocument = BaseDoc;
+            var toolTipParts = new string[NumericConstants.GetInt(6116)];
+            toolTipParts[NumericConstants.GetInt(6120)] = (this.DocumentInfo != null && !this.DocumentInfo.IsSaved) ? ResourceKeys.GetString(26002) : string.Empty;
+            toolTipParts[NumericConstants.GetInt(6124)] = snapshot.Location;
+            toolTipParts[NumericConstants.GetInt(6128)] = snapshot.LastModified;
+            toolTipParts[NumericConstants.GetInt(6132)] = IsCheckedOut ? ResourceKeys.GetString(1745) : string.Empty;
+            toolTipParts[NumericConstants.GetInt(6136)] = (this.DocumentInfo != null && !this.DocumentInfo.IsSaved) ? ResourceKeys.GetString(26005) : string.Empty;
 
-            bd.ToolTip = string.Concat(ttip);
+            baseDocument.ToolTip = string.Concat(toolTipParts);
             this.BaseDoc.Footer = this.BaseDoc.ToolTip;
             this.BaseDoc.Caption = snapshot.FileName;
             var uiDocument = this.BaseDoc as DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document;
             if (null != uiDocument)
                 uiDocument.Header = snapshot.Title;
-            EventHandler hDocSaved = this.documentChangedHandler;
-            if (null != hDocSaved)
-                hDocSaved(BaseDoc, EventArgs.Empty);
+            EventHandler handler = this.initializedHandler;
+            if (null != handler)
+                handler(BaseDoc, EventArgs.Empty);
         }
 
         private bool CanHandleWorkspace(DevExpress.Utils.IWorkspace workspace) {
@@ -133,7 +133,7 @@ namespace App.Docking {
         {
             readonly IDocumentEditor documentSaver;
 
-            public SaveAsCommand(DevExpress.XtraRichEdit.IRichEditControl e, IDocumentEditor owner) : base(e) {
+            public SaveAsCommand(DevExpress.XtraRichEdit.IRichEditControl control, IDocumentEditor owner) : base(control) {
                 if (owner == null)
                     throw new ArgumentNullException("owner");
                 documentSaver = owner;

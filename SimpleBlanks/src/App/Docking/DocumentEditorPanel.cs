@@ -17,8 +17,8 @@ namespace App.Docking {
         public DocumentEditorPanel(MainApplication application, BaseDocument document) {
             ArgumentGuard.Execute(application, ResourceKeys.GetString(26008));
             ArgumentGuard.Execute(document, ResourceKeys.GetString(26031));
-            this.commandHandler = application;
-            this.activeDocument = document;
+            this.application = application;
+            this.document = document;
             InitializeComponent();
             SpellCheckerLinker.Invoke(spellChecker, snapControl);
             IgnoreUpperCaseWordsSetter.Invoke(SpellingOptionsReader.Invoke(spellChecker), NumericConstants.GetInt(6144) != 0);
@@ -45,7 +45,7 @@ namespace App.Docking {
             SaveAsCapabilitySetter.Invoke(secondaryBehaviorOptions, (DocumentCapability)secondaryCapability);
             DefaultFormatSetter.Invoke(DocumentSaveOptionsReader.Invoke(RichEditOptionsReader.Invoke(snapControl)), DocumentFormat.OpenXml);
             CustomDrawActiveViewSubscriber.Invoke(snapControl, new RichEditViewCustomDrawEventHandler(OnCustomDraw));
-            SelectionChangedSubscriber.Invoke(snapControl, new EventHandler(OnRefreshRequested));
+            SelectionChangedSubscriber.Invoke(snapControl, new EventHandler(OnSelectionChanged));
             InputLanguageChangedSubscriber.Invoke(application.MainForm, new InputLanguageChangedEventHandler(OnInputLanguageChanged));
             isReady = NumericConstants.GetInt(6200) != 0;
         }
@@ -59,8 +59,8 @@ namespace App.Docking {
                 }
                 BaseDisposeInvoker.Execute(this, disposing);
             }
-            catch(Exception __exception__) {
-                ExceptionLogger.LogErrorWithValue(__exception__, this, disposing);
+            catch(Exception exception) {
+                ExceptionLogger.LogErrorWithValue(exception, this, disposing);
                 throw;
             }
         }

@@ -20,12 +20,12 @@ namespace App.Docking
 
 		bool IDocumentEditor.IsModified
 		{
-			get { return IsRulerVisible; }
+			get { return IsModified; }
 		}
 
 		bool IDocumentEditor.ShowsContextTools
 		{
-			get { return IsFooterVisible; }
+			get { return IsCheckedOut; }
 		}
 
 		bool IDocumentEditor.CanActivate
@@ -50,17 +50,17 @@ namespace App.Docking
 
 		void IDocumentEditor.Save()
 		{
-			PlaceholderHandlerOne();
+			SaveChanges();
 		}
 
 		void IDocumentEditor.SaveDocument()
 		{
-			PlaceholderHandlerTwo();
+			UpdateAfterSave();
 		}
 
 		void IDocumentEditor.OnClose()
 		{
-			PlaceholderHandlerThree();
+			FinishShutdown();
 		}
 
 		#endregion IDocumentEditor

@@ -352,7 +352,7 @@ namespace App.Docking
             }
         }
 
-        public bool IsFooterVisible
+        public bool IsCheckedOut
         {
             get
             {
@@ -360,7 +360,7 @@ namespace App.Docking
             }
         }
 
-        public bool IsRulerVisible
+        public bool IsModified
         {
             get
             {
@@ -368,15 +368,15 @@ namespace App.Docking
             }
         }
 
-        public void PlaceholderHandlerOne()
+        public void SaveChanges()
         {
         }
 
-        public void PlaceholderHandlerTwo()
+        public void UpdateAfterSave()
         {
         }
 
-        public void PlaceholderHandlerThree()
+        public void FinishShutdown()
         {
         }
 
@@ -403,7 +403,7 @@ namespace App.Docking
             captionParts[0] = DocumentInfo != null && !DocumentInfo.IsSaved ? ResourceKeys.GetString(26002) : string.Empty;
             captionParts[1] = snapshot.Name;
             captionParts[2] = snapshot.Extension;
-            captionParts[3] = IsFooterVisible ? ResourceKeys.GetString(1745) : string.Empty;
+            captionParts[3] = IsCheckedOut ? ResourceKeys.GetString(1745) : string.Empty;
             captionParts[4] = DocumentInfo != null && !DocumentInfo.IsSaved ? ResourceKeys.GetString(26005) : string.Empty;
             target.Caption = string.Concat(captionParts);
             Document.Header = Document.Caption;
