@@ -29,22 +29,22 @@ namespace App.Docking.Tests
 				for (int round = 0; round < 12; round++)
 				{
 					KeyPairFactory factory = new KeyPairFactory();
-					factory.Initialize(new RandomSource(rng, 512));
-					Task<SplitResult> creation = Task.Run(() => factory.CreateKeyPair());
+					factory.Initialize(new KeyGenerationParameters(rng, 512));
+					Task<KeyPair> creation = Task.Run(() => factory.CreateKeyPair());
 					Assert.True(creation.Wait(TimeSpan.FromSeconds(30)), "CreateKeyPair did not finish");
 					KeyParameters publicPart = (KeyParameters)creation.Result.PublicPart;
 					KeyMaterial privatePart = (KeyMaterial)creation.Result.PrivatePart;
-					BigInteger n = publicPart.PublicKey.Value;
-					Assert.Equal(512, publicPart.PublicKey.BitLength);
-					Assert.Equal(n, privatePart.PublicKey.Value);
+					BigInteger n = publicPart.KeyModulus.Value;
+					Assert.Equal(512, publicPart.KeyModulus.BitLength);
+					Assert.Equal(n, privatePart.KeyModulus.Value);
 					Assert.Equal(n, privatePart.p.Value * privatePart.q.Value);
 
 					BigInteger message = new BigInteger(Utf8("round " + round).Concat(new byte[] { 0 }).ToArray());
-					BigInteger cipher = BigInteger.ModPow(message, publicPart.PrivateKey.Value, n);
+					BigInteger cipher = BigInteger.ModPow(message, publicPart.KeyExponent.Value, n);
 					Assert.NotEqual(message, cipher);
-					Assert.Equal(message, BigInteger.ModPow(cipher, privatePart.PrivateKey.Value, n));
-					BigInteger signature = BigInteger.ModPow(message, privatePart.PrivateKey.Value, n);
-					Assert.Equal(message, BigInteger.ModPow(signature, publicPart.PrivateKey.Value, n));
+					Assert.Equal(message, BigInteger.ModPow(cipher, privatePart.KeyExponent.Value, n));
+					BigInteger signature = BigInteger.ModPow(message, privatePart.KeyExponent.Value, n);
+					Assert.Equal(message, BigInteger.ModPow(signature, publicPart.KeyExponent.Value, n));
 
 					BigInteger p = privatePart.p.Value, q = privatePart.q.Value;
 					BigInteger m1 = BigInteger.ModPow(cipher, privatePart.dP.Value, p);
@@ -65,8 +65,8 @@ namespace App.Docking.Tests
 			end = KeyParameters.WriteBlock(Magnitude(exponent), bytes, end);
 			KeyParameters parsed = KeyParameters.Parse(bytes);
 			Assert.False(parsed.IsPrivate);
-			Assert.Equal(modulus, parsed.PublicKey);
-			Assert.Equal(exponent, parsed.PrivateKey);
+			Assert.Equal(modulus, parsed.KeyModulus);
+			Assert.Equal(exponent, parsed.KeyExponent);
 
 			int offset = 1;
 			Assert.Equal(Magnitude(modulus), KeyParameters.ReadBlock(bytes, ref offset));
@@ -79,12 +79,12 @@ namespace App.Docking.Tests
 		{
 			KeyParameters publicPart = new KeyParameters(false, BigNumber.ValueOf(15), BigNumber.ValueOf(3));
 			KeyParameters privatePart = new KeyParameters(true, BigNumber.ValueOf(15), BigNumber.ValueOf(3));
-			Assert.Throws<ArgumentException>(() => new SplitResult(privatePart, privatePart));
-			Assert.Throws<ArgumentException>(() => new SplitResult(publicPart, publicPart));
-			Assert.Same(privatePart, new SplitResult(publicPart, privatePart).PrivatePart);
-			Assert.Throws<ArgumentNullException>(() => new RandomSource(null, 512));
+			Assert.Throws<ArgumentException>(() => new KeyPair(privatePart, privatePart));
+			Assert.Throws<ArgumentException>(() => new KeyPair(publicPart, publicPart));
+			Assert.Same(privatePart, new KeyPair(publicPart, privatePart).PrivatePart);
+			Assert.Throws<ArgumentNullException>(() => new KeyGenerationParameters(null, 512));
 			using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
-				Assert.Throws<ArgumentException>(() => new RandomSource(rng, 0));
+				Assert.Throws<ArgumentException>(() => new KeyGenerationParameters(rng, 0));
 		}
 
 		[Fact]

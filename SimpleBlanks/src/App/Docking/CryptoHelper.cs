@@ -33,10 +33,10 @@ namespace App.Docking
 	}
 
 
-	internal sealed class SplitResult
+	internal sealed class KeyPair
 	{
 		#region Constructors: Assembly
-		internal SplitResult(AsymmetricKey PublicPart, AsymmetricKey PrivatePart)
+		internal KeyPair(AsymmetricKey PublicPart, AsymmetricKey PrivatePart)
 		{
 			if (PublicPart.IsPrivate) {
 				throw new ArgumentException(ResourceKeys.GetString(39340), ResourceKeys.GetString(39383));
@@ -77,7 +77,7 @@ namespace App.Docking
 	internal sealed class KeyPairFactory
 	{
 		#region Methods: Assembly
-		internal void Initialize(RandomSource Source)
+		internal void Initialize(KeyGenerationParameters Source)
 		{
 			var fRsaParameters = Source as RsaKeyGenerationParameters;
 
@@ -89,7 +89,7 @@ namespace App.Docking
 		}
 
 
-		internal SplitResult CreateKeyPair()
+		internal KeyPair CreateKeyPair()
 		{
 			BigNumber fP, fQ, fModulus, fQInv, fExponent, fPMinusOne, fQMinusOne, fTemp;
 			int fPBitLength, fQBitLength;
@@ -146,7 +146,7 @@ namespace App.Docking
 			fDQ = fPrivateExponent.Remainder(fQMinusOne);
 			fQInv = fQ.ModInverse(fP);
 
-			return new SplitResult(new KeyParameters(false, fModulus, fExponent), new KeyMaterial(fModulus, fExponent, fPrivateExponent, fP, fQ, fDP, fDQ, fQInv));
+			return new KeyPair(new KeyParameters(false, fModulus, fExponent), new KeyMaterial(fModulus, fExponent, fPrivateExponent, fP, fQ, fDP, fDQ, fQInv));
 		}
 		#endregion
 
@@ -157,10 +157,10 @@ namespace App.Docking
 	}
 
 
-	internal class RandomSource
+	internal class KeyGenerationParameters
 	{
 		#region Constructors: Assembly
-		internal RandomSource(RNGCryptoServiceProvider RNG, int KeyBitLength)
+		internal KeyGenerationParameters(RNGCryptoServiceProvider RNG, int KeyBitLength)
 		{
 			if (RNG == null) {
 				throw new ArgumentNullException(ResourceKeys.GetString(39492));
@@ -198,7 +198,7 @@ namespace App.Docking
 	}
 
 
-	internal sealed class RsaKeyGenerationParameters : RandomSource
+	internal sealed class RsaKeyGenerationParameters : KeyGenerationParameters
 	{
 		#region Constructors: Assembly
 		internal RsaKeyGenerationParameters(BigNumber Exponent, RNGCryptoServiceProvider RNG, int KeyBitLength, int Certainty) :
@@ -245,14 +245,14 @@ namespace App.Docking
 		#endregion
 
 		#region Properties: Assembly
-		internal BigNumber PublicKey {
+		internal BigNumber KeyModulus {
 			get {
 				return modulus;
 			}
 		}
 
 
-		internal BigNumber PrivateKey {
+		internal BigNumber KeyExponent {
 			get {
 				return exponent;
 			}

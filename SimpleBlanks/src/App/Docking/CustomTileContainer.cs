@@ -162,10 +162,10 @@ namespace App.Docking
 					.ToDictionary(group => group.Key, group => group.ToList());
 				foreach (string groupName in groups.Keys)
 				{
-					if (pageSource.RelativeValuesStyle.ContainsKey(groupName))
+					if (pageSource.GroupColors.ContainsKey(groupName))
 					{
 						if (!groupColors.ContainsKey(groupName))
-							groupColors.Add(groupName, pageSource.RelativeValuesStyle[groupName]);
+							groupColors.Add(groupName, pageSource.GroupColors[groupName]);
 					}
 					if (!tileCounts.ContainsKey(groupName))
 						tileCounts.Add(groupName, groups[groupName].Count);
@@ -192,7 +192,7 @@ namespace App.Docking
 				pageSource.BeginUpdate();
 			try
 			{
-				pageSource.RelativeValuesStyle.Clear();
+				pageSource.GroupColors.Clear();
 				List<BaseTile> groupedTiles = pageSource.Items
 					.Where(tile => (string.IsNullOrEmpty(tile.Group) ? 1 : 0) == NumericConstants.GetInt(14972))
 					.ToList();
@@ -202,10 +202,10 @@ namespace App.Docking
 				{
 					string tileName = Convert.ToString(groupTile.Tag);
 					string groupName = tileGroups.ContainsKey(tileName) ? tileGroups[tileName] : tileName;
-					if (!pageSource.RelativeValuesStyle.ContainsKey(groupName))
-						pageSource.RelativeValuesStyle.Add(groupName, Tuple.Create(Color.Empty, Color.Empty));
+					if (!pageSource.GroupColors.ContainsKey(groupName))
+						pageSource.GroupColors.Add(groupName, Tuple.Create(Color.Empty, Color.Empty));
 					if (groupColors.ContainsKey(groupName))
-						pageSource.RelativeValuesStyle[groupName] = groupColors[groupName];
+						pageSource.GroupColors[groupName] = groupColors[groupName];
 					foreach (BaseTile tile in groupedTiles)
 					{
 						if (tileGroups.ContainsKey(tile.Group))
@@ -380,10 +380,10 @@ namespace App.Docking
 
 		private bool IsStyleChanged(KeyValuePair<string, Tuple<Color, Color>> entry)
 		{
-			if (pageSource.RelativeValuesStyle.ContainsKey(entry.Key))
+			if (pageSource.GroupColors.ContainsKey(entry.Key))
 			{
-				if (entry.Value.Item1 == pageSource.RelativeValuesStyle[entry.Key].Item1)
-					return entry.Value.Item2 != pageSource.RelativeValuesStyle[entry.Key].Item2;
+				if (entry.Value.Item1 == pageSource.GroupColors[entry.Key].Item1)
+					return entry.Value.Item2 != pageSource.GroupColors[entry.Key].Item2;
 			}
 			return NumericConstants.GetInt(9464) != 0;
 		}

@@ -48,7 +48,7 @@ namespace App.Docking
         /// Gets the main application.
         /// </summary>
         /// <value>The main application.</value>
-        public MainApplication Application { get { return application; } }
+        public MainApplication OwnerApplication { get { return application; } }
         /// <summary>
         /// Gets the base document.
         /// </summary>
@@ -90,7 +90,7 @@ namespace App.Docking
                 if (flagImage == null)
                 {
                     CultureInfo culture = InputLanguage.CurrentInputLanguage.Culture;
-                    culture = culture.Name.Length == 0 ? Application.Settings.UICulture : culture;
+                    culture = culture.Name.Length == 0 ? OwnerApplication.Settings.UICulture : culture;
                     culture = culture.IsNeutralCulture ? CultureInfo.CreateSpecificCulture(culture.Name) : culture;
                     if (culture.Name.Length == 0)
                         return null;
@@ -121,7 +121,7 @@ namespace App.Docking
         {
             get
             {
-                if (Application.Context != null && Application.Context.Mode == SessionMode.Default)
+                if (OwnerApplication.Context != null && OwnerApplication.Context.Mode == SessionMode.Default)
                     return snapControl.Modified;
                 return NumericConstants.GetInt(6100) != 0;
             }
@@ -169,7 +169,7 @@ namespace App.Docking
             Rectangle contents;
             bool alignToCaretBottom;
 
-            if (!Application.Settings.ShowLanguageFlag || LanguageFlag == null)
+            if (!OwnerApplication.Settings.ShowLanguageFlag || LanguageFlag == null)
 
                 return;
 
@@ -206,7 +206,7 @@ namespace App.Docking
 
             if (loadedDictionary.Dictionary != null && spellChecker != null)
             {
-                Application.MainForm.BeginInvoke(new Action(loadedDictionary.AddToSpellChecker));
+                OwnerApplication.MainForm.BeginInvoke(new Action(loadedDictionary.AddToSpellChecker));
             }
 
         }
@@ -269,7 +269,7 @@ namespace App.Docking
 
                 isReady = NumericConstants.GetInt(6088) != 0;
 
-                FlyoutDialogs.ShowFlyout(Application.MainForm, MainApplication.Resources.GetString(ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
+                FlyoutDialogs.ShowFlyout(OwnerApplication.MainForm, MainApplication.Resources.GetString(ResourceKeys.GetString(25955)), ex.Message, FlyoutCommandRegistry.FlyoutCommands);
 
             }
 
@@ -291,7 +291,7 @@ namespace App.Docking
 
                     StartupHost.WorkspaceManager.AllowTransitionAnimation = (DefaultBoolean)NumericConstants.GetInt(6092);
 
-                    StartupHost.WorkspaceManager.ApplyWorkspace(Application.Settings.WorkspacesManagement.ActiveWorkspace);
+                    StartupHost.WorkspaceManager.ApplyWorkspace(OwnerApplication.Settings.WorkspacesManagement.ActiveWorkspace);
 
                 }
 
@@ -307,7 +307,7 @@ namespace App.Docking
 
             }
 
-            Application.Activated += OnActivated;
+            OwnerApplication.Activated += OnActivated;
 
             if (StartupHost.LoadedDictionaries.Count > NumericConstants.GetInt(6096))
             {
@@ -324,7 +324,7 @@ namespace App.Docking
 
             snapControl.ModifiedChanged += OnModifiedChanged;
 
-            Application.AutoSaveTimer.Elapsed += OnAutoSaveTimer;
+            OwnerApplication.AutoSaveTimer.Elapsed += OnAutoSaveTimer;
         }
         /// <summary>
         /// Finishes the shutdown.

@@ -59,7 +59,7 @@ namespace App.Docking {
                 if (null != BaseDoc.Control) {
                     if (!BaseDoc.Control.IsDisposed) {
                         if (BaseDoc.Control.Contains(this)) {
-                            StartupHost.MainMDIForm.View_ActiveOffice(this);
+                            StartupHost.OfficeHost.SetActiveOffice(this);
                         }
                     }
                 }

@@ -32,14 +32,14 @@ try
 		ActionImageSetter.Invoke (tileGroupsAction, ImageCast.CastTo (ImageResourceReader.Invoke (ImageResources, ResourceKeys.GetString(26589))));
 		ActionBehaviorSetter.Invoke (tileGroupsAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionBehavior) NumericConstants.GetInt(7020)));
 		bool tileGroupsActionAdded = ActionListAdder.Invoke (ContainerActionsReader.Invoke (pageSource), tileGroupsAction);
-		settingsAction = DelegateActionFactory.InvokeStatic (MainApplication.DelegateCache.CanShowSettingsPredicate ?? (MainApplication.DelegateCache.CanShowSettingsPredicate = new System.Func<bool>(MainApplication.DelegateCache.Instance.CanShowSettings)), new System.Action(ExecuteSecondAction));
+		settingsAction = DelegateActionFactory.InvokeStatic (MainApplication.DelegateCache.CanShowSettingsPredicate ?? (MainApplication.DelegateCache.CanShowSettingsPredicate = new System.Func<bool>(MainApplication.DelegateCache.Instance.CanShowSettings)), new System.Action(ShowSettings));
 		ActionCaptionSetter.Invoke (settingsAction, ResourceStringReader.Invoke (TextResources, ResourceKeys.GetString(26221)));
 		ActionTypeSetter.Invoke (settingsAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType) NumericConstants.GetInt(7024)));
 		ActionEdgeSetter.Invoke (settingsAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionEdge) NumericConstants.GetInt(7028)));
 		ActionImageSetter.Invoke (settingsAction, ImageCast.CastTo (ImageResourceReader.Invoke (IconResources, ResourceKeys.GetString(26264))));
 		ActionBehaviorSetter.Invoke (settingsAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionBehavior) NumericConstants.GetInt(7032)));
 		bool settingsActionAdded = ActionListAdder.Invoke (ContainerActionsReader.Invoke (pageSource), settingsAction);
-		newDocumentAction = DelegateActionFactory.InvokeStatic (MainApplication.DelegateCache.CanCreateDocumentPredicate ?? (MainApplication.DelegateCache.CanCreateDocumentPredicate = new System.Func<bool>(MainApplication.DelegateCache.Instance.CanCreateDocument)), new System.Action(ExecuteThirdAction));
+		newDocumentAction = DelegateActionFactory.InvokeStatic (MainApplication.DelegateCache.CanCreateDocumentPredicate ?? (MainApplication.DelegateCache.CanCreateDocumentPredicate = new System.Func<bool>(MainApplication.DelegateCache.Instance.CanCreateDocument)), new System.Action(ShowNewDocument));
 		ActionCaptionSetter.Invoke (newDocumentAction, ResourceStringReader.Invoke (TextResources, ResourceKeys.GetString(26281)));
 		ActionTypeSetter.Invoke (newDocumentAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionType) NumericConstants.GetInt(7036)));
 		ActionEdgeSetter.Invoke (newDocumentAction, ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.ActionEdge) NumericConstants.GetInt(7040)));
@@ -139,7 +139,7 @@ try
 		ElementTextAlignmentSetter.Invoke (documentsText, ((DevExpress.XtraEditors.TileItemContentAlignment) NumericConstants.GetInt(7128)));
 		int documentsTextIndex = ElementListAdder.Invoke (TileElementsReader.Invoke (documentsTileBinding.DocumentsTile), documentsText);
 		ContentStateChanged += new System.EventHandler(documentsTileBinding.UpdateTileState);
-		TileClickSubscriber.Invoke (documentsTileBinding.DocumentsTile, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventHandler(OnBindingTileClick));
+		TileClickSubscriber.Invoke (documentsTileBinding.DocumentsTile, new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventHandler(OnDocumentsTileClick));
 		bool documentsTileAdded = TileInserter.Invoke (TileItemsGetter.Invoke (pageSource), NumericConstants.GetInt(7132), documentsTileBinding.DocumentsTile);
 		pageGroup = PageGroupFactory.InvokeStatic ();
 		CaptionSetter.Invoke (pageGroup, ResourceStringReader.Invoke (TextResources, ResourceKeys.GetString(26631)));

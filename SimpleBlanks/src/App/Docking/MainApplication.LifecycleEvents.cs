@@ -170,7 +170,7 @@ namespace App.Docking {
 
         public DockedDocumentManager DocumentManager {
             get {
-                return this.applicationContext;
+                return this.dockedDocumentManager;
             }
         }
 
@@ -180,16 +180,16 @@ namespace App.Docking {
             }
             private set {
                 this.state = value;
-                System.EventHandler handler = this.shutdownHandler;
+                System.EventHandler handler = this.contentStateChangedHandler;
                 if ((handler != null)) {
                     EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
             }
         }
 
-        public StartupAction Navigator {
+        public SettingsStorageKind SettingsStorage {
             get {
-                return this.navigator;
+                return this.settingsStorage;
             }
         }
 
@@ -300,7 +300,7 @@ namespace App.Docking {
             }
             set {
                 this.version = value;
-                System.EventHandler handler = this.exitHandler;
+                System.EventHandler handler = this.detailsChangedHandler;
                 if ((handler != null)) {
                     EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
@@ -313,7 +313,7 @@ namespace App.Docking {
             }
             set {
                 this.author = value;
-                System.EventHandler handler = this.exitHandler;
+                System.EventHandler handler = this.detailsChangedHandler;
                 if ((handler != null)) {
                     EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
@@ -326,7 +326,7 @@ namespace App.Docking {
             }
             set {
                 this.culture = value;
-                System.EventHandler handler = this.exitHandler;
+                System.EventHandler handler = this.detailsChangedHandler;
                 if ((handler != null)) {
                     EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }
@@ -339,7 +339,7 @@ namespace App.Docking {
             }
             set {
                 this.environment = value;
-                System.EventHandler handler = this.exitHandler;
+                System.EventHandler handler = this.detailsChangedHandler;
                 if ((handler != null)) {
                     EventHandlerRaiser.Raise(handler, this, System.EventArgs.Empty);
                 }

@@ -218,7 +218,7 @@ namespace App.Docking
             EventHandler shownHandler = null;
             EventHandler closedHandler = null;
             XmlSerializer serializer = null;
-            StartupAction storage = default(StartupAction);
+            SettingsStorageKind storage = default(SettingsStorageKind);
             FileStream stream = null;
             RegistryKey key = null;
             string xml = null;
@@ -234,8 +234,8 @@ namespace App.Docking
                 try
                 {
                     serializer = XmlSerializerCreator.Call(TypeFromHandleResolver.Call(ApplicationSettingsTypeHandleProvider.GetTypeHandle()));
-                    storage = Navigator;
-                    if (storage == StartupAction.File)
+                    storage = SettingsStorage;
+                    if (storage == SettingsStorageKind.File)
                     {
                         stream = FileOpener.Call(DataFilePath, (FileMode)NumericConstants.GetInt(8852));
                         try

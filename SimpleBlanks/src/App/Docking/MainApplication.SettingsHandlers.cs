@@ -51,7 +51,7 @@ namespace App.Docking
 				}
 			}
 
-			internal bool IsFeatureFourEnabled()
+			internal bool CanShowMessages()
 			{
 				try
 				{

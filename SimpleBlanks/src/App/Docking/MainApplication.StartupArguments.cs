@@ -93,12 +93,12 @@ namespace App.Docking {
             button.Glyph = (Image)CommandResourceManager.GetObject(ResourceKeys.GetString(27174));
             ItemLocationSetter.Invoke(button, (ItemLocation)NumericConstants.GetInt(7884));
             ItemTextAlignmentSetter.Invoke(button, (ItemHorizontalAlignment)NumericConstants.GetInt(7888));
-            BackstageItemClickSubscriber.Invoke(button, new BackstageViewItemEventHandler(OnCommandItemClick));
+            BackstageItemClickSubscriber.Invoke(button, new BackstageViewItemEventHandler(OnMessagesButtonClick));
             e.BackstageView.Items.Insert(index, button);
         }
         void ConfigureWindowsUiAction(object sender, DocumentContainersEventArgs e) {
             if (e == null || e.Container == null) return;
-            DelegateAction action = new DelegateAction(new Func<bool>(DelegateCache.Instance.IsFeatureFourEnabled), new Action(ExecuteCommandAction));
+            DelegateAction action = new DelegateAction(new Func<bool>(DelegateCache.Instance.CanShowMessages), new Action(ShowMessages));
             ActionCaptionSetter.Invoke(action, ResourceManager.GetString(ResourceKeys.GetString(27129)));
             action.Type = (ActionType)NumericConstants.GetInt(7892);
             action.Edge = (ActionEdge)NumericConstants.GetInt(7896);

@@ -25,8 +25,8 @@ namespace App.Docking
         private sealed class BackstageHandlers
         {
             public DevExpress.XtraBars.Ribbon.BackstageViewControl BackstageView;
-            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem PrimaryButton;
-            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem SecondaryButton;
+            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem OpenDocumentsButton;
+            public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem StartPageButton;
             public MainApplication Owner;
             public System.Windows.Forms.MethodInvoker activateInvoker;
             public BackstageHandlers()
@@ -83,7 +83,7 @@ namespace App.Docking
             {
                 try
                 {
-                    this.PrimaryButton.Checked = this.Owner.NavigatedToTab ? true : this.Owner.ActiveTab == 1;
+                    this.OpenDocumentsButton.Checked = this.Owner.NavigatedToTab ? true : this.Owner.ActiveTab == 1;
                 }
                 catch (System.Exception ex)
                 {
@@ -92,12 +92,12 @@ namespace App.Docking
                 }
             }
         }
-        private sealed class ExitTabHandlers
+        private sealed class TileGroupsTabHandlers
         {
-            public DevExpress.XtraBars.Ribbon.BackstageViewTabItem ExitTab;
-            public TabClientHandler ExitState;
+            public DevExpress.XtraBars.Ribbon.BackstageViewTabItem TileGroupsTab;
+            public TabClientHandler TileGroupsEditor;
             public MainApplication.BackstageHandlers Context;
-            public ExitTabHandlers()
+            public TileGroupsTabHandlers()
             {
             }
             internal void ConfirmExit(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -109,9 +109,9 @@ namespace App.Docking
                     {
                         return;
                     }
-                    if (this.Context.BackstageView.SelectedTab == this.ExitTab)
+                    if (this.Context.BackstageView.SelectedTab == this.TileGroupsTab)
                     {
-                        if (this.ExitState.HasChanges)
+                        if (this.TileGroupsEditor.HasChanges)
                         {
                             System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
                             string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
@@ -131,7 +131,7 @@ namespace App.Docking
 
                                 case System.Windows.Forms.DialogResult.Yes:
                                     {
-                                        this.ExitState.ResetTiles();
+                                        this.TileGroupsEditor.ResetTiles();
                                         return;
                                     }
                             }
@@ -151,8 +151,8 @@ namespace App.Docking
                     this.Context.BackstageView.BeginUpdate();
                     try
                     {
-                        this.Context.PrimaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
-                        this.Context.SecondaryButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.ExitTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                        this.Context.OpenDocumentsButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.TileGroupsTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                        this.Context.StartPageButton.AllowGlyphSkinning = this.Context.BackstageView.SelectedTab == this.TileGroupsTab ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
                     }
                     finally
                     {
@@ -176,20 +176,20 @@ namespace App.Docking
                     {
                         return;
                     }
-                    if (itemInfo.Item == this.ExitTab)
+                    if (itemInfo.Item == this.TileGroupsTab)
                     {
-                        if (this.Context.BackstageView.SelectedTab != this.ExitTab)
+                        if (this.Context.BackstageView.SelectedTab != this.TileGroupsTab)
                         {
-                            this.ExitState.RebuildGroups();
+                            this.TileGroupsEditor.RebuildGroups();
                         }
                     }
-                    if (this.Context.BackstageView.SelectedTab == this.ExitTab)
+                    if (this.Context.BackstageView.SelectedTab == this.TileGroupsTab)
                     {
                         if ((itemInfo.Item as DevExpress.XtraBars.Ribbon.BackstageViewTabItem) != null)
                         {
                             if (itemInfo.Item != this.Context.BackstageView.SelectedTab)
                             {
-                                if (this.ExitState.HasChanges)
+                                if (this.TileGroupsEditor.HasChanges)
                                 {
                                     System.Windows.Forms.Form mainForm = this.Context.Owner.MainForm;
                                     string caption = MainApplication.ResourceManager.GetString(ResourceKeys.GetString(30104));
@@ -209,7 +209,7 @@ namespace App.Docking
 
                                         case System.Windows.Forms.DialogResult.Yes:
                                             {
-                                                this.ExitState.ResetTiles();
+                                                this.TileGroupsEditor.ResetTiles();
                                                 return;
                                             }
                                     }

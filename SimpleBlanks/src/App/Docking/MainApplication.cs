@@ -35,10 +35,10 @@ namespace App.Docking
 
 		private LoginSession context;
 		private SimpleFramework.Classes.Settings.ApplicationSettings settings;
-		private DockedDocumentManager applicationContext;
+		private DockedDocumentManager dockedDocumentManager;
 		private DevExpress.XtraBars.Docking.DockManager dockManager;
 		private RibbonControl ribbon;
-		private StartupAction navigator;
+		private SettingsStorageKind settingsStorage;
 		private ViewMode state;
 		private Icon appIcon;
 		private Image logoImage;
@@ -54,8 +54,8 @@ namespace App.Docking
 		private string environment;
 		private string caption;
 		private string updateUrl;
-		private EventHandler shutdownHandler;
-		private EventHandler exitHandler;
+		private EventHandler contentStateChangedHandler;
+		private EventHandler detailsChangedHandler;
 		private readonly System.Timers.Timer autoSaveTimer = new System.Timers.Timer();
 		private readonly TileItemAppearances itemAppearance = new TileItemAppearances();
 		private readonly Color[] customColors = new Color[0];
@@ -122,9 +122,9 @@ namespace App.Docking
 			{
 				dockManager.Dispose();
 			}
-			if (applicationContext != null)
+			if (dockedDocumentManager != null)
 			{
-				applicationContext.Dispose();
+				dockedDocumentManager.Dispose();
 			}
 			if (context != null)
 			{
@@ -147,8 +147,8 @@ namespace App.Docking
 
 		public event EventHandler ContentStateChanged
 		{
-			add { shutdownHandler += value; }
-			remove { shutdownHandler -= value; }
+			add { contentStateChangedHandler += value; }
+			remove { contentStateChangedHandler -= value; }
 		}
 
 		#endregion Events
@@ -371,8 +371,8 @@ namespace App.Docking
 			StartSession(Title, ApplicationDirectory, default(SelectionStage), Version, Copyright);
 			dockManager = new DevExpress.XtraBars.Docking.DockManager();
 			dockManager.Form = MainForm;
-			applicationContext = new DockedDocumentManager(this);
-			applicationContext.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
+			dockedDocumentManager = new DockedDocumentManager(this);
+			dockedDocumentManager.QueryControlRequested += new EventHandler<QueryControlEventArgs>(OnQueryControl);
 			MainForm.Shown += new EventHandler(OnMainFormShown);
 			MainForm.Activated += new EventHandler(OnMainFormActivated);
 			MainForm.FormClosing += new FormClosingEventHandler(OnMainFormClosing);
@@ -521,7 +521,7 @@ namespace App.Docking
 		private void SaveSettings()
 		{
 			XmlSerializer loSerializer = new XmlSerializer(typeof(SimpleFramework.Classes.Settings.ApplicationSettings));
-			if (Navigator == StartupAction.File)
+			if (SettingsStorage == SettingsStorageKind.File)
 			{
 				Directory.CreateDirectory(DataFolder);
 				using (FileStream loStream = new FileStream(DataFilePath, FileMode.Create))
@@ -576,12 +576,12 @@ namespace App.Docking
 			Raise(Started2);
 		}
 
-		public void HandleRibbonPrimaryEvent()
+		public void RaiseRefreshed()
 		{
 			Raise(Refreshed);
 		}
 
-		public void HandleRibbonSecondaryEvent()
+		public void RaiseUpdated()
 		{
 			Raise(Updated);
 		}
@@ -604,17 +604,17 @@ namespace App.Docking
 			}
 		}
 
-		private void OnPrimaryButtonClick(object sender, BackstageViewItemEventArgs e)
+		private void OnOpenDocumentsButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
 			OpenDocuments();
 		}
 
-		private void OnBindingTileClick(object sender, TileClickEventArgs e)
+		private void OnDocumentsTileClick(object sender, TileClickEventArgs e)
 		{
 			OpenDocuments();
 		}
 
-		private void OnSecondaryButtonClick(object sender, BackstageViewItemEventArgs e)
+		private void OnStartPageButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
 			OpenStartPage();
 		}
@@ -624,12 +624,12 @@ namespace App.Docking
 			OpenStartPage();
 		}
 
-		private void OnThirdButtonClick(object sender, BackstageViewItemEventArgs e)
+		private void OnSettingsButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
-			ExecuteSecondAction();
+			ShowSettings();
 		}
 
-		private void ExecuteSecondAction()
+		private void ShowSettings()
 		{
 			SettingsPanel loPanel = new SettingsPanel(this);
 			RequestLayout(new LayoutEventArgs(loPanel, loPanel.LayoutRoot));
@@ -643,27 +643,27 @@ namespace App.Docking
 			loPanel.Dispose();
 		}
 
-		private void OnFourthButtonClick(object sender, BackstageViewItemEventArgs e)
+		private void OnNewDocumentButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
-			ExecuteThirdAction();
+			ShowNewDocument();
 		}
 
-		private void ExecuteThirdAction()
+		private void ShowNewDocument()
 		{
 			DocumentManager.ShowDocument(string.Empty);
 		}
 
-		private void OnLastButtonClick(object sender, BackstageViewItemEventArgs e)
+		private void OnCloseButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
 			MainForm.Close();
 		}
 
-		private void OnCommandItemClick(object sender, BackstageViewItemEventArgs e)
+		private void OnMessagesButtonClick(object sender, BackstageViewItemEventArgs e)
 		{
-			ExecuteCommandAction();
+			ShowMessages();
 		}
 
-		private void ExecuteCommandAction()
+		private void ShowMessages()
 		{
 			ProcessMessageQueue();
 		}

@@ -114,7 +114,7 @@ namespace App.Docking
 		{
 			try
 			{
-				Presenter.HandleRibbonPrimaryEvent();
+				Presenter.RaiseRefreshed();
 			}
 			catch (System.Exception ex)
 			{
@@ -127,7 +127,7 @@ namespace App.Docking
 		{
 			try
 			{
-				Presenter.HandleRibbonSecondaryEvent();
+				Presenter.RaiseUpdated();
 			}
 			catch (System.Exception ex)
 			{

@@ -19,7 +19,7 @@ namespace App.Docking
         Image = 2,
     }
 
-    public enum StartupAction
+    public enum SettingsStorageKind
     {
         File = 0,
         Registry = 1,

@@ -20,10 +20,10 @@ namespace App.Docking
         /// <summary>
         /// wizard form
         /// </summary>
-        private readonly MainApplication _wizardForm;
+        private readonly MainApplication _application;
 
         /// <summary>
-        /// setting from _wizardForm
+        /// setting from _application
         /// </summary>
         private ApplicationSettings _settings;
 
@@ -85,17 +85,17 @@ namespace App.Docking
         /// <summary>
         /// initialize new instance
         /// </summary>
-        /// <param name="wizardForm"></param>
-        public SettingsPanel(MainApplication wizardForm)
+        /// <param name="application"></param>
+        public SettingsPanel(MainApplication application)
         {
-            if (wizardForm == null)
+            if (application == null)
             {
                 throw new ArgumentNullException(ResourceKeys.GetString(26008));
             }
 
-            _wizardForm = wizardForm;
+            _application = application;
 
-            _settings = wizardForm.GetCustomSetting() ?? new ApplicationSettings();
+            _settings = application.GetCustomSetting() ?? new ApplicationSettings();
 
             InitializeComponent();
         }
@@ -150,7 +150,7 @@ namespace App.Docking
 
                     itemOption.Control = wBlankSwitch;
 
-                    if (!string.IsNullOrEmpty(_wizardForm.ActiveSequence))
+                    if (!string.IsNullOrEmpty(_application.ActiveSequence))
                     {
                         wPermanentSequenceSwitch = new ToggleSwitch();
 
@@ -186,7 +186,7 @@ namespace App.Docking
 
                     int imgIdx = 0;
 
-                    foreach (var item in _wizardForm.Settings.ClosureCultures)
+                    foreach (var item in _application.Settings.ClosureCultures)
                     {
                         ImageComboBoxItem cultureItem = new ImageComboBoxItem();
 
@@ -353,7 +353,7 @@ namespace App.Docking
 
         public void ReloadSettings()
         {
-            _settings = _wizardForm.GetCustomSetting() ?? new ApplicationSettings();
+            _settings = _application.GetCustomSetting() ?? new ApplicationSettings();
 
             TemplateEditor.Instance.Format = Settings.SampleReport.Format;
             TemplateEditor.Instance.Style = Settings.SampleReport.Style;

@@ -33,7 +33,7 @@ namespace App.Docking {
             get { return isLoading; }
         }
 
-        public static OfficeViewHost MainMDIForm {
+        public static OfficeViewHost OfficeHost {
             get { return officeHost; }
         }
 
@@ -77,7 +77,7 @@ namespace App.Docking {
     public sealed class OfficeViewHost {
         public DocumentEditorPanel ActiveOffice { get; private set; }
 
-        public void View_ActiveOffice(DocumentEditorPanel editor) {
+        public void SetActiveOffice(DocumentEditorPanel editor) {
             ActiveOffice = editor;
             BaseDocument document = editor == null ? null : editor.BaseDocument;
             if (document == null || document.Manager == null || document.Manager.View == null)

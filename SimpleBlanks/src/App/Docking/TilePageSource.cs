@@ -14,7 +14,7 @@ namespace App.Docking
 	public sealed class TilePageSource : TileContainer
 	{
 		private readonly MainApplication owner;
-		public readonly Dictionary<string, Tuple<Color, Color>> RelativeValuesStyle = new Dictionary<string, Tuple<Color, Color>>();
+		public readonly Dictionary<string, Tuple<Color, Color>> GroupColors = new Dictionary<string, Tuple<Color, Color>>();
 
 		public TilePageSource(MainApplication owner)
 		{
@@ -26,8 +26,8 @@ namespace App.Docking
 			{
 				if (string.IsNullOrEmpty(group.Name))
 					continue;
-				if (!RelativeValuesStyle.ContainsKey(group.Name))
-					RelativeValuesStyle.Add(group.Name, Tuple.Create(group.TilesBackColor, group.TilesForeColor));
+				if (!GroupColors.ContainsKey(group.Name))
+					GroupColors.Add(group.Name, Tuple.Create(group.TilesBackColor, group.TilesForeColor));
 				foreach (FileManagementFile file in group.Files)
 				{
 					Tile tile = new Tile();
@@ -93,10 +93,10 @@ namespace App.Docking
 			{
 				FileManagementFileGroup group = new FileManagementFileGroup();
 				group.Name = tiles.Key;
-				if (RelativeValuesStyle.ContainsKey(tiles.Key))
+				if (GroupColors.ContainsKey(tiles.Key))
 				{
-					group.TilesBackColor = RelativeValuesStyle[tiles.Key].Item1;
-					group.TilesForeColor = RelativeValuesStyle[tiles.Key].Item2;
+					group.TilesBackColor = GroupColors[tiles.Key].Item1;
+					group.TilesForeColor = GroupColors[tiles.Key].Item2;
 				}
 				foreach (BaseTile tile in tiles)
 				{
@@ -111,7 +111,7 @@ namespace App.Docking
 
 		private Color GetTileBackColor(string name)
 		{
-			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item1;
+			Color color = !GroupColors.ContainsKey(name) ? Color.Empty : GroupColors[name].Item1;
 			if (color.ToArgb() == 0)
 				color = owner.ItemAppearance.Normal.BackColor;
 			if (color.ToArgb() == 0)
@@ -121,7 +121,7 @@ namespace App.Docking
 
 		private Color GetTileForeColor(string name)
 		{
-			Color color = !RelativeValuesStyle.ContainsKey(name) ? Color.Empty : RelativeValuesStyle[name].Item2;
+			Color color = !GroupColors.ContainsKey(name) ? Color.Empty : GroupColors[name].Item2;
 			if (color.ToArgb() == 0)
 				color = owner.ItemAppearance.Normal.ForeColor;
 			if (color.ToArgb() == 0)

@@ -124,16 +124,16 @@ namespace SimpleFramework.Classes.Settings {
         /// Removes missing files and the file groups left empty.
         /// </summary>
         public void PruneEmptyGroups() {
-            var remonveList = new List<FileManagementFileGroup>();
+            var removeList = new List<FileManagementFileGroup>();
             foreach (var group in FileGroups) {
                 group.Files = group.Files.Distinct().Where(x => File.Exists(x.FilePath)).ToList();
 
                 if (!group.Files.Any()) {
-                    remonveList.Add(group);
+                    removeList.Add(group);
                 }
             }
 
-            foreach (var group in remonveList) {
+            foreach (var group in removeList) {
                 FileGroups.RemoveAll(x => ReferenceEquals(x, group));
             }
         }

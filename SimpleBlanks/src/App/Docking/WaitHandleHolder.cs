@@ -1,6 +1,6 @@
 namespace App.Docking
 {
-    internal sealed class ContentHolder
+    internal sealed class WaitHandleHolder
     {
         internal static NamedWaitHandle Content;
     }

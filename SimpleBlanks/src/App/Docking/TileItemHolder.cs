@@ -1,6 +1,6 @@
 namespace App.Docking
 {
-    internal sealed class ObjectHolder2
+    internal sealed class TileItemHolder
     {
         internal static TileItem2 Content;
     }
