@@ -10,13 +10,13 @@ namespace App.Docking {
         public static int ThumbnailSize;
         public static int IconIndex;
         [DllImport("kernel32.dll", EntryPoint = "GetCompressedFileSizeW")]
-        internal static extern uint GetCompressedFileSize([In, MarshalAs(UnmanagedType.LPWStr)] string p0, [MarshalAs(UnmanagedType.U4)] out uint p1);
+        internal static extern uint GetCompressedFileSize([In, MarshalAs(UnmanagedType.LPWStr)] string lpFileName, [MarshalAs(UnmanagedType.U4)] out uint lpFileSizeHigh);
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo", CharSet = CharSet.Unicode)]
-        private static extern IntPtr SHGetFileInfo([MarshalAs(UnmanagedType.LPWStr)] string p0, int p1, ref ShellFileHelper.ShellFileInfo p2, uint p3, int p4);
+        private static extern IntPtr SHGetFileInfo([MarshalAs(UnmanagedType.LPWStr)] string pszPath, int dwFileAttributes, ref ShellFileHelper.ShellFileInfo psfi, uint cbFileInfo, int uFlags);
         [DllImport("shell32.dll", EntryPoint = "#727")]
-        private static extern int SHGetImageList(int p0, ref Guid p1, out ShellFileHelper.IImageList p2);
+        private static extern int SHGetImageList(int iImageList, ref Guid riid, out ShellFileHelper.IImageList ppv);
         [DllImport("user32", EntryPoint = "DestroyIcon")]
-        private static extern int DestroyIcon(IntPtr p0);
+        private static extern int DestroyIcon(IntPtr hIcon);
         public static string GetFileTypeName(string fileName) {
             ShellFileHelper.ShellFileInfo fileInfo = default(ShellFileHelper.ShellFileInfo);
             string typeName = default(string);
@@ -62,7 +62,7 @@ namespace App.Docking {
                     } else {
                         imageListId = new Guid(ResourceKeys.GetString(31667));
                         SHGetImageList(iconSize, ref imageListId, out imageList);
-                        imageList.ResolveHandle(fileInfo.IconIndex, NumericConstants.GetInt(13992), ref iconHandle);
+                        imageList.GetIcon(fileInfo.IconIndex, NumericConstants.GetInt(13992), ref iconHandle);
                         icon = Icon.FromHandle(iconHandle);
                         using (Icon iconCopy = icon != null ? (Icon)icon.Clone() : null)
                             image = iconCopy != null ? iconCopy.ToBitmap() : ImageHolder.Picture;
@@ -159,7 +159,7 @@ namespace App.Docking {
                 TypeName = "";
             }
         }
-        private struct NativeListItem {
+        private struct ImageInfo {
             private readonly IntPtr ImageBitmap;
             private readonly IntPtr MaskBitmap;
             private readonly int Reserved1;
@@ -167,24 +167,24 @@ namespace App.Docking {
             private readonly ShellFileHelper.NativeRect ImageRect;
         }
         [StructLayout(LayoutKind.Sequential)]
-        private struct ImageListInfo {
-            public int Version;
-            public IntPtr Handle;
-            public int ImageWidth;
-            public IntPtr MaskHandle;
-            public int Stride;
-            public int Depth;
-            public int Alpha;
-            public int Options;
-            public int Index;
-            public int Offset;
-            public int Tag;
-            public int Reserved;
-            public int Mode;
-            public int Style;
-            public int Color;
-            public int Shadow;
-            public int Padding;
+        private struct ImageListDrawParams {
+            public int cbSize;
+            public IntPtr himl;
+            public int i;
+            public IntPtr hdcDst;
+            public int x;
+            public int y;
+            public int cx;
+            public int cy;
+            public int xBitmap;
+            public int yBitmap;
+            public int rgbBk;
+            public int rgbFg;
+            public int fStyle;
+            public int dwRop;
+            public int fState;
+            public int Frame;
+            public int crEffect;
         }
         private struct NativeRect {
             private readonly int Left;
@@ -197,63 +197,63 @@ namespace App.Docking {
          Guid("46EB5926-582E-4017-9FDF-E8998DAA0950")]
         private interface IImageList {
             [PreserveSig]
-            int GetPairStatus(IntPtr p0, IntPtr p1, ref int p2);
+            int Add(IntPtr hbmImage, IntPtr hbmMask, ref int pi);
             [PreserveSig]
-            int ProbeHandle(int p0, IntPtr p1, ref int p2);
+            int ReplaceIcon(int i, IntPtr hicon, ref int pi);
             [PreserveSig]
-            int SetPairValue(int p0, int p1);
+            int SetOverlayImage(int iImage, int iOverlay);
             [PreserveSig]
-            int AttachHandles(int p0, IntPtr p1, IntPtr p2);
+            int Replace(int i, IntPtr hbmImage, IntPtr hbmMask);
             [PreserveSig]
-            int ReadIndexedHandle(IntPtr p0, int p1, ref int p2);
+            int AddMasked(IntPtr hbmImage, int crMask, ref int pi);
             [PreserveSig]
-            int FillInfo(ref ShellFileHelper.ImageListInfo p0);
+            int Draw(ref ShellFileHelper.ImageListDrawParams pimldp);
             [PreserveSig]
-            int SelectIndex(int p0);
+            int Remove(int i);
             [PreserveSig]
-            int ResolveHandle(int p0, int p1, ref IntPtr p2);
+            int GetIcon(int i, int flags, ref IntPtr picon);
             [PreserveSig]
-            int GetItemData(int p0, ref ShellFileHelper.NativeListItem p1);
+            int GetImageInfo(int i, ref ShellFileHelper.ImageInfo pImageInfo);
             [PreserveSig]
-            int CopyToImageList(int p0, ShellFileHelper.IImageList p1, int p2, int p3);
+            int Copy(int iDst, ShellFileHelper.IImageList punkSrc, int iSrc, int uFlags);
             [PreserveSig]
-            int DrawToTarget(int p0, ShellFileHelper.IImageList p1, int p2, int p3, int p4, ref Guid p5, ref IntPtr p6);
+            int Merge(int i1, ShellFileHelper.IImageList punk2, int i2, int dx, int dy, ref Guid riid, ref IntPtr ppv);
             [PreserveSig]
-            int CreateHandleFromGuid(ref Guid p0, ref IntPtr p1);
+            int Clone(ref Guid riid, ref IntPtr ppv);
             [PreserveSig]
-            int GetRectAt(int p0, ref ShellFileHelper.NativeRect p1);
+            int GetImageRect(int i, ref ShellFileHelper.NativeRect prc);
             [PreserveSig]
-            int GetSizePair(ref int p0, ref int p1);
+            int GetIconSize(ref int cx, ref int cy);
             [PreserveSig]
-            int SetBounds(int p0, int p1);
+            int SetIconSize(int cx, int cy);
             [PreserveSig]
-            int GetCountValue(ref int p0);
+            int GetImageCount(ref int pi);
             [PreserveSig]
-            int SetFlag(int p0);
+            int SetImageCount(int uNewCount);
             [PreserveSig]
-            int GetValueAt(int p0, ref int p1);
+            int SetBkColor(int clrBk, ref int pclr);
             [PreserveSig]
-            int GetCurrentValue(ref int p0);
+            int GetBkColor(ref int pclr);
             [PreserveSig]
-            int SetTriple(int p0, int p1, int p2);
+            int BeginDrag(int iTrack, int dxHotspot, int dyHotspot);
             [PreserveSig]
-            int Reset();
+            int EndDrag();
             [PreserveSig]
-            int SetHandleAt(IntPtr p0, int p1, int p2);
+            int DragEnter(IntPtr hwndLock, int x, int y);
             [PreserveSig]
-            int ReleaseHandle(IntPtr p0);
+            int DragLeave(IntPtr hwndLock);
             [PreserveSig]
-            int SetRange(int p0, int p1);
+            int DragMove(int x, int y);
             [PreserveSig]
-            int MergeImages(ref ShellFileHelper.IImageList p0, int p1, int p2, int p3);
+            int SetDragCursorImage(ref ShellFileHelper.IImageList punk, int iDrag, int dxHotspot, int dyHotspot);
             [PreserveSig]
-            int RemoveAt(int p0);
+            int DragShowNolock(int fShow);
             [PreserveSig]
-            int GetDragOffset(ref ShellFileHelper.NativePoint p0, ref ShellFileHelper.NativePoint p1, ref Guid p2, ref IntPtr p3);
+            int GetDragImage(ref ShellFileHelper.NativePoint ppt, ref ShellFileHelper.NativePoint pptHotspot, ref Guid riid, ref IntPtr ppv);
             [PreserveSig]
-            int GetDimension(int p0, ref int p1);
+            int GetItemFlags(int i, ref int dwFlags);
             [PreserveSig]
-            int GetOrigin(int p0, ref int p1);
+            int GetOverlayImage(int iOverlay, ref int piIndex);
         }
     }
 }
