@@ -47,7 +47,7 @@ namespace App.Docking
 
         public SplashKind SplashType { get; set; }
 
-        public SelectionStage SplashBackgroundColor { get; set; }
+        public SplashBackgroundKind SplashBackground { get; set; }
 
         public string BackColorSplash { get; set; }
 
@@ -111,9 +111,9 @@ namespace App.Docking
                 return false;
 
             string imagePath = null;
-            if (SplashBackgroundColor == SelectionStage.Image)
+            if (SplashBackground == SplashBackgroundKind.Image)
                 imagePath = BackImageSplash;
-            else if (SplashBackgroundColor == SelectionStage.Color)
+            else if (SplashBackground == SplashBackgroundKind.Color)
                 imagePath = BackColorSplash;
             if (string.IsNullOrEmpty(imagePath) && !string.IsNullOrEmpty(SplashFileName) && !string.IsNullOrEmpty(ProductDirectory))
                 imagePath = Path.Combine(ProductDirectory, SplashFileName);

@@ -14,13 +14,13 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
         /// </summary>
         public void StartSession(string titulo, 
             string productDirectory, 
-            SelectionStage tipoSplash, 
+            SplashBackgroundKind tipoSplash, 
             string versionNumber, 
             string copyright, 
             string splashFileName = "#", 
             string userImage = "UserName")
         {            
-            SelectionStage splashBackground = default(SelectionStage);
+            SplashBackgroundKind splashBackground = default(SplashBackgroundKind);
 
             try
             {                
@@ -46,8 +46,8 @@ public sealed partial class MainApplication : WindowsFormsApplicationBase, IDisp
                 }
 
                 this.context.SplashType = (SplashKind)NumericConstants.GetInt(7916);
-                this.context.SplashBackgroundColor = tipoSplash;
-                splashBackground = this.context.SplashBackgroundColor;
+                this.context.SplashBackground = tipoSplash;
+                splashBackground = this.context.SplashBackground;
 
                 if ((int)splashBackground == NumericConstants.GetInt(7920))
                 {

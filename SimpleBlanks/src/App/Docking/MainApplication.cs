@@ -368,7 +368,7 @@ namespace App.Docking
 			{
 				MainForm = new MainRibbonForm(this);
 			}
-			StartSession(Title, ApplicationDirectory, default(SelectionStage), Version, Copyright);
+			StartSession(Title, ApplicationDirectory, default(SplashBackgroundKind), Version, Copyright);
 			dockManager = new DevExpress.XtraBars.Docking.DockManager();
 			dockManager.Form = MainForm;
 			dockedDocumentManager = new DockedDocumentManager(this);

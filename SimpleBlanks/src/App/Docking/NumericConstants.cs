@@ -289,8 +289,8 @@ namespace App.Docking
 			{ 7908, 0 },	// ViewMode 0: the start page may open
 			{ 7912, 1 },	// ViewMode 1
 			{ 7916, 1 },	// SplashKind.Low
-			{ 7920, 1 },	// SelectionStage 1: colour splash
-			{ 7924, 2 },	// SelectionStage 2: image splash
+			{ 7920, 1 },	// SplashBackgroundKind 1: colour splash
+			{ 7924, 2 },	// SplashBackgroundKind 2: image splash
 			{ 7928, 36 },	// BindingFlags.Instance | NonPublic
 			{ 7932, 0 },
 			{ 7936, 1 },	// DialogResult.OK

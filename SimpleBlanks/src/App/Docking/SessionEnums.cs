@@ -12,7 +12,7 @@ namespace App.Docking
         Limited = 1,
     }
 
-    public enum SelectionStage
+    public enum SplashBackgroundKind
     {
         None = 0,
         Color = 1,
